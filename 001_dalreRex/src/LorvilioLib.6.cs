@@ -7,7 +7,6 @@ using System.Data.SqlServerCe; //SqlCeConnection
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Timers;
-using Microsoft.WindowsCE.Forms;
 
 public partial class lorvilioLib
 {

@@ -5,9 +5,6 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.Web.Services.Protocols;
 using System.Data.SqlServerCe;
-using OpenNETCF.Net;
-using Microsoft.WindowsCE.Forms;
-using Resco.Controls.CommonControls;
 
 public partial class lorvilioLib
 {

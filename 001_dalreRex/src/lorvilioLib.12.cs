@@ -4,7 +4,6 @@ using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 using System.Web;
 using log4net;
 
@@ -16,10 +15,6 @@ using log4net;
 public partial class lorvilioLib
 {
 	public int Companyid;
-	public int Cperiodid;
-	public DataTable dsTemp;
-	public string SystemDoviz ;
-
 	
 	#region İrsaliye, paketten irsaliye oluştur
 

@@ -22,7 +22,6 @@ using System.ComponentModel;
 
 using System.Data.SqlClient;
 
-using mercek_lib;
 
 using System.Data.SqlServerCe;
 
@@ -30,20 +29,16 @@ using System.Threading;
 
 using Microsoft.Win32;
 
-using trxErpDLL;
 
-using OpenNETCF.Net;
 
 using log4net;
 
-using trx;
 
 using Microsoft.WindowsCE.Forms;
 
 
 using System.Security.Cryptography;
 
-using trx.Common;
 
 using dalreRex;
 
@@ -1173,6 +1168,7 @@ public partial class lorvilioLib
 
 
 
+    [StructLayout(LayoutKind.Sequential)]
     public class SYSTEM_POWER_STATUS_EX2
 
     {
@@ -1261,6 +1257,7 @@ public partial class lorvilioLib
 
 
 
+    [StructLayout(LayoutKind.Sequential)]
     public class SYSTEM_POWER_STATUS_EX
 
     {
@@ -2350,6 +2347,8 @@ public partial class lorvilioLib
 
         Devir = 0,
 
+        DevirZaman = Devir,
+
         BirHafta = 1,
 
         BirAy = 2,
@@ -2372,7 +2371,7 @@ public partial class lorvilioLib
 
     {
 
-
+        CeLib.SrvLib = this;
 
     }
 

@@ -6,8 +6,6 @@ using System.Drawing;
 using PrireRio;
 using System.Runtime.InteropServices;
 using ErikEJ.SqlCe;
-using OpenNETCF.Net;
-using OpenNETCF.Net.NetworkInformation;
 using System.Data.SqlServerCe;
 
 public partial class lorvilioLib
@@ -844,50 +842,4 @@ public partial class lorvilioLib
         return IsOk;
     }
    
-
-    /// <summary>
-    /// Field order and sizes must match the native structure, because it is marshalled
-    /// sequentially.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential)]
-    private class SYSTEM_POWER_STATUS_EX2 {
-        public byte _ACLineStatus; // AC power status
-        public byte _BatteryFlag;  // Battery charge status
-        public byte _BatteryLifePercent; // Battery left (0 - 100%, 255 = unknown)
-        public byte _Reserved1; // For future use and byte alignment 
-        public uint _BatteryLifeTime; // Seconds of battery life remaining, or 0xFFFFFFFF if remaining seconds are unknown
-        public uint _BatteryFullLifeTime; // Seconds of battery of life when at full charge, or 0xFFFFFFFF if full lifetime is unknown
-
-        public uint _MainBatteryVoltage; // Main battery reserve in millivolts
-        public uint _Reserved3; // For future use and alignment with 64 bit values
-
-        // Front backup battery
-        public uint _BackupBatteryVoltage; // Voltage of the backup battery in millivolts
-        public byte _BackupBatteryFlag; // Backup battery status bits
-        public byte _BackupBatteryLifePercent; // Backup battery charge
-        
-        public byte _Reserved4; // For future use and backup battery byte alignment
-        public byte _Reserved5; // For future use and backup battery byte alignment
-        
-        public uint _BackupBatteryLifeTime; // Seconds of backup battery life remaining, or 0xFFFFFFFF if remaining seconds are unknown
-        public uint _BackupBatteryFullLifeTime; // Seconds of backup battery life when at full charge, or 0xFFFFFFFF if full lifetime is unknown
-    }
-
-
-    [StructLayout(LayoutKind.Sequential)]
-    private class SYSTEM_POWER_STATUS_EX {
-        public byte ACLineStatus;
-        public byte BatteryFlag;
-        public byte BatteryLifePercent;
-        public byte Reserved1;
-        public uint BatteryLifeTime;
-        public uint BatteryFullLifeTime;
-        public uint BackupBatteryVoltage;
-        public byte BackupBatteryFlag;
-        public byte BackupBatteryLifePercent;
-        public byte Reserved2;
-        public byte Reserved3;
-        public uint BackupBatteryLifeTime;
-        public uint BackupBatteryFullLifeTime;
-    }
 }

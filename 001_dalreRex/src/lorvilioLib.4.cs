@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using System.Web.Services.Protocols;
-using dalreRex.LorvilioServsrs;
 using TextBox=System.Windows.Forms.TextBox;
 
 public partial class lorvilioLib

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -10,7 +9,6 @@ using log4net;
 using System.Collections;
 using System.IO;
 using System.Data.SqlServerCe;
-using Resco.ProgressBar;
 
 using System.Web.Services;
 using PrireRio;

@@ -4,18 +4,14 @@ using System.Windows.Forms;
 using System.IO;
 using System.Web.Services;
 using System.Drawing.Imaging;
-using Resco.Controls;
 
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 
 using System.Net.Sockets;
-using Microsoft.WindowsCE.Forms;
 
 
-using OpenNETCF.Net;
-using Syvivo.Common;
 
 public partial class lorvilioLib
 {

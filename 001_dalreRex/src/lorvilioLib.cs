@@ -6,7 +6,6 @@ using System.IO;
 using System.Collections;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;
-using Microsoft.WindowsCE.Forms;
 
 public partial class lorvilioLib
 {
@@ -507,7 +506,8 @@ public partial class lorvilioLib
 
     public void tblAcceptChanges(DataTable Table)
     {
-
+        if (Table != null)
+            Table.AcceptChanges();
     }
 
     public string GetStokYazicisi(int SID, string SGK)

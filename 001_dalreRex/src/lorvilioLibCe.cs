@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 
 using Microsoft.Win32;
-using Microsoft.WindowsCE.Forms;
 
 using ErikEJ.SqlCe;
 

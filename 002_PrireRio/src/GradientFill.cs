@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace PrireRio
 {
@@ -15,6 +16,14 @@ namespace PrireRio
         /// </summary>
         public static bool Fill(Graphics gr, Rectangle rc, Color startColor, Color endColor, FillDirection fillDir)
         {
+            // Neither native export exists on Linux/Mono, where GDI+ draws the same gradient.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                if (rc.Width > 0 && rc.Height > 0)
+                    using (LinearGradientBrush brush = new LinearGradientBrush(rc, startColor, endColor, fillDir == FillDirection.LeftToRight ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical))
+                        gr.FillRectangle(brush, rc);
+                return true;
+            }
             Win32Helper.TRIVERTEX[] vert = new Win32Helper.TRIVERTEX[2];
             vert[0] = new Win32Helper.TRIVERTEX(rc.X, rc.Y, startColor);
             vert[1] = new Win32Helper.TRIVERTEX(rc.Right, rc.Bottom, endColor);
@@ -51,7 +60,9 @@ namespace PrireRio
         public enum FillDirection
         {
             LeftToRight = 0,
-            TopToBottom = 1
+            TopToBottom = 1,
+            Vertical = TopToBottom, GradientVertical = TopToBottom, UpToBottom = TopToBottom, FromBottom = TopToBottom, BottomToUp = TopToBottom, VerticalWest = TopToBottom,
+            BottomRight_TopLeft = TopToBottom, ForwardDiagonal = TopToBottom, FromMiddle = TopToBottom, Normal = LeftToRight, GradientHorizontal = LeftToRight
         }
     }
 

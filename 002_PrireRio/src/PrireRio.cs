@@ -13,7 +13,7 @@ using System.Drawing.Drawing2D;
 
 namespace PrireRio
 {
-    public class dravafenOneDigit : UserControl
+    public class trxOneDigit : UserControl
     {
         public enum Numbers:int
         {
@@ -29,7 +29,7 @@ namespace PrireRio
           Nine=9,
           Blank=10
         }
-        public dravafenOneDigit()
+        public trxOneDigit()
         {
             InitializeComponent();
         }
@@ -120,11 +120,11 @@ namespace PrireRio
         {
             this.SuspendLayout();
             // 
-            // dravafenOneDigit
+            // trxOneDigit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.Name = "dravafenOneDigit";
+            this.Name = "trxOneDigit";
             this.Size = new System.Drawing.Size(165, 225);
             this.ResumeLayout(false);
 
@@ -381,11 +381,11 @@ namespace PrireRio
     }
 
     #region DravafenTextSearch
-    public class dravafenTextSearch : UserControl
+    public class trxTextSearch : UserControl
     {
         private IContainer components;
         public TextBox txtDeger;
-        dravafenTextSearchReturn tsr;
+        trxTextSearchReturn tsr;
         /// <summary>
         /// While this is true, AddListBoxItem returns at once. Text assignments made by this class
         /// therefore cannot add items or reopen the list from handlers they trigger.
@@ -422,19 +422,19 @@ namespace PrireRio
             this.txtDeger.GotFocus += new System.EventHandler(this.txtDeger_GotFocus);
             this.txtDeger.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDeger_KeyDown);
             // 
-            // dravafenTextSearch
+            // trxTextSearch
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.White;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.txtDeger);
             this.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
-            this.Name = "dravafenTextSearch";
+            this.Name = "trxTextSearch";
             this.Size = new System.Drawing.Size(235, 21);
             this.ResumeLayout(false);
 
         }
-        public dravafenTextSearch()
+        public trxTextSearch()
         {
             InitializeComponent();
         }
@@ -445,8 +445,7 @@ namespace PrireRio
         {
             try
             {
-                string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
-                path = path.Replace(@"file:\", "");
+                string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\";
                 System.IO.FileInfo f = new System.IO.FileInfo((path + "LogFile.ini"));
                     using (WriteIniFile)
                     {
@@ -545,7 +544,7 @@ namespace PrireRio
             if (NotAddItem) return;
             if (tsr == null)
             {
-                tsr = new dravafenTextSearchReturn();
+                tsr = new trxTextSearchReturn();
                 tsr.lbDegerList.SelectedIndexChanged += new EventHandler(lbDegerList_SelectedIndexChanged);
                 tsr.lbDegerList.Font = this.Font;
                 tsr.Width = this.Width;

@@ -15,45 +15,45 @@ namespace PrireRio
     /// <summary>
     /// Paged set of selectable buttons filled from a DataTable.
     /// </summary>
-    public class dravafenButonSet : System.Windows.Forms.UserControl
+    public class trxButonSet : System.Windows.Forms.UserControl
     {
         private System.Windows.Forms.Panel pnlYonetim;
-        private dravafenGradientObject btnSonraki;
-        private dravafenGradientObject btnOnceki;
+        private trxGradientObject btnSonraki;
+        private trxGradientObject btnOnceki;
         private System.Windows.Forms.Panel pnlButonSet;
-        private dravafenGradientObject btnRegularOrnek;
+        private trxGradientObject btnRegularOrnek;
         private System.Windows.Forms.Label lblKayit;
-        private dravafenGradientObject btnBoldOrnek;
-        private dravafenGradientObject btn1;
-        private dravafenGradientObject btn2;
-        private dravafenGradientObject btn3;
-        private dravafenGradientObject btn4;
-        private dravafenGradientObject btn5;
-        private dravafenGradientObject btn6;
-        private dravafenGradientObject btn7;
-        private dravafenGradientObject btn8;
-        private dravafenGradientObject btn9;
-        private dravafenGradientObject btn10;
-        private dravafenGradientObject btn11;
-        private dravafenGradientObject btn12;
-        private dravafenGradientObject btn13;
-        private dravafenGradientObject btn14;
-        private dravafenGradientObject btn15;
-        private dravafenGradientObject btn16;
-        private dravafenGradientObject btn17;
-        private dravafenGradientObject btn18;
-        private dravafenGradientObject btn19;
-        private dravafenGradientObject btn20;
-        private dravafenGradientObject btn21;
-        private dravafenGradientObject btn22;
-        private dravafenGradientObject btn23;
-        private dravafenGradientObject btn24;
+        private trxGradientObject btnBoldOrnek;
+        private trxGradientObject btn1;
+        private trxGradientObject btn2;
+        private trxGradientObject btn3;
+        private trxGradientObject btn4;
+        private trxGradientObject btn5;
+        private trxGradientObject btn6;
+        private trxGradientObject btn7;
+        private trxGradientObject btn8;
+        private trxGradientObject btn9;
+        private trxGradientObject btn10;
+        private trxGradientObject btn11;
+        private trxGradientObject btn12;
+        private trxGradientObject btn13;
+        private trxGradientObject btn14;
+        private trxGradientObject btn15;
+        private trxGradientObject btn16;
+        private trxGradientObject btn17;
+        private trxGradientObject btn18;
+        private trxGradientObject btn19;
+        private trxGradientObject btn20;
+        private trxGradientObject btn21;
+        private trxGradientObject btn22;
+        private trxGradientObject btn23;
+        private trxGradientObject btn24;
         private System.Windows.Forms.Label lblBaslik;
 
-        private dravafenGradientObject btn25;
-        private dravafenGradientObject btn26;
-        private dravafenGradientObject btn27;
-        private dravafenGradientObject btn28;
+        private trxGradientObject btn25;
+        private trxGradientObject btn26;
+        private trxGradientObject btn27;
+        private trxGradientObject btn28;
 
         EventArgs E = new EventArgs();
         public string VButonName = "";
@@ -67,7 +67,7 @@ namespace PrireRio
         private System.ComponentModel.IContainer components;
 
 
-        public dravafenButonSet()
+        public trxButonSet()
         {
 
             // This call is required by the Windows Forms designer.
@@ -100,39 +100,39 @@ namespace PrireRio
         {
             this.pnlYonetim = new System.Windows.Forms.Panel();
             this.lblKayit = new System.Windows.Forms.Label();
-            this.btnRegularOrnek = new PrireRio.dravafenGradientObject();
-            this.btnBoldOrnek = new PrireRio.dravafenGradientObject();
-            this.btnSonraki = new PrireRio.dravafenGradientObject();
-            this.btnOnceki = new PrireRio.dravafenGradientObject();
+            this.btnRegularOrnek = new PrireRio.trxGradientObject();
+            this.btnBoldOrnek = new PrireRio.trxGradientObject();
+            this.btnSonraki = new PrireRio.trxGradientObject();
+            this.btnOnceki = new PrireRio.trxGradientObject();
             this.pnlButonSet = new System.Windows.Forms.Panel();
-            this.btn1 = new PrireRio.dravafenGradientObject();
-            this.btn2 = new PrireRio.dravafenGradientObject();
-            this.btn3 = new PrireRio.dravafenGradientObject();
-            this.btn4 = new PrireRio.dravafenGradientObject();
-            this.btn5 = new PrireRio.dravafenGradientObject();
-            this.btn6 = new PrireRio.dravafenGradientObject();
-            this.btn7 = new PrireRio.dravafenGradientObject();
-            this.btn8 = new PrireRio.dravafenGradientObject();
-            this.btn9 = new PrireRio.dravafenGradientObject();
-            this.btn10 = new PrireRio.dravafenGradientObject();
-            this.btn11 = new PrireRio.dravafenGradientObject();
-            this.btn12 = new PrireRio.dravafenGradientObject();
-            this.btn13 = new PrireRio.dravafenGradientObject();
-            this.btn14 = new PrireRio.dravafenGradientObject();
-            this.btn15 = new PrireRio.dravafenGradientObject();
-            this.btn16 = new PrireRio.dravafenGradientObject();
-            this.btn17 = new PrireRio.dravafenGradientObject();
-            this.btn18 = new PrireRio.dravafenGradientObject();
-            this.btn19 = new PrireRio.dravafenGradientObject();
-            this.btn20 = new PrireRio.dravafenGradientObject();
-            this.btn21 = new PrireRio.dravafenGradientObject();
-            this.btn22 = new PrireRio.dravafenGradientObject();
-            this.btn23 = new PrireRio.dravafenGradientObject();
-            this.btn24 = new PrireRio.dravafenGradientObject();
-            this.btn25 = new PrireRio.dravafenGradientObject();
-            this.btn26 = new PrireRio.dravafenGradientObject();
-            this.btn27 = new PrireRio.dravafenGradientObject();
-            this.btn28 = new PrireRio.dravafenGradientObject();
+            this.btn1 = new PrireRio.trxGradientObject();
+            this.btn2 = new PrireRio.trxGradientObject();
+            this.btn3 = new PrireRio.trxGradientObject();
+            this.btn4 = new PrireRio.trxGradientObject();
+            this.btn5 = new PrireRio.trxGradientObject();
+            this.btn6 = new PrireRio.trxGradientObject();
+            this.btn7 = new PrireRio.trxGradientObject();
+            this.btn8 = new PrireRio.trxGradientObject();
+            this.btn9 = new PrireRio.trxGradientObject();
+            this.btn10 = new PrireRio.trxGradientObject();
+            this.btn11 = new PrireRio.trxGradientObject();
+            this.btn12 = new PrireRio.trxGradientObject();
+            this.btn13 = new PrireRio.trxGradientObject();
+            this.btn14 = new PrireRio.trxGradientObject();
+            this.btn15 = new PrireRio.trxGradientObject();
+            this.btn16 = new PrireRio.trxGradientObject();
+            this.btn17 = new PrireRio.trxGradientObject();
+            this.btn18 = new PrireRio.trxGradientObject();
+            this.btn19 = new PrireRio.trxGradientObject();
+            this.btn20 = new PrireRio.trxGradientObject();
+            this.btn21 = new PrireRio.trxGradientObject();
+            this.btn22 = new PrireRio.trxGradientObject();
+            this.btn23 = new PrireRio.trxGradientObject();
+            this.btn24 = new PrireRio.trxGradientObject();
+            this.btn25 = new PrireRio.trxGradientObject();
+            this.btn26 = new PrireRio.trxGradientObject();
+            this.btn27 = new PrireRio.trxGradientObject();
+            this.btn28 = new PrireRio.trxGradientObject();
             this.lblBaslik = new System.Windows.Forms.Label();
             this.pnlYonetim.SuspendLayout();
             this.pnlButonSet.SuspendLayout();
@@ -164,7 +164,7 @@ namespace PrireRio
             // 
             this.btnRegularOrnek.BackColor = System.Drawing.Color.Silver;
             this.btnRegularOrnek.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnRegularOrnek.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnRegularOrnek.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnRegularOrnek.EndColor = System.Drawing.Color.Silver;
             this.btnRegularOrnek.EndOffset = 0;
             this.btnRegularOrnek.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -185,7 +185,7 @@ namespace PrireRio
             // 
             this.btnBoldOrnek.BackColor = System.Drawing.Color.Silver;
             this.btnBoldOrnek.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnBoldOrnek.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnBoldOrnek.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnBoldOrnek.EndColor = System.Drawing.Color.Silver;
             this.btnBoldOrnek.EndOffset = 0;
             this.btnBoldOrnek.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -207,7 +207,7 @@ namespace PrireRio
             // 
             this.btnSonraki.BackColor = System.Drawing.Color.Silver;
             this.btnSonraki.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnSonraki.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnSonraki.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnSonraki.EndColor = System.Drawing.Color.Silver;
             this.btnSonraki.EndOffset = 0;
             this.btnSonraki.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -230,7 +230,7 @@ namespace PrireRio
             // 
             this.btnOnceki.BackColor = System.Drawing.Color.Silver;
             this.btnOnceki.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnOnceki.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnOnceki.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnOnceki.EndColor = System.Drawing.Color.Silver;
             this.btnOnceki.EndOffset = 0;
             this.btnOnceki.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -289,7 +289,7 @@ namespace PrireRio
             // 
             this.btn1.BackColor = System.Drawing.Color.Silver;
             this.btn1.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn1.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn1.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn1.EndColor = System.Drawing.Color.Silver;
             this.btn1.EndOffset = 0;
             this.btn1.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -311,7 +311,7 @@ namespace PrireRio
             // 
             this.btn2.BackColor = System.Drawing.Color.Silver;
             this.btn2.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn2.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn2.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn2.EndColor = System.Drawing.Color.Silver;
             this.btn2.EndOffset = 0;
             this.btn2.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -333,7 +333,7 @@ namespace PrireRio
             // 
             this.btn3.BackColor = System.Drawing.Color.Silver;
             this.btn3.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn3.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn3.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn3.EndColor = System.Drawing.Color.Silver;
             this.btn3.EndOffset = 0;
             this.btn3.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -355,7 +355,7 @@ namespace PrireRio
             // 
             this.btn4.BackColor = System.Drawing.Color.Silver;
             this.btn4.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn4.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn4.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn4.EndColor = System.Drawing.Color.Silver;
             this.btn4.EndOffset = 0;
             this.btn4.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -377,7 +377,7 @@ namespace PrireRio
             // 
             this.btn5.BackColor = System.Drawing.Color.Silver;
             this.btn5.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn5.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn5.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn5.EndColor = System.Drawing.Color.Silver;
             this.btn5.EndOffset = 0;
             this.btn5.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -399,7 +399,7 @@ namespace PrireRio
             // 
             this.btn6.BackColor = System.Drawing.Color.Silver;
             this.btn6.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn6.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn6.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn6.EndColor = System.Drawing.Color.Silver;
             this.btn6.EndOffset = 0;
             this.btn6.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -421,7 +421,7 @@ namespace PrireRio
             // 
             this.btn7.BackColor = System.Drawing.Color.Silver;
             this.btn7.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn7.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn7.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn7.EndColor = System.Drawing.Color.Silver;
             this.btn7.EndOffset = 0;
             this.btn7.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -443,7 +443,7 @@ namespace PrireRio
             // 
             this.btn8.BackColor = System.Drawing.Color.Silver;
             this.btn8.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn8.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn8.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn8.EndColor = System.Drawing.Color.Silver;
             this.btn8.EndOffset = 0;
             this.btn8.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -465,7 +465,7 @@ namespace PrireRio
             // 
             this.btn9.BackColor = System.Drawing.Color.Silver;
             this.btn9.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn9.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn9.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn9.EndColor = System.Drawing.Color.Silver;
             this.btn9.EndOffset = 0;
             this.btn9.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -487,7 +487,7 @@ namespace PrireRio
             // 
             this.btn10.BackColor = System.Drawing.Color.Silver;
             this.btn10.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn10.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn10.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn10.EndColor = System.Drawing.Color.Silver;
             this.btn10.EndOffset = 0;
             this.btn10.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -509,7 +509,7 @@ namespace PrireRio
             // 
             this.btn11.BackColor = System.Drawing.Color.Silver;
             this.btn11.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn11.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn11.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn11.EndColor = System.Drawing.Color.Silver;
             this.btn11.EndOffset = 0;
             this.btn11.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -531,7 +531,7 @@ namespace PrireRio
             // 
             this.btn12.BackColor = System.Drawing.Color.Silver;
             this.btn12.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn12.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn12.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn12.EndColor = System.Drawing.Color.Silver;
             this.btn12.EndOffset = 0;
             this.btn12.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -553,7 +553,7 @@ namespace PrireRio
             // 
             this.btn13.BackColor = System.Drawing.Color.Silver;
             this.btn13.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn13.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn13.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn13.EndColor = System.Drawing.Color.Silver;
             this.btn13.EndOffset = 0;
             this.btn13.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -575,7 +575,7 @@ namespace PrireRio
             // 
             this.btn14.BackColor = System.Drawing.Color.Silver;
             this.btn14.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn14.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn14.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn14.EndColor = System.Drawing.Color.Silver;
             this.btn14.EndOffset = 0;
             this.btn14.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -597,7 +597,7 @@ namespace PrireRio
             // 
             this.btn15.BackColor = System.Drawing.Color.Silver;
             this.btn15.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn15.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn15.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn15.EndColor = System.Drawing.Color.Silver;
             this.btn15.EndOffset = 0;
             this.btn15.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -619,7 +619,7 @@ namespace PrireRio
             // 
             this.btn16.BackColor = System.Drawing.Color.Silver;
             this.btn16.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn16.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn16.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn16.EndColor = System.Drawing.Color.Silver;
             this.btn16.EndOffset = 0;
             this.btn16.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -641,7 +641,7 @@ namespace PrireRio
             // 
             this.btn17.BackColor = System.Drawing.Color.Silver;
             this.btn17.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn17.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn17.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn17.EndColor = System.Drawing.Color.Silver;
             this.btn17.EndOffset = 0;
             this.btn17.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -663,7 +663,7 @@ namespace PrireRio
             // 
             this.btn18.BackColor = System.Drawing.Color.Silver;
             this.btn18.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn18.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn18.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn18.EndColor = System.Drawing.Color.Silver;
             this.btn18.EndOffset = 0;
             this.btn18.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -685,7 +685,7 @@ namespace PrireRio
             // 
             this.btn19.BackColor = System.Drawing.Color.Silver;
             this.btn19.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn19.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn19.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn19.EndColor = System.Drawing.Color.Silver;
             this.btn19.EndOffset = 0;
             this.btn19.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -707,7 +707,7 @@ namespace PrireRio
             // 
             this.btn20.BackColor = System.Drawing.Color.Silver;
             this.btn20.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn20.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn20.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn20.EndColor = System.Drawing.Color.Silver;
             this.btn20.EndOffset = 0;
             this.btn20.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -729,7 +729,7 @@ namespace PrireRio
             // 
             this.btn21.BackColor = System.Drawing.Color.Silver;
             this.btn21.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn21.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn21.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn21.EndColor = System.Drawing.Color.Silver;
             this.btn21.EndOffset = 0;
             this.btn21.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -751,7 +751,7 @@ namespace PrireRio
             // 
             this.btn22.BackColor = System.Drawing.Color.Silver;
             this.btn22.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn22.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn22.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn22.EndColor = System.Drawing.Color.Silver;
             this.btn22.EndOffset = 0;
             this.btn22.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -773,7 +773,7 @@ namespace PrireRio
             // 
             this.btn23.BackColor = System.Drawing.Color.Silver;
             this.btn23.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn23.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn23.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn23.EndColor = System.Drawing.Color.Silver;
             this.btn23.EndOffset = 0;
             this.btn23.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -795,7 +795,7 @@ namespace PrireRio
             // 
             this.btn24.BackColor = System.Drawing.Color.Silver;
             this.btn24.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn24.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn24.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn24.EndColor = System.Drawing.Color.Silver;
             this.btn24.EndOffset = 0;
             this.btn24.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -817,7 +817,7 @@ namespace PrireRio
             // 
             this.btn25.BackColor = System.Drawing.Color.Silver;
             this.btn25.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn25.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn25.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn25.EndColor = System.Drawing.Color.Silver;
             this.btn25.EndOffset = 0;
             this.btn25.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -839,7 +839,7 @@ namespace PrireRio
             // 
             this.btn26.BackColor = System.Drawing.Color.Silver;
             this.btn26.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn26.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn26.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn26.EndColor = System.Drawing.Color.Silver;
             this.btn26.EndOffset = 0;
             this.btn26.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -861,7 +861,7 @@ namespace PrireRio
             // 
             this.btn27.BackColor = System.Drawing.Color.Silver;
             this.btn27.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn27.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn27.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn27.EndColor = System.Drawing.Color.Silver;
             this.btn27.EndOffset = 0;
             this.btn27.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -883,7 +883,7 @@ namespace PrireRio
             // 
             this.btn28.BackColor = System.Drawing.Color.Silver;
             this.btn28.BorderColor = System.Drawing.SystemColors.WindowFrame;
-            this.btn28.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn28.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn28.EndColor = System.Drawing.Color.Silver;
             this.btn28.EndOffset = 0;
             this.btn28.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
@@ -912,7 +912,7 @@ namespace PrireRio
             this.lblBaslik.Text = "DURUŞ LİSTESİ";
             this.lblBaslik.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // dravafenButonSet
+            // trxButonSet
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
@@ -920,7 +920,7 @@ namespace PrireRio
             this.Controls.Add(this.pnlButonSet);
             this.Controls.Add(this.lblBaslik);
             this.Controls.Add(this.pnlYonetim);
-            this.Name = "dravafenButonSet";
+            this.Name = "trxButonSet";
             this.Size = new System.Drawing.Size(800, 480);
             this.pnlYonetim.ResumeLayout(false);
             this.pnlButonSet.ResumeLayout(false);
@@ -933,10 +933,7 @@ namespace PrireRio
         public void WriteLog(string msj)
         {
 
-            string path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
-            // GetDirectoryName turns the CodeBase URI into a path that begins with "file:\", and
-            // that prefix is stripped here.
-            path = path.Replace("file:\\", "");
+            string path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
             System.IO.FileInfo Dosya = new System.IO.FileInfo(path + "LogFile.ini");
             using (WriteIniFile)
             {
@@ -989,10 +986,10 @@ namespace PrireRio
             int k = BaslangicButonNo;
             // Buttons are filled in the order they were added to pnlButonSet, btn1 to btn28, so
             // row k goes to button k minus BaslangicButonNo. Every child of the panel must be a
-            // dravafenGradientObject or the cast fails.
+            // trxGradientObject or the cast fails.
             foreach (Control c in pnlButonSet.Controls)
             {
-                dravafenGradientObject b = (dravafenGradientObject)c;
+                trxGradientObject b = (trxGradientObject)c;
 
                 // Buttons past the last row are hidden, so a short last page shows only its own
                 // rows.

@@ -9,7 +9,7 @@ namespace PrireRio {
     using System.ComponentModel;
     using System.Globalization;
 
-    public class dravafenButtonSetNumber : UserControl {
+    public class trxButtonSetNumber : UserControl {
         [DllImport("Coredll")]
         private static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 
@@ -29,7 +29,7 @@ namespace PrireRio {
         bool _EnterHide = true;
          Control ActiveControl = new Control();
       
-        public dravafenButtonSetNumber() {
+        public trxButtonSetNumber() {
             InitializeComponent();
             // This replaces the designer's fixed "," so the key types the separator the device's
             // culture uses.
@@ -59,10 +59,7 @@ namespace PrireRio {
 
         public void WriteLog(String msj) {
             try {
-                // CodeBase is a URI, so the "file:\" prefix left by GetDirectionName is stripped
-                // to get a usable folder path.
-                string exeAdi = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
-                exeAdi = exeAdi.Replace("file:\\", "");
+                string exeAdi = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\";
                 FileInfo fi1 = new FileInfo(exeAdi + "LogFile.ini");
                 // Every exception is swallowed, so a failed log write never disturbs typing.
                 using (WriteIniFile) {
@@ -142,10 +139,10 @@ namespace PrireRio {
             {
                 // String.Replace changes every occurrence of the selected text in the field, not
                 // only the selected span.
-                ActiveControl.Text = ActiveControl.Text.Replace(Selected, ((dravafenGradientObject)sender).Text);
+                ActiveControl.Text = ActiveControl.Text.Replace(Selected, ((trxGradientObject)sender).Text);
             }
             else {
-                ActiveControl.Text = ActiveControl.Text + ((dravafenGradientObject)sender).Text;
+                ActiveControl.Text = ActiveControl.Text + ((trxGradientObject)sender).Text;
             }
             // The mirror is refreshed after every edit, then masked again if the target is a
             // password box.
@@ -212,13 +209,13 @@ namespace PrireRio {
             }
         }
 
-       public  dravafenKlavye klavye;
+       public  trxKlavye klavye;
         public void btnKlavye_Click(object sender, System.EventArgs e) {
             // The alphabetic keyboard is created once and reused. Each time it opens, it receives
             // the current target and the mirror text.
             if (klavye == null)
             {
-                klavye = new dravafenKlavye();
+                klavye = new trxKlavye();
             }
             klavye._ActiveControl = ActiveControl;
             klavye.edtActiveControl.Text = edtActiveControl.Text;
@@ -251,22 +248,22 @@ namespace PrireRio {
         /// </summary>
         private void InitializeComponent()
         {
-            this.edtActiveControl = new PrireRio.dravafenGradientObject();
-            this.btnKlavye = new PrireRio.dravafenGradientObject();
-            this.btnEnter = new PrireRio.dravafenGradientObject();
-            this.btnDecimal = new PrireRio.dravafenGradientObject();
-            this.btn1 = new PrireRio.dravafenGradientObject();
-            this.btnSil = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine3 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine11 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine4 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine8 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine7 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine9 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine6 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine10 = new PrireRio.dravafenGradientObject();
-            this.buttonMultiLine5 = new PrireRio.dravafenGradientObject();
-            this.dravafenGradientObject2 = new PrireRio.dravafenGradientObject();
+            this.edtActiveControl = new PrireRio.trxGradientObject();
+            this.btnKlavye = new PrireRio.trxGradientObject();
+            this.btnEnter = new PrireRio.trxGradientObject();
+            this.btnDecimal = new PrireRio.trxGradientObject();
+            this.btn1 = new PrireRio.trxGradientObject();
+            this.btnSil = new PrireRio.trxGradientObject();
+            this.buttonMultiLine3 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine11 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine4 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine8 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine7 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine9 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine6 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine10 = new PrireRio.trxGradientObject();
+            this.buttonMultiLine5 = new PrireRio.trxGradientObject();
+            this.dravafenGradientObject2 = new PrireRio.trxGradientObject();
             this.SuspendLayout();
             // 
             // edtActiveControl
@@ -275,7 +272,7 @@ namespace PrireRio {
             this.edtActiveControl.BorderColor = System.Drawing.Color.DimGray;
             this.edtActiveControl.Checked = false;
             this.edtActiveControl.CheckGroupNo = 0;
-            this.edtActiveControl.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.edtActiveControl.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.edtActiveControl.DialogResult = System.Windows.Forms.DialogResult.None;
             this.edtActiveControl.EndColor = System.Drawing.Color.White;
             this.edtActiveControl.EndOffset = 0;
@@ -302,7 +299,7 @@ namespace PrireRio {
             this.btnKlavye.BorderColor = System.Drawing.Color.DimGray;
             this.btnKlavye.Checked = false;
             this.btnKlavye.CheckGroupNo = 0;
-            this.btnKlavye.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnKlavye.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnKlavye.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnKlavye.EndColor = System.Drawing.Color.Silver;
             this.btnKlavye.EndOffset = 0;
@@ -330,7 +327,7 @@ namespace PrireRio {
             this.btnEnter.BorderColor = System.Drawing.Color.DimGray;
             this.btnEnter.Checked = false;
             this.btnEnter.CheckGroupNo = 0;
-            this.btnEnter.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnEnter.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnEnter.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnEnter.EndColor = System.Drawing.Color.Green;
             this.btnEnter.EndOffset = 0;
@@ -359,7 +356,7 @@ namespace PrireRio {
             this.btnDecimal.BorderColor = System.Drawing.Color.DimGray;
             this.btnDecimal.Checked = false;
             this.btnDecimal.CheckGroupNo = 0;
-            this.btnDecimal.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnDecimal.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnDecimal.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnDecimal.EndColor = System.Drawing.Color.Silver;
             this.btnDecimal.EndOffset = 0;
@@ -387,7 +384,7 @@ namespace PrireRio {
             this.btn1.BorderColor = System.Drawing.Color.DimGray;
             this.btn1.Checked = false;
             this.btn1.CheckGroupNo = 0;
-            this.btn1.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btn1.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btn1.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btn1.EndColor = System.Drawing.Color.Silver;
             this.btn1.EndOffset = 0;
@@ -415,7 +412,7 @@ namespace PrireRio {
             this.btnSil.BorderColor = System.Drawing.Color.DimGray;
             this.btnSil.Checked = false;
             this.btnSil.CheckGroupNo = 0;
-            this.btnSil.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.btnSil.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.btnSil.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnSil.EndColor = System.Drawing.Color.Silver;
             this.btnSil.EndOffset = 0;
@@ -443,7 +440,7 @@ namespace PrireRio {
             this.buttonMultiLine3.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine3.Checked = false;
             this.buttonMultiLine3.CheckGroupNo = 0;
-            this.buttonMultiLine3.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine3.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine3.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine3.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine3.EndOffset = 0;
@@ -471,7 +468,7 @@ namespace PrireRio {
             this.buttonMultiLine11.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine11.Checked = false;
             this.buttonMultiLine11.CheckGroupNo = 0;
-            this.buttonMultiLine11.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine11.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine11.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine11.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine11.EndOffset = 0;
@@ -499,7 +496,7 @@ namespace PrireRio {
             this.buttonMultiLine4.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine4.Checked = false;
             this.buttonMultiLine4.CheckGroupNo = 0;
-            this.buttonMultiLine4.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine4.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine4.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine4.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine4.EndOffset = 0;
@@ -527,7 +524,7 @@ namespace PrireRio {
             this.buttonMultiLine8.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine8.Checked = false;
             this.buttonMultiLine8.CheckGroupNo = 0;
-            this.buttonMultiLine8.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine8.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine8.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine8.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine8.EndOffset = 0;
@@ -555,7 +552,7 @@ namespace PrireRio {
             this.buttonMultiLine7.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine7.Checked = false;
             this.buttonMultiLine7.CheckGroupNo = 0;
-            this.buttonMultiLine7.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine7.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine7.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine7.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine7.EndOffset = 0;
@@ -583,7 +580,7 @@ namespace PrireRio {
             this.buttonMultiLine9.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine9.Checked = false;
             this.buttonMultiLine9.CheckGroupNo = 0;
-            this.buttonMultiLine9.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine9.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine9.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine9.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine9.EndOffset = 0;
@@ -611,7 +608,7 @@ namespace PrireRio {
             this.buttonMultiLine6.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine6.Checked = false;
             this.buttonMultiLine6.CheckGroupNo = 0;
-            this.buttonMultiLine6.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine6.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine6.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine6.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine6.EndOffset = 0;
@@ -639,7 +636,7 @@ namespace PrireRio {
             this.buttonMultiLine10.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine10.Checked = false;
             this.buttonMultiLine10.CheckGroupNo = 0;
-            this.buttonMultiLine10.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine10.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine10.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine10.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine10.EndOffset = 0;
@@ -667,7 +664,7 @@ namespace PrireRio {
             this.buttonMultiLine5.BorderColor = System.Drawing.Color.DimGray;
             this.buttonMultiLine5.Checked = false;
             this.buttonMultiLine5.CheckGroupNo = 0;
-            this.buttonMultiLine5.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.buttonMultiLine5.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.buttonMultiLine5.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonMultiLine5.EndColor = System.Drawing.Color.Silver;
             this.buttonMultiLine5.EndOffset = 0;
@@ -695,7 +692,7 @@ namespace PrireRio {
             this.dravafenGradientObject2.BorderColor = System.Drawing.Color.DimGray;
             this.dravafenGradientObject2.Checked = false;
             this.dravafenGradientObject2.CheckGroupNo = 0;
-            this.dravafenGradientObject2.ControlType = PrireRio.dravafenGradientObject.ObjControlType.ButtonType;
+            this.dravafenGradientObject2.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
             this.dravafenGradientObject2.DialogResult = System.Windows.Forms.DialogResult.None;
             this.dravafenGradientObject2.EndColor = System.Drawing.Color.Silver;
             this.dravafenGradientObject2.EndOffset = 0;
@@ -717,7 +714,7 @@ namespace PrireRio {
             this.dravafenGradientObject2.WithPressedEffect = true;
             this.dravafenGradientObject2.Click += new System.EventHandler(this.btn1_Click);
             // 
-            // dravafenButtonSetNumber
+            // trxButtonSetNumber
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
@@ -738,7 +735,7 @@ namespace PrireRio {
             this.Controls.Add(this.buttonMultiLine6);
             this.Controls.Add(this.buttonMultiLine10);
             this.Controls.Add(this.buttonMultiLine5);
-            this.Name = "dravafenButtonSetNumber";
+            this.Name = "trxButtonSetNumber";
             this.Size = new System.Drawing.Size(346, 392);
             this.ResumeLayout(false);
 
@@ -746,21 +743,21 @@ namespace PrireRio {
         #endregion
 
         private IContainer components;
-        private dravafenGradientObject btn1;
-        private dravafenGradientObject buttonMultiLine3;
-        private dravafenGradientObject buttonMultiLine4;
-        private dravafenGradientObject buttonMultiLine7;
-        private dravafenGradientObject buttonMultiLine6;
-        private dravafenGradientObject buttonMultiLine5;
-        private dravafenGradientObject buttonMultiLine10;
-        private dravafenGradientObject buttonMultiLine9;
-        private dravafenGradientObject buttonMultiLine8;
-        private dravafenGradientObject buttonMultiLine11;
-        public dravafenGradientObject btnKlavye;
-        public dravafenGradientObject btnEnter;
-        private dravafenGradientObject btnDecimal;
-        public dravafenGradientObject btnSil;
-        private dravafenGradientObject dravafenGradientObject2;
-        public dravafenGradientObject edtActiveControl;
+        private trxGradientObject btn1;
+        private trxGradientObject buttonMultiLine3;
+        private trxGradientObject buttonMultiLine4;
+        private trxGradientObject buttonMultiLine7;
+        private trxGradientObject buttonMultiLine6;
+        private trxGradientObject buttonMultiLine5;
+        private trxGradientObject buttonMultiLine10;
+        private trxGradientObject buttonMultiLine9;
+        private trxGradientObject buttonMultiLine8;
+        private trxGradientObject buttonMultiLine11;
+        public trxGradientObject btnKlavye;
+        public trxGradientObject btnEnter;
+        private trxGradientObject btnDecimal;
+        public trxGradientObject btnSil;
+        private trxGradientObject dravafenGradientObject2;
+        public trxGradientObject edtActiveControl;
     }
 }

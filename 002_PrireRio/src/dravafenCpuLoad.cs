@@ -12,7 +12,7 @@ namespace PrireRio
 	/// Estimates CPU load from summed thread times taken from a toolhelp thread snapshot, returning
 	/// a non-zero figure only on every second call.
 	/// </summary>
-	public  class dravafenCpuLoad : Component
+	public  class trxCpuLoad : Component
 	{
 		private IContainer components;
 		/// <summary>
@@ -36,12 +36,12 @@ namespace PrireRio
 			this.components = new Container();
 		}
 		
-		public dravafenCpuLoad()
+		public trxCpuLoad()
 		{
 			this.InitializeComponent();
 		}
 		
-		public dravafenCpuLoad(IContainer container)
+		public trxCpuLoad(IContainer container)
 		{
 			container.Add(this);
 			this.InitializeComponent();
@@ -53,10 +53,10 @@ namespace PrireRio
 			double ret = 0;
 			int KernelTime = 0;
 			int UserTime = 0;
-			dravafenCpuLoad.AsThreads ts = new dravafenCpuLoad.AsThreads();
-			dravafenCpuLoad.THREADENTRY32[] th = ts.GetThreads(0, ref KernelTime, ref UserTime);
+			trxCpuLoad.AsThreads ts = new trxCpuLoad.AsThreads();
+			trxCpuLoad.THREADENTRY32[] th = ts.GetThreads(0, ref KernelTime, ref UserTime);
 			int index = 0;
-			int stop = Enumerable.Count<dravafenCpuLoad.THREADENTRY32>(th) - 1;
+			int stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 			// Saves the last sample so the difference below measures time used since the previous
 			// call.
 			while (index < stop) {
@@ -65,7 +65,7 @@ namespace PrireRio
 			}
 			
 			index = 0;
-			stop = Enumerable.Count<dravafenCpuLoad.THREADENTRY32>(th) - 1;
+			stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 			while (index < stop) {
 				this.cPU_new[index] = 0;
 				int index2 = 0;
@@ -83,7 +83,7 @@ namespace PrireRio
 			
 			if (mode == 0) {
 				index = 0;
-				stop = Enumerable.Count<dravafenCpuLoad.THREADENTRY32>(th) - 1;
+				stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 				while (index < stop) {
 					// Adds this interval's change, scaled down by 100, to the running total.
 					checked{this.cPU_med[index] += (this.cPU_new[index] - this.cPU_old[index]) / 100;}
@@ -96,7 +96,7 @@ namespace PrireRio
 			if (this.contor == 1) {
 				this.contor = 0;
 				index = 0;
-				stop = Enumerable.Count<dravafenCpuLoad.THREADENTRY32>(th) - 1;
+				stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 				while (index < stop) {
 					// Halving averages the two accumulated intervals.
 					checked{ret += this.cPU_med[index] / 2;}
@@ -104,7 +104,7 @@ namespace PrireRio
 				}
 				
 				index = 0;
-				stop = Enumerable.Count<dravafenCpuLoad.THREADENTRY32>(th) - 1;
+				stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 				while (index < stop) {
 					this.cPU_med[index] = 0;
 					checked {++index;}
@@ -154,7 +154,7 @@ namespace PrireRio
 				byte[] ret = new byte[44];
 				// The entry's size field must hold 44 before Thread32First or the call rejects the
 				// buffer.
-				dravafenCpuLoad.THREADENTRY32.SetUInt(ret, 0, 44);
+				trxCpuLoad.THREADENTRY32.SetUInt(ret, 0, 44);
 				return ret;
 			}
 			

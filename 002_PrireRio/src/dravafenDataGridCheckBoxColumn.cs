@@ -9,7 +9,7 @@ namespace PrireRio {
 	/// Edits boolean cells with a CheckBox bound through CheckState and paints them with bitmaps
 	/// instead of the control.
 	/// </summary>
-	public class dravafenDataGridCheckBoxColumn : dravafenDataGridCustomColumnBase {
+	public class trxDataGridCheckBoxColumn : trxDataGridCustomColumnBase {
 		#region Class Variables
 		private bool FThreeState;
 		/// <summary>
@@ -21,7 +21,7 @@ namespace PrireRio {
 		private Bitmap bmp_tristate = resCheckBox._1_161;
 		#endregion
 
-		#region System.Windows.Forms.CheckBox & dravafenDataGridCustomColumnBase
+		#region System.Windows.Forms.CheckBox & trxDataGridCustomColumnBase
 
 		#region Properties
 

@@ -4,8 +4,8 @@ namespace PrireRio {
     /// <summary>
     /// Edits cells with a ComboBox; with no bound property override it uses the base class default.
     /// </summary>
-    public class dravafenDataGridComboBoxColumn : dravafenDataGridCustomColumnBase {
-        #region System.Windows.Forms.ComboBox & dravafenDataGridCustomColumnBase
+    public class trxDataGridComboBoxColumn : trxDataGridCustomColumnBase {
+        #region System.Windows.Forms.ComboBox & trxDataGridCustomColumnBase
 
         #region Protected Methods
 

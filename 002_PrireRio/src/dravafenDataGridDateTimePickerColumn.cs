@@ -5,11 +5,11 @@ namespace PrireRio {
 	/// Edits date cells with a DateTimePicker bound through its Value property, so the bound column
 	/// must hold values the picker accepts as a DateTime.
 	/// </summary>
-	public class dravafenDataGridDateTimePickerColumn : dravafenDataGridCustomColumnBase {
+	public class trxDataGridDateTimePickerColumn : trxDataGridCustomColumnBase {
 		//-------------------------------------------------------------------------
 		//----------------------------CLASS METHODS--------------------------------
 		//-------------------------------------------------------------------------
-		#region System.Windows.Forms.DateTimePicker & dravafenDataGridCustomColumnBase
+		#region System.Windows.Forms.DateTimePicker & trxDataGridCustomColumnBase
 
 		public virtual DateTimePicker DateTimePicker {
 			get {

@@ -5,7 +5,7 @@ namespace PrireRio {
 	/// Edits a cell with a borderless multiline TextBox whose Text property is read and written as
 	/// the cell value.
 	/// </summary>
-	public class dravafenDataGridTextBoxColumn : dravafenDataGridCustomColumnBase {
+	public class trxDataGridTextBoxColumn : trxDataGridCustomColumnBase {
 		public virtual TextBox TextBox {
 			get {
 				return HostedControl as TextBox;

@@ -10,11 +10,11 @@ namespace PrireRio
 	/// Shows a number as a row of single-digit controls docked left, with DecimalNumber of the
 	/// DigitsNumber digits after the point.
 	/// </summary>
-	public class dravafenDigits : UserControl
+	public class trxDigits : UserControl
 	{
 		private IContainer components;
 		private  Color FBackColor = Color.Black;
-		private System.Collections.Generic.List<dravafenOneDigit> digits = new List<dravafenOneDigit>();
+		private System.Collections.Generic.List<trxOneDigit> digits = new List<trxOneDigit>();
 		private int FDigitsNumber = 2;
 		private int FDecimalNumber = 1;
 		private  Color FDigitOnColor = Color.Red;
@@ -24,7 +24,7 @@ namespace PrireRio
 		//-------------------------------------------------------------------------
 		//----------------------------CLASS CONSTRUCTORS---------------------------
 		//-------------------------------------------------------------------------
-		public dravafenDigits()
+		public trxDigits()
 		{
 			InitializeComponent();
 			// Builds the default two digits so Value can index into the list before DigitsNumber
@@ -53,7 +53,7 @@ namespace PrireRio
 			}
 			this.digits.Clear();
 			for (int index = 0; (index <= (dnumber - 1)); index++) {
-				dravafenOneDigit tmpdigit = new dravafenOneDigit();
+				trxOneDigit tmpdigit = new trxOneDigit();
 				tmpdigit.Parent = this;
 				// Each new digit docks left against the earlier ones, so the first one created
 				// ends up rightmost.
@@ -102,10 +102,10 @@ namespace PrireRio
 				mvalue = mvalue.Replace(".", "");
 				for (int index = 0; (index <= (this.digits.Count - 1)); index++) {
 					try {
-						this.digits[index].Value = (dravafenOneDigit.Numbers)Enum.ToObject(typeof(dravafenOneDigit.Numbers), int.Parse(mvalue[index].ToString()));
+						this.digits[index].Value = (trxOneDigit.Numbers)Enum.ToObject(typeof(trxOneDigit.Numbers), int.Parse(mvalue[index].ToString()));
 						this.digits[index].ShowDot=false;
 					} catch (Exception) {
-						this.digits[index].Value = dravafenOneDigit.Numbers.Blank;
+						this.digits[index].Value = trxOneDigit.Numbers.Blank;
 					}
 				}
 				mvalue=null;
@@ -200,7 +200,7 @@ namespace PrireRio
 			this.SuspendLayout();
 			this.AutoScaleDimensions = new SizeF(96f, 96f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			this.Name = "dravafenDigits";
+			this.Name = "trxDigits";
 			this.ResumeLayout(false);
 
 		}		

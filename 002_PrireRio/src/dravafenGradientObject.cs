@@ -10,10 +10,10 @@ using System.Drawing.Imaging;
 
 namespace PrireRio
 {
-    public class dravafenGradientObject : UserControl
+    public class trxGradientObject : UserControl
     {
         private bool blnWithPressedEffect;
-        public dravafenGradientObject()
+        public trxGradientObject()
         {
             InitializeComponent();
         }
@@ -25,8 +25,7 @@ namespace PrireRio
         public void WriteLog(string msj)
         {
             string retString;
-            retString = (Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\");
-            retString = retString.Replace("file:\\", "");
+            retString = (Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\");
             System.IO.FileInfo ctrFile = new System.IO.FileInfo(retString + "LogFile.ini");
             // This text is always added, making the file longer over time 
             // if it is not deleted. 
@@ -84,11 +83,13 @@ namespace PrireRio
         {
             ButtonType,
             RadioButtonType,
-            LabelType
+            LabelType,
+            Button = ButtonType, Normal = ButtonType, NormalButton = ButtonType, ccNormal = ButtonType, BUTTON = ButtonType, ControlButton = ButtonType, GradientButton = ButtonType, RoundRect = ButtonType, trxButton = ButtonType,
+            Label = LabelType, ControlLabel = LabelType, trxLabel = LabelType, LABEL = LabelType, RadioButton = RadioButtonType
         }
 
-        private dravafenSplash FRMSplash;
-        public dravafenSplash ProgressForm
+        private trxSplash FRMSplash;
+        public trxSplash ProgressForm
         {
             get { return FRMSplash; }
             set
@@ -474,7 +475,7 @@ namespace PrireRio
                 // reached from this control's own code.
                 if (FRMSplash.IsDisposed)
                 {
-                    FRMSplash = new dravafenSplash();
+                    FRMSplash = new trxSplash();
                 }
                 FRMSplash.BackColor = Color.Red;
                 FRMSplash.Parent = Bulucu;
@@ -623,15 +624,15 @@ namespace PrireRio
                 {
                     // This is an exact type comparison, so instances of a subclass never take part
                     // in the group.
-                    if (ctrl.GetType() == typeof(dravafenGradientObject))
+                    if (ctrl.GetType() == typeof(trxGradientObject))
                     {
-                        if ((ctrl as dravafenGradientObject).ControlType == ObjControlType.RadioButtonType)
+                        if ((ctrl as trxGradientObject).ControlType == ObjControlType.RadioButtonType)
                         {
-                            if ((ctrl as dravafenGradientObject).CheckGroupNo == CheckGroupNo)
+                            if ((ctrl as trxGradientObject).CheckGroupNo == CheckGroupNo)
                             {
-                                if ((ctrl as dravafenGradientObject) != this)
+                                if ((ctrl as trxGradientObject) != this)
                                 {
-                                    (ctrl as dravafenGradientObject).Checked = false;
+                                    (ctrl as trxGradientObject).Checked = false;
                                 }
                             }
                         }
@@ -1313,10 +1314,10 @@ namespace PrireRio
         {
             this.SuspendLayout();
             // 
-            // dravafenGradientObject
+            // trxGradientObject
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.Name = "dravafenGradientObject";
+            this.Name = "trxGradientObject";
             this.Size = new System.Drawing.Size(125, 43);
             this.ResumeLayout(false);
 

@@ -6,16 +6,16 @@ namespace PrireRio
 	/// <summary>
 	/// Reads system memory figures through GlobalMemoryStatus.
 	/// </summary>
-	public class dravafenMemoryLoad : Component
+	public class trxMemoryLoad : Component
 	{
 		private IContainer components;
 
-		public dravafenMemoryLoad()
+		public trxMemoryLoad()
 		{
 			this.InitializeComponent();
 		}
 
-		public dravafenMemoryLoad(IContainer container)
+		public trxMemoryLoad(IContainer container)
 		{
 			container.Add(this);
 			this.InitializeComponent();
@@ -23,16 +23,16 @@ namespace PrireRio
 
 		public int getMemoryLoad()
 		{
-			dravafenMemoryLoad.MemoryInfo.MEMORYSTATUS status = new dravafenMemoryLoad.MemoryInfo.MEMORYSTATUS();
-			dravafenMemoryLoad.MemoryInfo.GetMemoryStatus(ref status);
+			trxMemoryLoad.MemoryInfo.MEMORYSTATUS status = new trxMemoryLoad.MemoryInfo.MEMORYSTATUS();
+			trxMemoryLoad.MemoryInfo.GetMemoryStatus(ref status);
 			// dwMemoryLoad is a percentage from 0 to 100.
 			return (int)status.dwMemoryLoad;
 		}
 
 		public int getFreeMemory()
 		{
-			dravafenMemoryLoad.MemoryInfo.MEMORYSTATUS status = new dravafenMemoryLoad.MemoryInfo.MEMORYSTATUS();
-			dravafenMemoryLoad.MemoryInfo.GetMemoryStatus(ref status);
+			trxMemoryLoad.MemoryInfo.MEMORYSTATUS status = new trxMemoryLoad.MemoryInfo.MEMORYSTATUS();
+			trxMemoryLoad.MemoryInfo.GetMemoryStatus(ref status);
 			// The cast happens before the division, so free bytes above int.MaxValue turn
 			// negative; the result is kilobytes.
 			return (int)status.dwAvailPhys / 1024;

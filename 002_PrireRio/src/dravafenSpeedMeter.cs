@@ -10,7 +10,7 @@ namespace PrireRio
     /// 275-degree sweep. The sweep runs from lower left, over the top, to lower right, and the gap
     /// below is masked with the background colour.
     /// </summary>
-    public class dravafenSpeedMeter : UserControl
+    public class trxSpeedMeter : UserControl
     {
 
         private double Fdegree;
@@ -33,7 +33,7 @@ namespace PrireRio
         private Color FEndColorValue = Color.Silver;
      
 
-        public dravafenSpeedMeter()
+        public trxSpeedMeter()
         {
             InitializeComponent();
             LabelFont = new Font("Tahoma", 14, FontStyle.Bold);
@@ -715,12 +715,12 @@ namespace PrireRio
             this.SuspendLayout();
             
             // 
-            // dravafenSpeedMeter
+            // trxSpeedMeter
             // 
             
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.Name = "dravafenSpeedMeter";
+            this.Name = "trxSpeedMeter";
             this.Size = new System.Drawing.Size(200, 200);
             this.ResumeLayout(false);
 

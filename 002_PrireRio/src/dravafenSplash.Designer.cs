@@ -1,6 +1,6 @@
 namespace PrireRio
 {
-    partial class dravafenSplash
+    partial class trxSplash
     {
         /// <summary> 
         /// Required designer variable.
@@ -60,14 +60,14 @@ namespace PrireRio
             this.lblKayitBilgisi.Size = new System.Drawing.Size(158, 15);
             this.lblKayitBilgisi.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // dravafenSplash
+            // trxSplash
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.Red;
             this.Controls.Add(this.pnlIslem);
             this.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular);
-            this.Name = "dravafenSplash";
+            this.Name = "trxSplash";
             this.Size = new System.Drawing.Size(240, 84);
             this.pnlIslem.ResumeLayout(false);
             this.ResumeLayout(false);

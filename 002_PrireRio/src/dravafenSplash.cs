@@ -6,14 +6,14 @@ using System.IO;
 
 namespace PrireRio
 {
-    public delegate void SplashDoWork(dravafenSplash splash);
+    public delegate void SplashDoWork(trxSplash splash);
 
-    public partial class dravafenSplash : UserControl
+    public partial class trxSplash : UserControl
     {
         public StreamWriter WriteIniFile;
         private string FText;
        
-        public dravafenSplash()
+        public trxSplash()
         {
             InitializeComponent();
         }
@@ -165,8 +165,7 @@ namespace PrireRio
             // Any failure is swallowed, so logging never throws to the caller.
             try
             {
-                string ek = System.IO.Path.GetDirectoryName (System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
-                ek = ek.Replace("file:\\", "");
+                string ek = System.IO.Path.GetDirectoryName (System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\";
                 FileInfo LogDosya = new FileInfo(ek + "LogFile.ini");
 
                 using (WriteIniFile)

@@ -1,6 +1,6 @@
 namespace PrireRio
 {
-    partial class dravafenTextSearchReturn
+    partial class trxTextSearchReturn
     {
         /// <summary> 
         /// Required designer variable.
@@ -40,13 +40,13 @@ namespace PrireRio
             this.lbDegerList.TabIndex = 2;
             this.lbDegerList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lbDegerList_KeyDown);
             // 
-            // dravafenTextSearchReturn
+            // trxTextSearchReturn
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.lbDegerList);
-            this.Name = "dravafenTextSearchReturn";
+            this.Name = "trxTextSearchReturn";
             this.Size = new System.Drawing.Size(218, 131);
             this.Click += new System.EventHandler(this.dravafenTextSearchReturn_Click);
             this.ResumeLayout(false);

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 namespace PrireRio
 {
-    public partial class dravafenTextSearchReturn : UserControl
+    public partial class trxTextSearchReturn : UserControl
     {
-        public dravafenTextSearchReturn()
+        public trxTextSearchReturn()
         {
             InitializeComponent();
         }

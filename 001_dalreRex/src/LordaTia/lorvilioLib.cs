@@ -1,17 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
-using trObject;
 using System.Xml.Schema;
 
 using System.Text;
-using OpenNETCF.Net.NetworkInformation;
 using System.Net.Sockets;
 
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
-namespace LordaTia
-{
 	public partial class lorvilioLib
 	{
 
@@ -307,4 +303,3 @@ namespace LordaTia
             return VSqlParam;
         }
 	}
-}

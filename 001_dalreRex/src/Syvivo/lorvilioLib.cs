@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Web;
 using System.Data.SqlServerCe;
 
-namespace Syvivo
-{
     public partial class lorvilioLib
     {
         /// <summary>
@@ -516,4 +514,3 @@ namespace Syvivo
             }
         }
     }
-}

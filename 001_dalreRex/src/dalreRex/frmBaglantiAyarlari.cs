@@ -2619,7 +2619,7 @@ namespace dalreRex
 			cbSirket.SelectedValue = SrvLib.Companyid.ToString();
 			
 			SrvLib.ScaleControl(this);
-			SrvLib.ActiveControl = (System.Windows.Forms.Control) edtCihazId;
+			SrvLib.ActiveControl = edtCihazId;
 			if(SrvLib.GetRota == "Checked")
 				chkRota.CheckState = CheckState.Checked;
 			else

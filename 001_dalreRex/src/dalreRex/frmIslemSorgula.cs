@@ -7,7 +7,6 @@ namespace dalreRex
   using dalreRex;
   using System.Windows.Forms;
   using System.Data;
-  using Syvivo.Source.Classes;
   using System.Data.SqlServerCe;
 
   public class frmIslemSorgula : Form

@@ -31,6 +31,8 @@ namespace dalreRex
 
         private void trxGradientObject1_Click(object sender, EventArgs e)
         {
+            imgSon.Image = Camera.CameraDevice.TakePicture();
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -2,12 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using lorvilioSys;
-using lorvilioLib;
-using OpenNETCF.Net;
-using TREXCEWS = lorvilioWM.TRXCEWS;
 using System.IO.Ports;
-using OpenNETCF.Threading;
 
 namespace dalreRex
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Syvivo.Common;
 
 namespace dalreRex
 {

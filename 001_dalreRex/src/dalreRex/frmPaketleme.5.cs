@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using OpenNETCF.Win32;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.Data.SqlClient;

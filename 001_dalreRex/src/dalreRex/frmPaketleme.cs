@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using System.Data;
-using Microsoft.WindowsCE.Forms;
 using dalreRex;
 using System.Data.SqlServerCe;
 using log4net;
 using log4net.Config;
-using Resco.ProgressBar;
 
 
 namespace dalreRex

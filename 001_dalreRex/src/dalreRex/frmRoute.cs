@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 using dalreRex;
 using PrireRio;
 using System.Web.Services;

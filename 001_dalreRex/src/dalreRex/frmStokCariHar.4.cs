@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using dalreRex;
 using System.Data.SqlServerCe;
-using Microsoft.WindowsCE.Forms;
 
 namespace dalreRex
 {

@@ -6,9 +6,6 @@ using log4net;
 using System.Data.SqlClient;
 using dalreRex;
 using PrireRio;
-using lorvilioLibCf;
-using Resco.Controls.CommonControls;
-using OpenNETCF.Net;
 using System.Data.Common;
 using System.Data.SqlServerCe;
 

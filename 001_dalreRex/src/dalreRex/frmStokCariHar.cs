@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using dalreRex;
-using OpenNETCF.Net;
 using log4net;
 
 namespace dalreRex
