@@ -14,7 +14,7 @@ using log4net;
 /// </summary>
 public partial class lorvilioLib
 {
-	public int Companyid;
+
 	
 	#region İrsaliye, paketten irsaliye oluştur
 

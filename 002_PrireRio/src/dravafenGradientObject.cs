@@ -186,7 +186,8 @@ namespace PrireRio
 
         public override string Text
         {
-            get { return FText; }
+            // Never null, like Control.Text: Mono's X11 driver cannot take a null window title.
+            get { return FText ?? ""; }
             set
             {
                 if (FText == value)
@@ -973,7 +974,7 @@ namespace PrireRio
                     // Wrapping is measured on the target Graphics, while the final measure and
                     // drawing use the buffer's Graphics.
                     s = EditToText(gr);
-                    StringFormat sf = new StringFormat();
+                    StringFormat sf = new StringFormat(StringFormatFlags.NoClip); // unclipped, so libgdiplus keeps the marks above Ğ, Ü, İ, Ö
                     SizeF textSize = g2.MeasureString(s, this.Font);
                     Rectangle strRect = new Rectangle(0, 0, (int)textSize.Width + 1, (int)textSize.Height);
                     if ((ctrImage) != null)

@@ -8,7 +8,7 @@ namespace PrireRio {
 	/// <summary>
 	/// A DataGrid column that paints its cells itself and, while a cell is edited, lays the control
 	/// from CreateHostedControl over it. The control's GetBoundPropertyName property carries the cell
-	/// value; it is written back on Commit only when the user changed it.
+	/// value; it is written back on Commit only when it differs from what Edit put there.
 	/// </summary>
 	public abstract class trxDataGridCustomColumnBase : DataGridColumnStyle {
 		private Control _hostedControl;
@@ -16,7 +16,8 @@ namespace PrireRio {
 		private string _format;
 		private CurrencyManager _source;
 		private int _editRow = -1;
-		private bool _changed;
+		private object _editValue;
+		private bool _started;
 		private bool _binding;
 
 		public DataGrid Owner { get; set; }
@@ -82,9 +83,9 @@ namespace PrireRio {
 		}
 
 		private void HostedValueChanged(object sender, EventArgs e) {
-			if (_binding || _changed || _editRow < 0)
+			if (_binding || _started || _editRow < 0)
 				return;
-			_changed = true;
+			_started = true;
 			ColumnStartedEditing(HostedControl);
 		}
 
@@ -137,7 +138,7 @@ namespace PrireRio {
 				grid.Controls.Add(c);
 			_source = source;
 			_editRow = rowNum;
-			_changed = false;
+			_started = false;
 			PropertyDescriptor prop = BoundProperty;
 			_binding = true;
 			try {
@@ -151,6 +152,7 @@ namespace PrireRio {
 			finally {
 				_binding = false;
 			}
+			_editValue = prop.GetValue(c);
 			bool ro = readOnly || ReadOnly || (DataGridTableStyle != null && DataGridTableStyle.ReadOnly);
 			// Typing into a grid cell that is not yet edited starts the edit with the typed text.
 			if (!ro && !string.IsNullOrEmpty(displayText) && prop.PropertyType == typeof(string))
@@ -165,14 +167,15 @@ namespace PrireRio {
 		}
 
 		protected override bool Commit(CurrencyManager dataSource, int rowNum) {
-			if (_changed) {
+			object value = _editRow < 0 ? _editValue : BoundProperty.GetValue(HostedControl);
+			if (!Equals(value, _editValue)) {
 				try {
-					SetColumnValueAtRow(dataSource, rowNum, FromHosted(BoundProperty.GetValue(HostedControl)));
+					SetColumnValueAtRow(dataSource, rowNum, FromHosted(value));
 				}
 				catch (Exception) {
 					return false;
 				}
-				_changed = false;
+				_editValue = value;
 				Invalidate();
 			}
 			HideHostedControl();
@@ -180,7 +183,6 @@ namespace PrireRio {
 		}
 
 		protected override void Abort(int rowNum) {
-			_changed = false;
 			HideHostedControl();
 			Invalidate();
 		}

@@ -22,9 +22,9 @@ namespace PrireRio {
             this.Controls.Add(this.edtActiveControl);
             string[] satirlar = { "1234567890", "QWERTYUIOPĞÜ", "ASDFGHJKLŞİ", "ZXCVBNMÖÇ.," };
             for (int s = 0; s < satirlar.Length; s++) {
-                int sol = (346 - satirlar[s].Length * 29) / 2;
+                int sol = (346 - satirlar[s].Length * 28) / 2;
                 for (int i = 0; i < satirlar[s].Length; i++)
-                    TusEkle(satirlar[s][i].ToString(), new Rectangle(sol + i * 29, 47 + s * 68, 28, 66), btnTus_Click);
+                    TusEkle(satirlar[s][i].ToString(), new Rectangle(sol + i * 28, 47 + s * 68, 27, 66), btnTus_Click);
             }
             TusEkle("123", new Rectangle(3, 319, 80, 66), btnNumara_Click);
             TusEkle("Boşluk", new Rectangle(86, 319, 170, 66), btnBosluk_Click);
@@ -44,13 +44,13 @@ namespace PrireRio {
             tus.ControlType = trxGradientObject.ObjControlType.ButtonType;
             tus.EndColor = Color.Silver;
             tus.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
-            tus.Font = new Font("Arial", 12F, FontStyle.Regular);
+            tus.Font = new Font("Arial", 18F, FontStyle.Regular);
             tus.GradientEnabled = true;
             tus.ProgressShow = false;
             tus.RoundedCorner = true;
             tus.StartColor = Color.White;
             tus.Text = yazi;
-            tus.TextAlign = ContentAlignment.MiddleCenter;
+            tus.TextAlign = ContentAlignment.TopCenter;
             tus.WithPressedEffect = true;
             tus.Bounds = yer;
             tus.Click += tiklama;

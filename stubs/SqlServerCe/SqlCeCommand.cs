@@ -78,7 +78,7 @@ namespace System.Data.SqlServerCe
             try
             {
                 string sql = SqliteText();
-                if (SqlCeSchema.Alter(connection, CommandText)) { use(SqlCeSchema.Empty(connection)); return; }
+                if (SqlDialect.AlterTable(connection.Inner, connection.Current == null ? null : connection.Current.Inner, CommandText, connection.CaseSensitive)) sql = "";
                 using (var cmd = connection.Inner.CreateCommand())
                 {
                     cmd.CommandText = sql.Trim().Length == 0 ? "SELECT 1 WHERE 0" : sql;

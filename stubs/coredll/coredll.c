@@ -89,3 +89,6 @@ int BitBlt(void *hdcDest, int x, int y, int w, int h, void *hdcSrc, int xSrc, in
 void *GetDC(void *hWnd) { return 0; }
 
 void *ReleaseDC(void *hWnd, void *hDC) { return 0; }
+
+/* No key is injected: on this machine the keyboard is the real one. */
+void keybd_event(uint8_t bVk, uint8_t bScan, int dwFlags, int dwExtraInfo) { }

@@ -162,7 +162,7 @@ namespace dalreRex.Tests
                 Assert.False(colAdi.TextBox.Visible);
                 Assert.True(colSec.CheckBox.Visible);
                 Assert.Equal(CheckState.Unchecked, colSec.CheckBox.CheckState);
-                colSec.CheckBox.Checked = true;
+                Cagir(colSec.CheckBox, "OnClick", EventArgs.Empty);
 
                 grid.CurrentCell = new DataGridCell(1, 1);
                 Application.DoEvents();
@@ -174,7 +174,27 @@ namespace dalreRex.Tests
                 Assert.Equal(true, dt.Rows[0]["SECILI"]);
                 Assert.Equal("ARMUT", dt.Rows[1]["ADI"]);
                 Assert.Equal(true, dt.Rows[1]["SECILI"]);
+                // The cells left behind are painted by the columns: the text, and the checked box image.
+                using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, grid.Size));
+                    Assert.True(KoyuPiksel(bmp, grid.GetCellBounds(0, 0)) > 0);
+                    Assert.True(KoyuPiksel(bmp, grid.GetCellBounds(0, 1)) > 0);
+                }
             }
+        }
+
+        static int KoyuPiksel(Bitmap bmp, Rectangle hucre)
+        {
+            int n = 0;
+            for (int x = hucre.Left + 2; x < hucre.Right - 2; x++)
+                for (int y = hucre.Top + 2; y < hucre.Bottom - 2; y++)
+                {
+                    Color c = bmp.GetPixel(x, y);
+                    if (c.R < 100 && c.G < 100 && c.B < 100)
+                        n++;
+                }
+            return n;
         }
     }
 }

@@ -16,7 +16,6 @@ namespace dalreRex
         {
             lorvilioLib SrvLib = new lorvilioLib();
             SrvLib.ProgramPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
-            SrvLib.CeLib.SrvLib = SrvLib;
             SrvLib.GetSystemIni();
             LordaTia.LorvilioLogger.Setup("dalreRex " + Assembly.GetExecutingAssembly().GetName().Version);
             if (Giris(SrvLib))
