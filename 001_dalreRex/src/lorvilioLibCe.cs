@@ -1981,9 +1981,9 @@ internal class lorvilioLibCe
                 return true;
             }
             CedbGlobal.ConnectionString = "Data Source=" + SrvLib.ProgramPath + "data\\DalreRex.sdf;Temp File Max Size=512;Case Sensitive=False;Max Database Size=1024;Max Buffer Size=8019;Default Lock Escalation =30000;Default Lock Timeout=30000;Persist Security Info=False";
-            if (!Directory.Exists(SrvLib.ProgramPath + "Data\\"))
+            if (!Directory.Exists(SrvLib.ProgramPath + "data\\"))
             {
-                Directory.CreateDirectory(SrvLib.ProgramPath + "Data\\");
+                Directory.CreateDirectory(SrvLib.ProgramPath + "data\\");
             }
             SqlCeEngine engineTest;
             using (engineTest = new SqlCeEngine(CedbGlobal.ConnectionString))

@@ -1,13 +1,13 @@
 // Stand-in for Microsoft SQL Server's T-SQL front end: splits a batch into statements (statements need no ';'),
 // parses DECLARE / SET @v / SELECT @v = / IF .. ELSE / BEGIN .. END / EXEC / CREATE PROCEDURE, and rewrites the
-// server-only constructs (TOP, hints, dbo., catalog names, CONVERT/CAST, GETDATE() - n, dd.MM.yyyy dates, PIVOT)
-// before the shared SqlStandIn.SqlDialect translation.
+// server-only constructs (catalog names, DATEPART, PIVOT) before the shared SqlStandIn.SqlDialect translation.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using SqlStandIn;
 
 namespace SqlServerStub
 {
@@ -356,39 +356,13 @@ namespace SqlServerStub
 
         // ---------------------------------------------------------------- server-only rewrites
 
-        public static readonly string[] Catalog = { "SYSOBJECTS", "SYSCOLUMNS", "SYSTYPES", "SYSINDEXES", "SYSINDEXKEYS",
-            "SYS_TABLES", "SYS_OBJECTS", "SYS_COLUMNS", "INFORMATION_SCHEMA_TABLES", "INFORMATION_SCHEMA_COLUMNS" };
+        public static readonly string[] Catalog = { "SYSOBJECTS", "SYSCOLUMNS", "SYSTYPES", "SYSINDEXES", "SYSINDEXKEYS", "SYS_TABLES", "SYS_OBJECTS" };
 
-        static readonly Regex DmyDate = new Regex(@"^(\d{1,2})\.(\d{1,2})\.(\d{4})(?: (\d{1,2}):(\d{2})(?::(\d{2}))?)?$");
-        static readonly Regex MdyDate = new Regex(@"^(\d{1,2})/(\d{1,2})/(\d{4})(?: (\d{1,2}):(\d{2})(?::(\d{2}))?(?: ?([AP]M))?)?$", RegexOptions.IgnoreCase);
-        static readonly Regex IsoDate = new Regex(@"^(\d{4})-(\d{2})-(\d{2})(?:[ T](\d{2}):(\d{2})(?::(\d{2})(?:\.(\d{1,7}))?)?)?$");
+        static readonly Regex MdyDate = new Regex(@"^\d{1,2}/\d{1,2}/\d{4}( \d{1,2}:\d{2}(:\d{2})?( ?[AP]M)?)?$", RegexOptions.IgnoreCase);
+        static readonly HashSet<string> Comparisons = new HashSet<string> { "=", "<", ">", "<=", ">=", "<>", "!=" };
 
-        /// <summary>A date written the way this code writes dates, in the engine's stored form; else null.</summary>
-        public static string DateLiteral(string s)
-        {
-            Match m = DmyDate.Match(s);
-            int y, mo, d, h = 0, mi = 0, se = 0, ms = 0;
-            if (m.Success) { d = Int(m, 1); mo = Int(m, 2); y = Int(m, 3); h = Int(m, 4); mi = Int(m, 5); se = Int(m, 6); }
-            else if ((m = MdyDate.Match(s)).Success)
-            {
-                mo = Int(m, 1); d = Int(m, 2); y = Int(m, 3); h = Int(m, 4); mi = Int(m, 5); se = Int(m, 6);
-                string ampm = m.Groups[7].Value.ToUpperInvariant();
-                if (ampm == "PM" && h < 12) h += 12;
-                if (ampm == "AM" && h == 12) h = 0;
-            }
-            else if ((m = IsoDate.Match(s)).Success)
-            {
-                y = Int(m, 1); mo = Int(m, 2); d = Int(m, 3); h = Int(m, 4); mi = Int(m, 5); se = Int(m, 6);
-                if (m.Groups[7].Success) ms = Int(m, 7) * (int)Math.Pow(10, 3 - Math.Min(3, m.Groups[7].Length)) / (m.Groups[7].Length > 3 ? (int)Math.Pow(10, m.Groups[7].Length - 3) : 1);
-            }
-            else return null;
-            if (mo < 1 || mo > 12 || d < 1 || d > DateTime.DaysInMonth(y, mo) || h > 23 || mi > 59 || se > 59) return null;
-            return new DateTime(y, mo, d, h, mi, se, ms).ToString(SqlType.DateFormat, CultureInfo.InvariantCulture);
-        }
-
-        static int Int(Match m, int g) { return m.Groups[g].Success && m.Groups[g].Length > 0 ? int.Parse(m.Groups[g].Value) : 0; }
-
-        /// <summary>Rewrites one statement's tokens for SQLite. pivotColumns gives the column names of a subquery.</summary>
+        /// <summary>Rewrites what only the server is sent (catalog names, DATEPART, PIVOT, a date written as
+        /// DateTime.ToString() gives it in the invariant culture); SqlDialect.Translate does the rest.</summary>
         public static List<Tok> Rewrite(List<Tok> src, Func<List<Tok>, string[]> pivotColumns, out bool catalog)
         {
             var t = new List<Tok>(src.Count);
@@ -398,119 +372,25 @@ namespace SqlServerStub
             {
                 Tok x = t[i];
                 bool call = i + 1 < t.Count && t[i + 1].Is("(");
-                if (x.Kind == TK.String) { string d = DateLiteral(x.Text); if (d != null) x.Text = d; continue; }
-                if (x.Kind == TK.Quoted && x.Text.Equals("[dbo]", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Is(".")) { t.RemoveRange(i, 2); i--; continue; }
+                if (x.Kind == TK.String && MdyDate.IsMatch(x.Text) && i > 0 && t[i - 1].Kind == TK.Op && Comparisons.Contains(t[i - 1].Text))
+                {
+                    object d = SqlDialect.ToDate(x.Text, "101");
+                    if (d is DateTime) x.Text = ((DateTime)d).ToString(SqlType.DateFormat, CultureInfo.InvariantCulture);
+                    continue;
+                }
                 if (x.Kind != TK.Word) continue;
                 string u = x.Up;
-                if (u == "DBO" && i + 1 < t.Count && t[i + 1].Is(".")) { t.RemoveRange(i, 2); i--; continue; }
-                if ((u == "SYS" || u == "INFORMATION_SCHEMA") && i + 2 < t.Count && t[i + 1].Is("."))
+                if (u == "SYS" && i + 2 < t.Count && t[i + 1].Is(".") && Array.IndexOf(Catalog, "SYS_" + t[i + 2].Text.ToUpperInvariant()) >= 0)
                 {
-                    string name = u + "_" + t[i + 2].Text.ToUpperInvariant();
-                    if (Array.IndexOf(Catalog, name) >= 0) { t.RemoveRange(i + 1, 2); x.Text = "temp.STUB_" + name; catalog = true; }
-                    continue;
+                    x.Text = "temp.STUB_SYS_" + t[i + 2].Text.ToUpperInvariant();
+                    t.RemoveRange(i + 1, 2);
+                    catalog = true;
                 }
-                if (Array.IndexOf(Catalog, u) >= 0 && !(i > 0 && t[i - 1].Is("."))) { x.Text = "temp.STUB_" + u; catalog = true; continue; }
-                if (u == "WITH" && call && IsHint(t, i + 1)) { t.RemoveRange(i, Close(t, i + 1) - i + 1); i--; continue; }
-                if (u == "NOLOCK" && i > 0 && t[i - 1].Is("(") && i + 1 < t.Count && t[i + 1].Is(")")) { t.RemoveRange(i - 1, 3); i -= 2; continue; }
-                if (call && u == "ISNULL") { x.Text = "ifnull"; continue; }
-                if (call && (u == "LEFT" || u == "RIGHT")) { x.Text = "STUB_" + u; continue; }
-                if (call && u == "DATEPART" && i + 2 < t.Count && t[i + 2].Kind == TK.Word) { t[i + 2] = Tok.Str(t[i + 2].Text.ToUpperInvariant()); continue; }
-                if (call && (u == "CONVERT" || u == "CAST")) { Convert(t, i); continue; }
-                if (call && (u == "GETDATE" || u == "GETUTCDATE") && i + 4 < t.Count && t[i + 2].Is(")") && (t[i + 3].Is("-") || t[i + 3].Is("+")) && t[i + 4].Kind == TK.Number)
-                {
-                    // date + n / date - n: n days
-                    var repl = new List<Tok> { Tok.Word("STUB_ADDDAYS"), Tok.Op("("), Tok.Word(x.Text), Tok.Op("("), Tok.Op(")"), Tok.Op(","), Tok.Op(t[i + 3].Text), new Tok { Kind = TK.Number, Text = t[i + 4].Text }, Tok.Op(")") };
-                    repl[0].Pre = x.Pre;
-                    t.RemoveRange(i, 5);
-                    t.InsertRange(i, repl);
-                    continue;
-                }
-                if (u == "DELETE" && i + 1 < t.Count && !t[i + 1].Is("FROM") && (t[i + 1].Kind == TK.Word || t[i + 1].Kind == TK.Quoted)) { t.Insert(i + 1, Tok.Word("FROM")); continue; }
-                if (u == "PIVOT" && call) { Pivot(t, i, pivotColumns); i = 0; continue; }
+                else if (Array.IndexOf(Catalog, u) >= 0 && !(i > 0 && t[i - 1].Is("."))) { x.Text = "temp.STUB_" + u; catalog = true; }
+                else if (call && u == "DATEPART" && i + 2 < t.Count && t[i + 2].Kind == TK.Word) t[i + 2] = Tok.Str(t[i + 2].Text.ToUpperInvariant());
+                else if (call && u == "PIVOT") { Pivot(t, i, pivotColumns); i = -1; }
             }
-            Top(t);
             return t;
-        }
-
-        static readonly HashSet<string> Hints = new HashSet<string> { "NOLOCK", "INDEX", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "NOWAIT", "READPAST", "TABLOCK", "PAGLOCK", "XLOCK", "FORCESEEK" };
-
-        static bool IsHint(List<Tok> t, int open) { return open + 1 < t.Count && t[open + 1].Kind == TK.Word && Hints.Contains(t[open + 1].Up); }
-
-        /// <summary>CONVERT(type, x[, style]) and CAST(x AS type) in SQLite terms.</summary>
-        static void Convert(List<Tok> t, int i)
-        {
-            int close = Close(t, i + 1);
-            List<Tok> inner = t.GetRange(i + 2, close - i - 2);
-            List<Tok> expr, type;
-            string style = null;
-            if (t[i].Is("CONVERT"))
-            {
-                List<List<Tok>> parts = Split(inner);
-                if (parts.Count < 2) return;
-                type = parts[0]; expr = parts[1];
-                if (parts.Count > 2) style = Text(parts[2]);
-            }
-            else
-            {
-                int depth = 0, asAt = -1;
-                for (int j = 0; j < inner.Count && asAt < 0; j++)
-                {
-                    if (inner[j].Is("(")) depth++;
-                    else if (inner[j].Is(")")) depth--;
-                    else if (depth == 0 && inner[j].Is("AS")) asAt = j;
-                }
-                if (asAt < 0) return;
-                expr = inner.GetRange(0, asAt); type = inner.GetRange(asAt + 1, inner.Count - asAt - 1);
-            }
-            SqlType st = SqlType.Parse(Text(type));
-            var repl = new List<Tok>();
-            if (st != null && st.Kind == SqlKind.DateTime)
-            {
-                repl.Add(Tok.Word("STUB_DATE")); repl.Add(Tok.Op("(")); repl.AddRange(expr);
-                if (style != null) { repl.Add(Tok.Op(",")); repl.Add(new Tok { Kind = TK.Number, Text = style }); }
-                repl.Add(Tok.Op(")"));
-            }
-            else
-            {
-                string to = st == null ? "TEXT" : st.Kind == SqlKind.NVarChar ? "TEXT" : st.Kind == SqlKind.VarBinary ? "BLOB"
-                    : st.Kind == SqlKind.Float || st.Kind == SqlKind.Real || st.Kind == SqlKind.Decimal || st.Kind == SqlKind.Money ? "REAL" : "INTEGER";
-                repl.Add(Tok.Word("CAST")); repl.Add(Tok.Op("(")); repl.AddRange(expr); repl.Add(Tok.Word("AS")); repl.Add(Tok.Word(to)); repl.Add(Tok.Op(")"));
-            }
-            repl[0].Pre = t[i].Pre;
-            t.RemoveRange(i, close - i + 1);
-            t.InsertRange(i, repl);
-        }
-
-        /// <summary>SELECT TOP n ... becomes ... LIMIT n (a UNION branch is wrapped in a subquery first).</summary>
-        static void Top(List<Tok> t)
-        {
-            for (int i = 0; i < t.Count; i++)
-            {
-                if (!t[i].Is("SELECT")) continue;
-                int k = i + 1;
-                if (k < t.Count && (t[k].Is("DISTINCT") || t[k].Is("ALL"))) k++;
-                if (!(k < t.Count && t[k].Is("TOP"))) continue;
-                int numAt = k + 1, len = 2;
-                if (numAt < t.Count && t[numAt].Is("(")) { numAt++; len = 4; }
-                if (numAt >= t.Count) return;
-                string n = t[numAt].Render();
-                t.RemoveRange(k, len);
-                int depth = 0, end = t.Count;
-                bool branch = i > 0 && (t[i - 1].Is("UNION") || t[i - 1].Is("ALL") || t[i - 1].Is("EXCEPT") || t[i - 1].Is("INTERSECT"));
-                for (int j = i + 1; j < t.Count; j++)
-                {
-                    if (t[j].Is("(")) depth++;
-                    else if (t[j].Is(")") && --depth < 0) { end = j; break; }
-                    else if (depth == 0 && (t[j].Is("UNION") || t[j].Is("EXCEPT") || t[j].Is("INTERSECT"))) { end = j; branch = true; break; }
-                }
-                t.InsertRange(end, new[] { Tok.Word("LIMIT"), new Tok { Kind = TK.Number, Text = n } });
-                if (branch)
-                {
-                    t.Insert(end + 2, Tok.Op(")"));
-                    t.InsertRange(i, new[] { Tok.Word("SELECT"), Tok.Op("*"), Tok.Word("FROM"), Tok.Op("(") });
-                    t[i].Pre = " ";
-                }
-            }
         }
 
         /// <summary>(sub) P PIVOT (AGG(v) FOR c IN ([a],[b])) AS pvt  becomes  (SELECT others, AGG(CASE WHEN c = 'a' THEN v END) [a], ... FROM (sub) P GROUP BY others) pvt</summary>

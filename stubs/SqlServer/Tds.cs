@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using SqlStandIn;
 
 namespace SqlServerStub
 {
@@ -20,9 +21,7 @@ namespace SqlServerStub
 
         public SqlType(SqlKind kind) { Kind = kind; }
 
-        public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
-        static readonly string[] DateFormats = { DateFormat, "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd",
-            "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss.FFFFFFF" };
+        public const string DateFormat = SqlDialect.DateFormat;
 
         /// <summary>Type from a declared type name ("NVARCHAR(50)", "DECIMAL(18,2)", "INT"), or null.</summary>
         public static SqlType Parse(string decl)
@@ -83,12 +82,7 @@ namespace SqlServerStub
             return new SqlType(SqlKind.NVarChar) { Length = len > 4000 ? -1 : 4000 };
         }
 
-        public static DateTime? ParseDate(string s)
-        {
-            DateTime d;
-            if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return d;
-            return null;
-        }
+        public static DateTime? ParseDate(string s) { return SqlDialect.ToDate(s, null) as DateTime?; }
 
         public static string Text(object v)
         {
@@ -172,7 +166,7 @@ namespace SqlServerStub
         public byte[] Bytes(int n) { var r = new byte[n]; Buffer.BlockCopy(b, Pos, r, 0, n); Pos += n; return r; }
         public string Unicode(int chars) { string s = Encoding.Unicode.GetString(b, Pos, chars * 2); Pos += chars * 2; return s; }
         public string BVarChar() { return Unicode(U8()); }
-        public void SkipAllHeaders() { Pos += I32() - 4; }
+        public void SkipAllHeaders() { int n = I32(); Pos += n - 4; }
 
         /// <summary>Reads a TYPE_INFO and the value that follows it (RPC parameters).</summary>
         public object TypedValue(out SqlType type)

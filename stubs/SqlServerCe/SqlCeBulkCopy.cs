@@ -26,7 +26,7 @@ namespace ErikEJ.SqlCe
         {
             bool keepNulls = (options & SqlCeBulkCopyOptions.KeepNulls) != 0;
             var columns = new List<KeyValuePair<DataColumn, SqlDialect.ColumnInfo>>();
-            foreach (var c in SqlDialect.Columns(connection.Inner, DestinationTableName))
+            foreach (var c in SqlDialect.Columns(connection.Inner, DestinationTableName, connection.Current == null ? null : connection.Current.Inner))
             {
                 DataColumn source = table.Columns.Cast<DataColumn>().FirstOrDefault(s => string.Equals(s.ColumnName, c.Name, StringComparison.OrdinalIgnoreCase));
                 if (source != null && !c.Identity) columns.Add(new KeyValuePair<DataColumn, SqlDialect.ColumnInfo>(source, c));

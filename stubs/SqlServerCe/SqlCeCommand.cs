@@ -15,6 +15,7 @@ namespace System.Data.SqlServerCe
     {
         SqlCeConnection connection;
         SqlCeTransaction transaction;
+        SqliteCommand inner;
         readonly SqlCeParameterCollection parameters = new SqlCeParameterCollection();
 
         public SqlCeCommand() { }
@@ -36,12 +37,15 @@ namespace System.Data.SqlServerCe
         public override void Cancel() { }
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() { return new SqlCeParameter(); }
+        protected override void Dispose(bool disposing) { if (disposing && inner != null) { inner.Dispose(); inner = null; } base.Dispose(disposing); }
 
+        // rows changed, -1 for statements that change no rows (DDL, SET)
         public override int ExecuteNonQuery()
         {
             int affected = 0;
             Run(r => { do { } while (r.NextResult()); affected = r.RecordsAffected; });
-            return affected;
+            string first = (CommandText ?? "").TrimStart().Split(' ', '\t', '\r', '\n')[0].ToUpperInvariant();
+            return first == "INSERT" || first == "UPDATE" || first == "DELETE" ? affected : -1;
         }
 
         public override object ExecuteScalar()
@@ -78,15 +82,20 @@ namespace System.Data.SqlServerCe
             try
             {
                 string sql = SqliteText();
-                if (SqlDialect.AlterTable(connection.Inner, connection.Current == null ? null : connection.Current.Inner, CommandText, connection.CaseSensitive)) sql = "";
-                using (var cmd = connection.Inner.CreateCommand())
+                SqliteTransaction tx = connection.Current == null ? null : connection.Current.Inner;
+                if (CommandType == CommandType.Text && SqlDialect.AlterTable(connection.Inner, tx, CommandText, connection.CaseSensitive)) sql = "";
+                if (sql.Trim().Length == 0) sql = "SELECT 1 WHERE 0";
+                if (inner == null || inner.Connection != connection.Inner || inner.CommandText != sql)
                 {
-                    cmd.CommandText = sql.Trim().Length == 0 ? "SELECT 1 WHERE 0" : sql;
-                    if (connection.Current != null) cmd.Transaction = connection.Current.Inner;
-                    foreach (SqlCeParameter p in parameters)
-                        cmd.Parameters.AddWithValue(SqlDialect.ParameterName(p.ParameterName), p.SqliteValue());
-                    using (var r = cmd.ExecuteReader()) use(r);
+                    if (inner != null) inner.Dispose();
+                    inner = connection.Inner.CreateCommand();
+                    inner.CommandText = sql;
                 }
+                inner.Transaction = tx;
+                inner.Parameters.Clear();
+                foreach (SqlCeParameter p in parameters)
+                    inner.Parameters.AddWithValue(SqlDialect.ParameterName(p.ParameterName), p.SqliteValue());
+                using (var r = inner.ExecuteReader()) use(r);
             }
             catch (SqliteException ex) { throw new SqlCeException(SqlDialect.Message(ex.Message), ex); }
             catch (InvalidOperationException ex) when (ex.Message.StartsWith("Must add values")) { throw new SqlCeException(ex.Message, ex); }

@@ -116,6 +116,7 @@ namespace System.Data.SqlServerCe
         protected override DbConnection DbConnection { get { return connection; } }
         public override void Commit() { End(true); }
         public override void Rollback() { End(false); }
+        protected override void Dispose(bool disposing) { if (disposing && Inner != null) End(false); base.Dispose(disposing); }
 
         void End(bool commit)
         {

@@ -32,10 +32,10 @@ namespace System.Data.SqlServerCe
                 server.Open();
                 local.Open();
                 using (var select = new SqlCommand(sqlSelectString, server))
-                using (var reader = select.ExecuteReader(CommandBehavior.KeyInfo))
+                using (var reader = select.ExecuteReader())
                 {
                     var schema = reader.GetSchemaTable();
-                    var columns = schema.Rows.Cast<DataRow>().Where(c => !(c["IsHidden"] is bool && (bool)c["IsHidden"])).ToList();
+                    var columns = schema.Rows.Cast<DataRow>().ToList();
                     var defs = columns.Select(c => "\"" + c["ColumnName"] + "\" " + CeType(c)).ToList();
                     using (var create = new SqlCeCommand("CREATE TABLE \"" + localTableName + "\" (" + string.Join(", ", defs) + ")", local))
                         create.ExecuteNonQuery();

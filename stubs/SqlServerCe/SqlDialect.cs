@@ -38,6 +38,7 @@ namespace SqlStandIn
         public static string Translate(string tsql, bool caseSensitive)
         {
             if (string.IsNullOrEmpty(tsql)) return "";
+            if (cache.Count > 5000) cache.Clear();
             return cache.GetOrAdd((caseSensitive ? "1" : "0") + tsql, k =>
             {
                 List<Tok> ts = Tokenize(tsql);
@@ -145,10 +146,13 @@ namespace SqlStandIn
             return items;
         }
 
-        static void Replace(List<Tok> ts, int from, int to, string sqlite)
+        // replaces [from, to) by the tokens of sqlite; returns the index of the last of them
+        static int Replace(List<Tok> ts, int from, int to, string sqlite)
         {
+            var tokens = Tokenize(sqlite);
             ts.RemoveRange(from, to - from);
-            ts.InsertRange(from, Tokenize(sqlite).Select(t => t.Kind == K.Quoted && t.T.StartsWith("\"sqlce") ? new Tok(K.Word, Name(t)) : t));
+            ts.InsertRange(from, tokens);
+            return from + tokens.Count - 1;
         }
 
         // ---------------------------------------------------------------- word-level rewrites
@@ -191,8 +195,8 @@ namespace SqlStandIn
                 else if (t.Is("INFORMATION_SCHEMA") && At(ts, n).IsOp("."))
                 {
                     int w = Next(ts, n);
-                    if (At(ts, w).Is("TABLES")) Replace(ts, i, w + 1, InfoTables);
-                    else if (At(ts, w).Is("COLUMNS")) Replace(ts, i, w + 1, InfoColumns);
+                    if (At(ts, w).Is("TABLES")) i = Replace(ts, i, w + 1, InfoTables);
+                    else if (At(ts, w).Is("COLUMNS")) i = Replace(ts, i, w + 1, InfoColumns);
                 }
                 else if (t.Kind == K.Word && At(ts, n).IsOp("(") && renames.ContainsKey(t.T) && !At(ts, Prev(ts, i)).IsOp("."))
                     t.T = renames[t.T];
@@ -231,7 +235,7 @@ namespace SqlStandIn
         {
             "LOCK_TIMEOUT", "NOCOUNT", "STATISTICS", "DATEFORMAT", "DATEFIRST", "ANSI_NULLS", "ANSI_WARNINGS", "ANSI_PADDING",
             "QUOTED_IDENTIFIER", "ARITHABORT", "XACT_ABORT", "TRANSACTION", "IDENTITY_INSERT", "LANGUAGE", "DEADLOCK_PRIORITY",
-            "CONCAT_NULL_YIELDS_NULL", "TEXTSIZE", "IMPLICIT_TRANSACTIONS", "NUMERIC_ROUNDABORT", "ANSI_NULL_DFLT_ON", "FMTONLY",
+            "CONCAT_NULL_YIELDS_NULL", "TEXTSIZE", "IMPLICIT_TRANSACTIONS", "NUMERIC_ROUNDABORT", "ANSI_NULL_DFLT_ON", "FMTONLY", "NO_BROWSETABLE",
         };
 
         // SET LOCK_TIMEOUT n, SET NOCOUNT ON, SET STATISTICS IO ON, ...: session options SQLite has no use for
@@ -258,15 +262,15 @@ namespace SqlStandIn
                 int open = Next(ts, i);
                 if (t.Kind != K.Word || !At(ts, open).IsOp("(") || At(ts, Prev(ts, i)).IsOp(".")) continue;
                 int close = Close(ts, open);
-                if (t.Is("GETDATE") || t.Is("GETUTCDATE") || t.Is("SYSDATETIME") || t.Is("CURRENT_TIMESTAMP"))
+                if (t.Is("GETDATE") || t.Is("GETUTCDATE") || t.Is("SYSDATETIME"))
                 {
                     string local = t.Is("GETUTCDATE") ? "" : ", 'localtime'";
                     int op = Next(ts, close), num = Next(ts, op);
                     if ((At(ts, op).IsOp("-") || At(ts, op).IsOp("+")) && At(ts, num).Kind == K.Num)
                     {
-                        Replace(ts, i, num + 1, Now + local + ", '" + ts[op].T + ts[num].T + " days')");
+                        i = Replace(ts, i, num + 1, Now + local + ", '" + ts[op].T + ts[num].T + " days')");
                     }
-                    else Replace(ts, i, close + 1, Now + local + ")");
+                    else i = Replace(ts, i, close + 1, Now + local + ")");
                 }
                 else if (t.Is("CONVERT") || t.Is("CAST"))
                 {
@@ -284,7 +288,7 @@ namespace SqlStandIn
                             inner.GetRange(items[1][0], items[1][1] - items[1][0]),
                             items.Count > 2 ? Text(inner, items[2][0], items[2][1]).Trim() : null);
                     }
-                    if (sql != null) Replace(ts, i, close + 1, sql);
+                    if (sql != null) i = Replace(ts, i, close + 1, sql);
                 }
             }
             return ts;
@@ -300,7 +304,7 @@ namespace SqlStandIn
                     var sig = expr.Where(x => x.Kind != K.Space).ToList();
                     if (sig.Count == 1 && sig[0].Kind == K.Str)
                     {
-                        object d = ToDate(Name(new Tok(K.Str, sig[0].T.Substring(1, sig[0].T.Length - 2).Replace("''", "'"))), style);
+                        object d = ToDate(sig[0].T.Substring(1, sig[0].T.Length - 2).Replace("''", "'"), style);
                         if (d is DateTime) return "'" + ((DateTime)d).ToString(DateFormat, CultureInfo.InvariantCulture) + "'";
                     }
                     return "sqlce_date(" + e + ", " + (style ?? "0") + ")";
@@ -322,7 +326,7 @@ namespace SqlStandIn
             {
                 case "INT": case "INTEGER": case "BIGINT": case "SMALLINT": case "TINYINT": case "BIT": return "INTEGER";
                 case "FLOAT": case "REAL": case "DECIMAL": case "NUMERIC": case "MONEY": case "SMALLMONEY": return "REAL";
-                case "IMAGE": case "VARBINARY": case "BINARY": return "BLOB";
+                case "IMAGE": case "VARBINARY": case "BINARY": case "BLOB": return "BLOB";
                 default: return "TEXT";
             }
         }
@@ -341,7 +345,7 @@ namespace SqlStandIn
                 Tok prev = At(ts, p), next = At(ts, n);
                 bool compared = (prev.Kind == K.Op && comparisons.Contains(prev.T) && !Assignment(ts, p))
                     || (next.Kind == K.Op && comparisons.Contains(next.T)) || prev.Is("BETWEEN") || prev.Is("AND") && Between(ts, p)
-                    || prev.IsOp(",") && next.IsOp(")") && At(ts, Prev(ts, Prev(ts, p))).IsOp("(") == false && IfNull(ts, p);
+                    || prev.IsOp(",") && next.IsOp(")") && IfNull(ts, p);
                 if (!compared) continue;
                 object d = ToDate(ts[i].T.Trim('\''), "104");
                 if (d is DateTime) ts[i].T = "'" + ((DateTime)d).ToString(DateFormat, CultureInfo.InvariantCulture) + "'";
@@ -397,24 +401,15 @@ namespace SqlStandIn
         {
             var plus = new List<int>();
             bool text = false;
-            int i = from;
-            while (i < to)
+            int s = ts.Count > from && from < to && ts[from].Kind != K.Space ? from : NextIn(ts, from, to);
+            while (s >= 0)
             {
-                int s = i < to && ts[i].Kind == K.Space ? NextIn(ts, i, to) : i;
-                if (s < 0) break;
                 Tok t = ts[s];
-                // operand
-                bool isString = false;
-                int end = s;
-                if (t.Kind == K.Str) isString = true;
-                else if (t.IsOp("("))
+                bool isString = t.Kind == K.Str;
+                int end = s, open = NextIn(ts, s, to);
+                if (t.IsOp("(")) { end = Close(ts, s); isString = Concat(ts, s + 1, end, true); }
+                else if (t.Kind == K.Word && open >= 0 && ts[open].IsOp("("))
                 {
-                    end = Close(ts, s);
-                    isString = Concat(ts, s + 1, end, true);
-                }
-                else if (t.Kind == K.Word && At(ts, NextIn(ts, s, to)).IsOp("("))
-                {
-                    int open = NextIn(ts, s, to);
                     end = Close(ts, open);
                     bool anyString = false;
                     foreach (var item in Items(ts, open + 1, end)) anyString |= Concat(ts, item[0], item[1], true);
@@ -424,28 +419,26 @@ namespace SqlStandIn
                 else if (t.Is("CASE"))
                 {
                     int depth = 0;
-                    for (end = s + 1; end < to; end++)
+                    for (end = s + 1; end < to - 1; end++)
                     {
                         if (ts[end].Is("CASE")) depth++;
                         else if (ts[end].Is("END") && depth-- == 0) break;
                         else if ((ts[end].Is("THEN") || ts[end].Is("ELSE")) && At(ts, Next(ts, end)).Kind == K.Str) isString = true;
                     }
-                    ConcatCase(ts, s + 1, Math.Min(end, to));
+                    ConcatCase(ts, s + 1, end);
                 }
                 text |= isString;
-                // operator after the operand
                 int op = NextIn(ts, end, to);
-                if (op >= 0 && ts[op].Kind == K.Op && (ts[op].T == "+" || ts[op].T == "-" || ts[op].T == "*" || ts[op].T == "/" || ts[op].T == "%"))
+                if (op >= 0 && ts[op].Kind == K.Op && "+-*/%".Contains(ts[op].T) && ts[op].T.Length == 1)
                 {
                     if (ts[op].T == "+") plus.Add(op);
-                    i = op + 1;
+                    s = NextIn(ts, op, to);
                     continue;
                 }
                 if (text) foreach (int p in plus) ts[p].T = "||";
                 plus.Clear();
                 text = false;
-                i = op < 0 ? to : (op == end ? end + 1 : op);
-                if (op >= 0 && op != end && ts[op].Kind == K.Op) i = op + 1;
+                s = op;
             }
             if (text) foreach (int p in plus) ts[p].T = "||";
         }
@@ -522,40 +515,35 @@ namespace SqlStandIn
                 int n = Next(ts, i);
                 if (t.Is("DELETE") && n >= 0 && !At(ts, n).Is("FROM") && !At(ts, Prev(ts, i)).Is("ON") && !At(ts, Prev(ts, i)).Is("FOR"))
                     ts.Insert(n, new Tok(K.Word, "FROM "));
-                else if (t.Is("CREATE") && At(ts, n).Is("TABLE")) CreateTable(ts, i, n, caseSensitive);
+                else if (t.Is("CREATE") && At(ts, n).Is("TABLE")) CreateTable(ts, n, caseSensitive);
                 else if (t.Is("CREATE") && (At(ts, n).Is("INDEX") || At(ts, n).Is("UNIQUE") || At(ts, n).Is("CLUSTERED") || At(ts, n).Is("NONCLUSTERED"))) CreateIndex(ts, n);
                 else if (t.Is("DROP") && At(ts, n).Is("INDEX")) DropIndex(ts, n);
                 else if (t.Is("ALTER") && At(ts, n).Is("TABLE")) AlterAdd(ts, i, n, caseSensitive);
             }
         }
 
-        static void CreateTable(List<Tok> ts, int create, int table, bool caseSensitive)
+        static void CreateTable(List<Tok> ts, int table, bool caseSensitive)
         {
             int name = Next(ts, table), open = Next(ts, name);
             if (At(ts, name).T.StartsWith("\"#")) ts[table].T = "TEMP TABLE";
             if (!At(ts, open).IsOp("(")) return;
             int close = Close(ts, open);
-            var defs = Items(ts, open + 1, close).Select(r => ts.GetRange(r[0], r[1] - r[0]).Where(x => x.Kind != K.Space).ToList()).ToList();
+            var defs = Items(ts, open + 1, close).Select(r => ts.GetRange(r[0], r[1] - r[0]).Where(x => x.Kind != K.Space).ToList()).Where(d => d.Count > 0).ToList();
             string tableName = Name(ts[name]);
+            var identity = defs.FirstOrDefault(d => !IsConstraint(d) && d.Any(x => x.Is("IDENTITY")));
+            var keys = defs.Where(d => !IsConstraint(d) && d.Any(x => x.Is("PRIMARY"))).Select(d => Name(d[0]))
+                .Concat(defs.Where(d => IsConstraint(d) && d.Any(x => x.Is("PRIMARY"))).SelectMany(KeyColumns)).ToList();
+            bool identityKey = identity != null && keys.All(k => k.Equals(Name(identity[0]), StringComparison.OrdinalIgnoreCase));
             var sqlDefs = new List<string>();
             var after = new List<string>();
-            bool hasKey = defs.Any(d => !IsConstraint(d) && d.Any(x => x.Is("PRIMARY")) && !d.Any(x => x.Is("IDENTITY")))
-                || defs.Any(d => IsConstraint(d) && d.Any(x => x.Is("PRIMARY")) && KeyColumns(d).Count > 1);
             foreach (var d in defs)
             {
-                if (d.Count == 0) continue;
-                if (IsConstraint(d))
-                {
-                    var keys = KeyColumns(d);
-                    if (d.Any(x => x.Is("PRIMARY")) && keys.Count == 1 && defs.Any(c => !IsConstraint(c) && c.Count > 0 && Name(c[0]).Equals(keys[0], StringComparison.OrdinalIgnoreCase) && c.Any(x => x.Is("IDENTITY")) && !hasKey))
-                        continue;
+                if (!IsConstraint(d)) sqlDefs.Add(ColumnDefinition(d, caseSensitive, identityKey, tableName, after));
+                else if (!(identityKey && d.Any(x => x.Is("PRIMARY"))))
                     sqlDefs.Add(string.Join(" ", d.Where(x => !x.Is("CLUSTERED") && !x.Is("NONCLUSTERED")).Select(x => x.T)).Replace("( ", "(").Replace(" )", ")"));
-                }
-                else sqlDefs.Add(ColumnDefinition(d, caseSensitive, !hasKey, tableName, after));
             }
-            int end = Close(ts, open);
-            int stop = Next(ts, end);
-            while (stop >= 0 && (ts[stop].Is("ON") || ts[stop].Is("TEXTIMAGE_ON") || ts[stop].Kind == K.Quoted && Name(ts[stop]) == "PRIMARY" || ts[stop].Is("PRIMARY"))) { end = stop; stop = Next(ts, stop); }
+            int end = close, stop = Next(ts, close);
+            while (stop >= 0 && (ts[stop].Is("ON") || ts[stop].Is("TEXTIMAGE_ON") || ts[stop].Is("PRIMARY") || Name(ts[stop]) == "PRIMARY")) { end = stop; stop = Next(ts, stop); }
             Replace(ts, open, end + 1, "(" + string.Join(", ", sqlDefs) + ")" + string.Concat(after.Select(a => "; " + a)));
         }
 
@@ -607,11 +595,9 @@ namespace SqlStandIn
                 else if (t.Is("DEFAULT") && k + 1 < d.Count)
                 {
                     int e = k + 1;
-                    if (d[e].IsOp("(") || (d[e].Kind == K.Word && e + 1 < d.Count && d[e + 1].IsOp("(")))
-                    {
-                        int depth = 0;
-                        for (; e < d.Count; e++) { if (d[e].IsOp("(")) depth++; else if (d[e].IsOp(")") && --depth <= 0) { if (depth == 0 && !(d[k + 1].Kind == K.Word && e + 1 < d.Count && d[e + 1].IsOp("("))) break; if (depth == 0) break; } }
-                    }
+                    if (d[e].IsOp("-") || d[e].IsOp("+")) e++;
+                    if (d[e].IsOp("(")) e = Close(d, e);
+                    else if (d[e].Kind == K.Word && e + 1 < d.Count && d[e + 1].IsOp("(")) e = Close(d, e + 1);
                     string value = string.Concat(d.Skip(k + 1).Take(e - k).Select(x => x.T));
                     rest.Add("DEFAULT " + (value.StartsWith("(") ? value : "(" + value + ")"));
                     k = e;
@@ -651,7 +637,7 @@ namespace SqlStandIn
         {
             int i = from;
             for (; i >= 0 && !At(ts, i).Is("INDEX"); i = Next(ts, i))
-                if (ts[i].Is("CLUSTERED") || ts[i].Is("NONCLUSTERED")) ts[i].T = "";
+                if (ts[i].Is("CLUSTERED") || ts[i].Is("NONCLUSTERED")) { ts[i].Kind = K.Space; ts[i].T = ""; }
             int name = Next(ts, i), on = Next(ts, name), table = Next(ts, on);
             if (!At(ts, on).Is("ON") || table < 0) return;
             ts[name] = Quote(Name(ts[table]) + "." + Name(ts[name]));
@@ -681,9 +667,10 @@ namespace SqlStandIn
             if (At(ts, from).Is("COLUMN")) from = Next(ts, from);
             if (from < 0 || At(ts, from).Is("CONSTRAINT") || At(ts, from).Is("PRIMARY")) return;
             int end = SelectEnd(ts, from);
+            var after = new List<string>();
             var parts = Items(ts, from, end).Select(r => ts.GetRange(r[0], r[1] - r[0]).Where(x => x.Kind != K.Space).ToList())
-                .Select(d => "ALTER TABLE " + ts[name].T + " ADD COLUMN " + ColumnDefinition(d, caseSensitive, false, Name(ts[name]), new List<string>()));
-            Replace(ts, alter, end, string.Join("; ", parts) + " ");
+                .Select(d => "ALTER TABLE " + ts[name].T + " ADD COLUMN " + ColumnDefinition(d, caseSensitive, false, Name(ts[name]), after)).ToList();
+            Replace(ts, alter, end, string.Join("; ", parts.Concat(after)) + " ");
         }
 
         // ---------------------------------------------------------------- ALTER TABLE that SQLite can only do by rebuilding the table
@@ -707,7 +694,7 @@ namespace SqlStandIn
             var cts = Tokenize(createSql);
             int open = cts.FindIndex(x => x.IsOp("("));
             var defs = Items(cts, open + 1, Close(cts, open)).Select(r => Text(cts, r[0], r[1]).Trim()).ToList();
-            var oldColumns = Columns(c, table).Select(x => "\"" + x.Name + "\"").ToList();
+            var oldColumns = Columns(c, table, tx).Select(x => "\"" + x.Name + "\"").ToList();
             var after = new List<string>();
             bool hasKey = defs.Any(d => d.IndexOf("PRIMARY KEY", StringComparison.OrdinalIgnoreCase) >= 0);
             string newDef = ColumnDefinition(def, caseSensitive, !hasKey, table, after);
@@ -761,13 +748,14 @@ namespace SqlStandIn
         }
 
         // The columns of a table: declared type, identity, default expression.
-        public static List<ColumnInfo> Columns(SqliteConnection c, string table)
+        public static List<ColumnInfo> Columns(SqliteConnection c, string table, SqliteTransaction tx = null)
         {
             var list = new List<ColumnInfo>();
             string sql;
             var triggers = new List<string>();
             using (var cmd = c.CreateCommand())
             {
+                cmd.Transaction = tx;
                 cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @T COLLATE NOCASE";
                 cmd.Parameters.AddWithValue("@T", table);
                 sql = cmd.ExecuteScalar() as string;
@@ -846,7 +834,7 @@ namespace SqlStandIn
                     case SqlDbType.Int: case SqlDbType.BigInt: case SqlDbType.SmallInt: case SqlDbType.TinyInt:
                     case SqlDbType.Float: case SqlDbType.Real: case SqlDbType.Decimal: case SqlDbType.Money: case SqlDbType.SmallMoney:
                         double d;
-                        if (double.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out d) || double.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d))
+                        if (double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out d) || double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                             value = type == SqlDbType.Int || type == SqlDbType.BigInt || type == SqlDbType.SmallInt || type == SqlDbType.TinyInt ? (object)(long)Math.Round(d) : d;
                         break;
                     case SqlDbType.Bit:
@@ -892,7 +880,7 @@ namespace SqlStandIn
                 if (type == typeof(DateTime))
                 {
                     if (s != null) return ToDate(s, null) ?? (object)DBNull.Value;
-                    return DateTime.FromOADate(System.Convert.ToDouble(value, inv) - 2415018.5 + 2415018.5 - 2415018.5 + 2415018.5 >= 0 ? System.Convert.ToDouble(value, inv) : 0);
+                    return DateTime.FromOADate(System.Convert.ToDouble(value, inv));
                 }
                 if (type == typeof(bool)) return s != null ? s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase) : System.Convert.ToDouble(value, inv) != 0;
                 if (type == typeof(Guid)) return value is byte[] ? new Guid((byte[])value) : new Guid(s);
@@ -900,7 +888,7 @@ namespace SqlStandIn
                 if (s != null)
                 {
                     double d;
-                    if (!double.TryParse(s, NumberStyles.Any, inv, out d) && !double.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return DBNull.Value;
+                    if (!double.TryParse(s, NumberStyles.Float, inv, out d) && !double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out d)) return DBNull.Value;
                     value = d;
                 }
                 if (type == typeof(decimal)) return value is double ? (decimal)(double)value : System.Convert.ToDecimal(value, inv);
@@ -916,10 +904,11 @@ namespace SqlStandIn
             int n = r.FieldCount;
             var result = new Result { Names = new string[n], Types = new Type[n] };
             var declared = new Type[n];
+            var hint = new string[n];
             for (int i = 0; i < n; i++)
             {
                 result.Names[i] = r.GetName(i);
-                try { declared[i] = ClrType(r.GetDataTypeName(i)); } catch (InvalidOperationException) { }
+                try { hint[i] = r.GetDataTypeName(i); declared[i] = ClrType(hint[i]); } catch (InvalidOperationException) { }
             }
             while (r.Read())
             {
@@ -937,7 +926,7 @@ namespace SqlStandIn
                 if (t == null)
                 {
                     var values = result.Rows.Select(x => x[i]).Where(v => v != DBNull.Value).ToList();
-                    if (values.Count == 0) t = typeof(string);
+                    if (values.Count == 0) t = hint[i] == "INTEGER" ? typeof(int) : hint[i] == "REAL" ? typeof(double) : typeof(string);
                     else if (values.All(v => v is long)) t = values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? typeof(int) : typeof(long);
                     else if (values.All(v => v is long || v is double)) t = typeof(double);
                     else if (values.All(v => v is string && storedDate.IsMatch((string)v))) t = typeof(DateTime);

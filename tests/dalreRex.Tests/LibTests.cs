@@ -5,7 +5,8 @@ using Xunit;
 namespace dalreRex.Tests
 {
     // The lorvilioLib rules the jobs rest on: document numbers, barcode check digits, weighed-item
-    // barcodes and the settings that frmBaglantiAyarlari saves.
+    // barcodes, the settings that frmBaglantiAyarlari saves, the price source order and the clean-up
+    // of sent documents (the last two on the local database stand-in).
     public class LibTests : IDisposable
     {
         readonly string dizin;
@@ -21,6 +22,7 @@ namespace dalreRex.Tests
 
         public void Dispose()
         {
+            lib.CeClosedb();
             Directory.Delete(dizin, true);
         }
 
@@ -108,6 +110,74 @@ namespace dalreRex.Tests
             Assert.Equal("Checked", lib.BagliEvrak);
             Assert.Equal("Unchecked", lib.PingKullan);
             Assert.Equal("127.0.0.1", lib.ftpip);
+        }
+
+        [Fact]
+        public void GetFiyat_PriceSourceOrderIsContractThenCustomerTypeThenDocumentTypeThenParameter()
+        {
+            lib.Companyid = 1;
+            lib.FiyatTipiKullan = true;
+            foreach (string sql in new[] {
+                "CREATE TABLE DOCUMENTTYPE (COMPANYID INT, DOCUMENTTYPEID INT, STOCKPRICETYPE INT)",
+                "CREATE TABLE UPSYSPARAM (COMPANYID INT, PARAMNAME NVARCHAR(50), PARAMVALUE NVARCHAR(50))",
+                "CREATE TABLE GROUPCODEDISCOUNT (COMPANYID INT, STOCKGROUPCODE NVARCHAR(20), ACTGROUPCODE NVARCHAR(20), DISCOUNT1 FLOAT, DISCOUNT2 FLOAT, DISCOUNT3 FLOAT)",
+                "CREATE TABLE ACT (COMPANYID INT, ACTID INT, GROUPCODE NVARCHAR(20), INVOICEITEMDISCRATE1 FLOAT, INVOICEITEMDISCRATE2 FLOAT, INVOICEITEMDISCRATE3 FLOAT, STOCKPRICETYPEID INT, PSTOCKPRICETYPEID INT)",
+                "CREATE TABLE STOCK (COMPANYID INT, STOCKID INT, GROUPCODE NVARCHAR(20), STOCKPRICETYPEID INT, PSTOCKPRICETYPEID INT)",
+                "CREATE TABLE ACTSTOCKCONT (COMPANYID INT, STOCKID INT, ACTID INT, GRADEID INT, STOCKPRICETYPEID INT, PRICE FLOAT, CURRCODE NVARCHAR(10), CONTSTARTDATE DATETIME, CONTFINISHDATE DATETIME)",
+                "CREATE TABLE ACTSTOCKCONTGP (COMPANYID INT, ACTID INT, STOCKGROUP NVARCHAR(20), STOCKPRICETYPEID INT, PRICE FLOAT, DISCOUNT1 FLOAT, DISCOUNT2 FLOAT, DISCOUNT3 FLOAT, DISCOUNT4 FLOAT, DISCOUNT5 FLOAT, DISCOUNT6 FLOAT)",
+                "CREATE TABLE STOCKPRICE (COMPANYID INT, STOCKID INT, GRADEID INT, STOCKPRICETYPEID INT, PRICE FLOAT)",
+                "INSERT INTO ACT VALUES (1, 5, '', 0, 0, 0, 0, 0)",
+                "INSERT INTO STOCK VALUES (1, 9, '', 0, 0)",
+                "INSERT INTO STOCKPRICE VALUES (1, 9, 0, 2, 20)",
+                "INSERT INTO STOCKPRICE VALUES (1, 9, 0, 3, 30)",
+                "INSERT INTO STOCKPRICE VALUES (1, 9, 0, 4, 40)",
+                "INSERT INTO DOCUMENTTYPE VALUES (1, 7, 2)",
+                "INSERT INTO UPSYSPARAM VALUES (1, 'STOCKPRICETYPE_101', '3')" })
+                lib.CeRunCommand(sql);
+            string i1 = "", i2 = "", i3 = "", i4 = "", i5 = "", i6 = "";
+
+            Assert.Equal(20, lib.GetFiyat(5, 9, 101, 7, ref i1, ref i2, ref i3, ref i4, ref i5, ref i6));
+
+            lib.CeRunCommand("DELETE FROM DOCUMENTTYPE");
+            Assert.Equal(30, lib.GetFiyat(5, 9, 101, 7, ref i1, ref i2, ref i3, ref i4, ref i5, ref i6));
+
+            lib.CeRunCommand("INSERT INTO DOCUMENTTYPE VALUES (1, 7, 2)");
+            lib.CeRunCommand("UPDATE ACT SET STOCKPRICETYPEID = 4");
+            Assert.Equal(40, lib.GetFiyat(5, 9, 101, 7, ref i1, ref i2, ref i3, ref i4, ref i5, ref i6));
+
+            lib.CeRunCommand("INSERT INTO ACTSTOCKCONT VALUES (1, 9, 5, 0, 0, 12.5, 'TL', NULL, NULL)");
+            Assert.Equal(12.5, lib.GetFiyat(5, 9, 101, 7, ref i1, ref i2, ref i3, ref i4, ref i5, ref i6));
+        }
+
+        [Fact]
+        public void AktarilmisVerileriSil_DeletesOnlySentDocumentsOlderThanTheDays_WithTheirLines()
+        {
+            lib.Companyid = 2;
+            lib.CeRunCommand("CREATE TABLE INVOICE (COMPANYID INT, RECEIPTID INT, TRANSDATE DATETIME)");
+            lib.CeRunCommand("CREATE TABLE INVOICEITEM (COMPANYID INT, RECEIPTID INT, ITEMNO INT)");
+            object[,] evraklar = { { -1, 1, -10 }, { -2, 2, -10 }, { -1, 3, 0 }, { 2, 4, -10 } };
+            for (int i = 0; i < evraklar.GetLength(0); i++)
+            {
+                System.Collections.ArrayList prm = new System.Collections.ArrayList();
+                lib.CeAddParams(prm, "COMPANYID", evraklar[i, 0]);
+                lib.CeAddParams(prm, "RECEIPTID", evraklar[i, 1]);
+                lib.CeAddParams(prm, "TRANSDATE", DateTime.Now.AddDays((int)evraklar[i, 2]));
+                lib.CeRunCommand("INSERT INTO INVOICE (COMPANYID, RECEIPTID, TRANSDATE) VALUES (@COMPANYID, @RECEIPTID, @TRANSDATE)", prm);
+                lib.CeRunCommand("INSERT INTO INVOICEITEM VALUES (2, " + evraklar[i, 1] + ", 1)");
+            }
+
+            lib.AktarilmisVerileriSil(3);
+
+            Assert.Equal("3,4", Anahtarlar("SELECT RECEIPTID FROM INVOICE ORDER BY RECEIPTID"));
+            Assert.Equal("3,4", Anahtarlar("SELECT RECEIPTID FROM INVOICEITEM ORDER BY RECEIPTID"));
+        }
+
+        string Anahtarlar(string sql)
+        {
+            System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
+            foreach (System.Data.DataRow dr in lib.CeGetDataTable(sql).Rows)
+                l.Add(dr[0].ToString());
+            return string.Join(",", l);
         }
 
         [Fact]
