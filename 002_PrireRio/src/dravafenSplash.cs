@@ -94,7 +94,7 @@ namespace PrireRio
         {
             get
             {
-                return FText;
+                return FText ?? "";
             }
             set
             {

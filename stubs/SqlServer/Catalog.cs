@@ -54,7 +54,7 @@ namespace SqlServerStub
             int gen = generation;
             if (version == builtVersion && gen == builtGeneration) return;
             bool own = SQLitePCL.raw.sqlite3_get_autocommit(conn.Handle) != 0;
-            if (own) Exec("BEGIN");
+            if (own) Exec("BEGIN IMMEDIATE");
             try { Build(); if (own) Exec("COMMIT"); }
             catch { if (own) Exec("ROLLBACK"); throw; }
             builtVersion = version;

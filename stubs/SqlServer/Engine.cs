@@ -56,7 +56,7 @@ namespace SqlServerStub
             }
             catch
             {
-                if (fresh) { SqliteConnection.ClearAllPools(); File.Delete(dbFile); }
+                if (fresh) foreach (string f in new[] { dbFile, dbFile + "-wal", dbFile + "-shm" }) File.Delete(f);
                 throw;
             }
         }
@@ -68,15 +68,14 @@ namespace SqlServerStub
             foreach (string batch in Regex.Split(File.ReadAllText(file), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
                 if (batch.Trim().Length == 0) continue;
-                var tw = new TokenWriter();
-                w = tw;
+                w = new TokenWriter();
                 Run(TSql.Parse(batch), new Scope());
             }
         }
 
         public void Reset(bool rollback)
         {
-            if (rollback && inTran) { Raw("ROLLBACK"); inTran = false; }
+            if (rollback && inTran) { Raw("ROLLBACK"); inTran = false; catalog.Invalidate(); }
         }
 
         // ---------------------------------------------------------------- requests
@@ -85,7 +84,6 @@ namespace SqlServerStub
         {
             w = writer;
             doneToken = 0xFD;
-            if (Environment.GetEnvironmentVariable("STUB_TRACE") != null) Console.Error.WriteLine("BATCH> " + sql);
             try
             {
                 Run(TSql.Parse(sql), new Scope());
@@ -111,7 +109,9 @@ namespace SqlServerStub
                 else
                 {
                     var args = ps.Select(p => Tuple.Create(p.Name.Length == 0 ? null : p.Name, p.Type.Store(p.Value))).ToList();
-                    scope = CallProc(proc, args);
+                    string[] body = Proc(proc.Substring(proc.LastIndexOf('.') + 1).Trim('[', ']'));
+                    scope = Bind(Params(body[0]), args, proc);
+                    Run(TSql.Parse(body[1]), scope);
                 }
                 w.ReturnStatus(0);
                 for (int i = 0; i < ps.Count; i++)
@@ -146,6 +146,7 @@ namespace SqlServerStub
                     case 7: case 8:
                         if (!inTran) throw new SqlError(3902, "The " + (request == 7 ? "COMMIT" : "ROLLBACK") + " TRANSACTION request has no corresponding BEGIN TRANSACTION.");
                         inTran = false;
+                        if (request == 8) catalog.Invalidate();
                         if (raw.sqlite3_get_autocommit(conn.Handle) == 0) Raw(request == 7 ? "COMMIT" : "ROLLBACK");
                         else if (request == 7) throw new SqlError(3902, "The transaction was ended by an earlier error.");
                         w.EnvChangeBytes(request == 7 ? 9 : 10, new byte[0], desc);
@@ -258,20 +259,20 @@ namespace SqlServerStub
             bool usesCatalog;
             List<Tok> t = TSql.Rewrite(toks, sub => Columns(Translate(sub, s)), out usesCatalog);
             if (usesCatalog) catalog.Ensure();
-            string sql = SqlDialect.Translate(TSql.Text(t), false);
-            if (Environment.GetEnvironmentVariable("STUB_TRACE") != null) Console.Error.WriteLine("SQL> " + sql);
-            return sql;
+            return SqlDialect.Translate(TSql.Text(t), false);
         }
 
         void Statement(List<Tok> toks, Scope s)
         {
             string head = toks[0].Up;
+            SqlType[] literal = null;
             foreach (Result r in Sqlite(Translate(toks, s), s))
             {
                 if (r.Names.Length > 0)
                 {
+                    if (literal == null) literal = TSql.LiteralTypes(toks) ?? new SqlType[0];
                     var types = new SqlType[r.Names.Length];
-                    for (int i = 0; i < types.Length; i++) types[i] = ColumnType(r, i);
+                    for (int i = 0; i < types.Length; i++) types[i] = ColumnType(r, i, literal.Length == types.Length ? literal[i] : null);
                     w.Result(r.Names.Select(Name).ToArray(), types, r.Rows);
                     w.Done(doneToken, TokenWriter.DoneMore | TokenWriter.DoneCount, 0xC1, r.Rows.Count);
                 }
@@ -289,8 +290,9 @@ namespace SqlServerStub
             return n.Contains("(") || n.StartsWith("'") || double.TryParse(n, out d) ? "" : n;
         }
 
-        static SqlType ColumnType(Result r, int i)
+        static SqlType ColumnType(Result r, int i, SqlType literal)
         {
+            if (literal != null && r.Decl[i] == null && r.Rows.All(x => x[i] == null)) return literal;
             SqlType t = SqlType.Parse(r.Decl[i]);
             if (t != null)
             {
@@ -330,43 +332,36 @@ namespace SqlServerStub
             {
                 if (x.Name == null) { Run(TSql.Parse(SqlType.Text(Eval(x.Args[0].Expr, s))), new Scope()); return; }
                 string name = TSql.Unquote(x.Name[x.Name.Count - 1].Text);
-                var args = x.Args.Select(a => Tuple.Create(a.Name, Eval(a.Expr, s))).ToList();
-                Scope inner;
+                List<Arg> given = x.Args;
+                List<object> values = given.Select(a => Eval(a.Expr, s)).ToList();
+                List<ProcParam> decl;
+                string body;
                 if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
                 {
-                    if (args.Count == 0) throw new SqlError(201, "Procedure or function 'sp_executesql' expects parameter '@statement'.");
-                    List<ProcParam> decl = Params(args.Count > 1 ? SqlType.Text(args[1].Item2) : "");
-                    inner = Bind(decl, args.Skip(2).ToList(), "sp_executesql");
-                    Run(TSql.Parse(SqlType.Text(args[0].Item2)), inner);
+                    if (given.Count == 0) throw new SqlError(201, "Procedure or function 'sp_executesql' expects parameter '@statement'.");
+                    body = SqlType.Text(values[0]);
+                    decl = Params(given.Count > 1 ? SqlType.Text(values[1]) : "");
+                    given = given.Skip(2).ToList();
+                    values = values.Skip(2).ToList();
                 }
-                else inner = CallProc(name, args);
-                List<ProcParam> names = null;
-                for (int i = 0; i < x.Args.Count; i++)
+                else
                 {
-                    Arg a = x.Args[i];
-                    if (!a.Output || a.Expr.Count != 1 || a.Expr[0].Kind != TK.Var) continue;
-                    string pname = a.Name;
-                    if (pname == null)
-                    {
-                        if (names == null) names = name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? Params(SqlType.Text(args[1].Item2)) : Params(Proc(name)[0]);
-                        int k = name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? i - 2 : i;
-                        if (k < 0 || k >= names.Count) continue;
-                        pname = names[k].Name;
-                    }
-                    Var target = Variable(s, a.Expr[0].Text);
+                    string[] proc = Proc(name);
+                    decl = Params(proc[0]);
+                    body = proc[1];
+                }
+                Scope inner = Bind(decl, given.Select((a, i) => Tuple.Create(a.Name, values[i])).ToList(), name);
+                Run(TSql.Parse(body), inner);
+                for (int i = 0; i < given.Count; i++)
+                {
+                    Arg a = given[i];
+                    string pname = a.Name ?? (i < decl.Count ? decl[i].Name : null);
                     Var source;
-                    if (inner.TryGetValue(pname, out source)) target.Value = target.Type.Store(source.Value);
+                    if (a.Output && a.Expr.Count == 1 && a.Expr[0].Kind == TK.Var && pname != null && inner.TryGetValue(pname, out source))
+                        Variable(s, a.Expr[0].Text).Value = Variable(s, a.Expr[0].Text).Type.Store(source.Value);
                 }
             }
             finally { doneToken = saved; }
-        }
-
-        Scope CallProc(string name, List<Tuple<string, object>> args)
-        {
-            string[] proc = Proc(name);
-            Scope inner = Bind(Params(proc[0]), args, name);
-            Run(TSql.Parse(proc[1]), inner);
-            return inner;
         }
 
         string[] Proc(string name)

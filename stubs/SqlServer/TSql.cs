@@ -317,6 +317,36 @@ namespace SqlServerStub
             }
         }
 
+        /// <summary>Types of the literal items of a statement's select list (null where an item is no literal);
+        /// null when the list holds a *. Gives an empty result's computed columns their types.</summary>
+        public static SqlType[] LiteralTypes(List<Tok> t)
+        {
+            int k = t.FindIndex(x => x.Is("SELECT"));
+            if (k < 0) return null;
+            k++;
+            if (k < t.Count && (t[k].Is("DISTINCT") || t[k].Is("ALL"))) k++;
+            if (k + 1 < t.Count && t[k].Is("TOP")) k += t[k + 1].Is("(") ? 4 : 2;
+            int end = k, depth = 0;
+            for (; end < t.Count; end++)
+            {
+                if (t[end].Is("(")) depth++;
+                else if (t[end].Is(")")) depth--;
+                else if (depth == 0 && (t[end].Is("FROM") || t[end].Is("INTO") || t[end].Is("WHERE") || t[end].Is("UNION") || t[end].Is("ORDER") || t[end].Is("GROUP"))) break;
+            }
+            var types = new List<SqlType>();
+            foreach (List<Tok> item in Split(t.GetRange(k, end - k)))
+            {
+                if (item.Count == 0 || item[item.Count - 1].Is("*")) return null;
+                var e = item;
+                if (e.Count > 1 && (e[e.Count - 1].Kind == TK.Word || e[e.Count - 1].Kind == TK.Quoted || e[e.Count - 1].Kind == TK.String) && e[e.Count - 2].Kind != TK.Op)
+                    e = e.GetRange(0, e.Count - (e[e.Count - 2].Is("AS") ? 2 : 1));
+                if (e.Count == 2 && e[0].Is("-")) e = e.GetRange(1, 1);
+                types.Add(e.Count != 1 ? null : e[0].Kind == TK.String ? new SqlType(SqlKind.NVarChar) { Length = 4000 }
+                    : e[0].Kind == TK.Number ? new SqlType(e[0].Text.Contains(".") ? SqlKind.Float : SqlKind.Int) : null);
+            }
+            return types.ToArray();
+        }
+
         public static string Unquote(string s) { return s.StartsWith("[") ? s.Substring(1, s.Length - 2) : s; }
 
         public static string Text(List<Tok> toks)
