@@ -171,10 +171,10 @@ namespace SqlServerStub
         static SqlError Map(string m)
         {
             Match x;
-            if ((x = Regex.Match(m, "no such table: (?:\\w+\\.)?(\\S+)")).Success) return new SqlError(208, "Invalid object name '" + x.Groups[1].Value + "'.");
-            if ((x = Regex.Match(m, "no such column: (\\S+)")).Success) return new SqlError(207, "Invalid column name '" + x.Groups[1].Value + "'.");
-            if ((x = Regex.Match(m, "(UNIQUE|PRIMARY KEY) constraint failed: (\\S+)")).Success) return new SqlError(2627, "Violation of PRIMARY KEY constraint. Cannot insert duplicate key (" + x.Groups[2].Value + ").");
-            if ((x = Regex.Match(m, "NOT NULL constraint failed: (\\S+)")).Success) return new SqlError(515, "Cannot insert the value NULL into column '" + x.Groups[1].Value + "'; column does not allow nulls.");
+            if ((x = Regex.Match(m, "no such table: (?:\\w+\\.)?([\\w$#]+)")).Success) return new SqlError(208, "Invalid object name '" + x.Groups[1].Value + "'.");
+            if ((x = Regex.Match(m, "no such column: ([\\w.$#]+)")).Success) return new SqlError(207, "Invalid column name '" + x.Groups[1].Value + "'.");
+            if ((x = Regex.Match(m, "(UNIQUE|PRIMARY KEY) constraint failed: ([\\w., $#]+)")).Success) return new SqlError(2627, "Violation of PRIMARY KEY constraint. Cannot insert duplicate key (" + x.Groups[2].Value + ").");
+            if ((x = Regex.Match(m, "NOT NULL constraint failed: ([\\w.$#]+)")).Success) return new SqlError(515, "Cannot insert the value NULL into column '" + x.Groups[1].Value + "'; column does not allow nulls.");
             if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + m);
             return new SqlError(50000, m);
         }

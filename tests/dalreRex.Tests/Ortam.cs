@@ -22,16 +22,43 @@ namespace dalreRex.Tests
         public lorvilioLib SrvLib;
         public readonly Diyalog Mesajlar = new Diyalog();
 
-        public Ortam(bool sunucu = true)
+        static string sablon;
+
+        /// <summary>
+        /// A terminal after a full sync (J08) and a login with the demo user (password 1234): a copy of
+        /// one synced folder (local database and server database), with its own server.
+        /// </summary>
+        public static Ortam Hazir()
+        {
+            if (sablon == null)
+                using (Ortam o = new Ortam())
+                {
+                    o.Sync();
+                    o.SrvLib.CeClosedb();
+                    SqlConnection.ClearAllPools();
+                    o.Sunucu.Stop();
+                    sablon = Path.Combine(Path.GetTempPath(), "dalreRexSablon" + Guid.NewGuid().ToString("N"));
+                    Kopyala(o.Klasor, sablon);
+                }
+            Ortam yeni = new Ortam(true, sablon);
+            if (yeni.Login("1234") != DialogResult.OK) throw new InvalidOperationException("login: " + yeni.Mesajlar.Son);
+            return yeni;
+        }
+
+        static void Kopyala(string kaynak, string hedef)
+        {
+            Directory.CreateDirectory(hedef);
+            foreach (string f in Directory.GetFiles(kaynak)) File.Copy(f, Path.Combine(hedef, Path.GetFileName(f)), true);
+            foreach (string d in Directory.GetDirectories(kaynak)) Kopyala(d, Path.Combine(hedef, Path.GetFileName(d)));
+        }
+
+        public Ortam(bool sunucu = true, string kopya = null)
         {
             Klasor = Path.Combine(Path.GetTempPath(), "dalreRex" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Klasor);
+            if (kopya != null) Kopyala(kopya, Klasor);
             string bin = Path.GetDirectoryName(typeof(Ortam).Assembly.Location);
-            foreach (string f in Directory.GetFiles(Path.Combine(bin, "DIZAYN")))
-            {
-                Directory.CreateDirectory(Klasor + "DIZAYN");
-                File.Copy(f, Path.Combine(Klasor + "DIZAYN", Path.GetFileName(f)));
-            }
+            Kopyala(Path.Combine(bin, "DIZAYN"), Klasor + "DIZAYN");
             SrvLib = YeniLib();
             if (sunucu)
             {
