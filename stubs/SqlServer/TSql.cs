@@ -231,11 +231,11 @@ namespace SqlServerStub
             {
                 int e = End(I, false);
                 var d = new Declare();
+                if (T.GetRange(I, e - I).Any(x => x.Is("CURSOR"))) throw new SqlError(40000, "Cursors are not supported by this server.");
                 foreach (List<Tok> part in Split(T.GetRange(I + 1, e - I - 1)))
                 {
                     if (part.Count < 2 || part[0].Kind != TK.Var) throw new SqlError(102, "Incorrect syntax near 'DECLARE'.");
                     int k = part[1].Is("AS") ? 2 : 1;
-                    if (part[k].Is("CURSOR") || part.Any(x => x.Is("CURSOR"))) throw new SqlError(40000, "Cursors are not supported by this server.");
                     int eq = part.FindIndex(x => x.Is("="));
                     string type = Text(part.GetRange(k, (eq < 0 ? part.Count : eq) - k));
                     d.Vars.Add(Tuple.Create(part[0].Text, type, eq < 0 ? null : part.GetRange(eq + 1, part.Count - eq - 1)));
@@ -396,7 +396,7 @@ namespace SqlServerStub
         public static List<Tok> Rewrite(List<Tok> src, Func<List<Tok>, string[]> pivotColumns, out bool catalog)
         {
             var t = new List<Tok>(src.Count);
-            foreach (Tok x in src) t.Add(new Tok { Kind = x.Kind, Text = x.Text, Pre = x.Pre.Length == 0 ? "" : " ", Start = x.Start, End = x.End });
+            foreach (Tok x in src) t.Add(new Tok { Kind = x.Kind, Text = x.Text, Pre = x.Pre.Length == 0 ? "" : " " });
             catalog = false;
             for (int i = 0; i < t.Count; i++)
             {

@@ -1441,7 +1441,7 @@ namespace dalreRex
             {
                 if (table.Rows.Count > 0)
                 {
-                    this.cbKasa.SelectedValue = table.Rows[0]["CASHID"].ToString();
+                    this.cbKasa.SelectedValue = table.Rows[0]["CASHID"];
                 }
             }
             if (this.SrvLib.Vcashid > 0)
