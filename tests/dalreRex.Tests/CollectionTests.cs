@@ -21,6 +21,11 @@ namespace dalreRex.Tests
                 Ortam.Tikla(Ortam.Alan<Control>(frm, "btnCariNoAra"));
                 frm.edTutar.Text = "100";
                 Ortam.Tikla(Ortam.Alan<Control>(frm, "btnNakitKaydet"));
+                try {
+                DataTable b = o.SrvLib.CeGetDataTable("SELECT * FROM ACTRECEIPT"); DataTable d = o.SrvLib.CeGetDataTable("SELECT * FROM ACTRECEIPTITEM");
+                DataTable k = new DataTable(); k.Columns.Add("INTEGERDESC"); k.Columns.Add("DECIMALDESC"); k.Rows.Add("", "");
+                object r = System.Activator.CreateInstance(typeof(frmYazdir).Assembly.GetType("DalreRexRaporLib.CeRaporLib"), true); try { r.GetType().GetMethod("RaporHazirla").Invoke(r, new object[] { System.IO.File.ReadAllText(o.Klasor + "DIZAYN/406.txt").Replace("\r\n", "\n").Replace("\n", "\r\n"), b, d, k.Rows[0] }); } catch (System.Reflection.TargetInvocationException t) { o.Mesajlar.Metinler.Add(t.InnerException.ToString()); }
+                } catch (System.Exception ex) { o.Mesajlar.Metinler.Add(ex.ToString()); }
                 DataTable h = o.SrvLib.CeGetDataTable("SELECT * FROM ACTRECEIPT");
                 DataTable a = o.SrvLib.CeGetDataTable("SELECT * FROM ACT WHERE ACTID = 1");
                 Assert.True(false, string.Join(" | ", o.Mesajlar.Metinler) + " rows=" + h.Rows.Count + " credit=" + a.Rows[0]["CREDIT"] + " rem=" + a.Rows[0]["REMTOTAL"]);

@@ -33,6 +33,7 @@ namespace dalreRex.Tests
                     d += Dok(o.SrvLib.CeGetDataTable(sql), sql);
                 foreach (string sql in new[] { "SELECT * FROM INVOICE", "SELECT * FROM INVOICEITEM", "SELECT * FROM STOCKTRANS" })
                     d += Dok(o.SunucuSql(sql), "SRV " + sql);
+                if (File.Exists(o.Klasor + "LogFile.ini")) d += File.ReadAllText(o.Klasor + "LogFile.ini");
                 File.WriteAllText("/tmp/j12dump.txt", d);
             }
         }

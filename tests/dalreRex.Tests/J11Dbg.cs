@@ -8,22 +8,17 @@ namespace dalreRex.Tests
     {
         readonly ITestOutputHelper cikti;
         public J11Dbg(ITestOutputHelper c) { cikti = c; }
+        void Yaz(DataTable dt) { foreach (DataRow r in dt.Rows) cikti.WriteLine(string.Join(",", r.ItemArray)); }
         [Fact]
         public void Dbg()
         {
-            using (Ortam o = Ortam.Hazir())
+            using (Ortam o = new Ortam())
             {
-                frmSayim frm = new frmSayim { SrvLib = o.SrvLib };
-                frm.Show();
-                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnYeniSayim"));
-                foreach (DataColumn c in frm.dtFisDetay.Columns) cikti.WriteLine(c.ColumnName + " " + c.DataType);
-                TextBox b = Ortam.Alan<TextBox>(frm, "edtBarkod"), m = Ortam.Alan<TextBox>(frm, "edtMiktar");
-                b.Text = "8690000000012"; Ortam.Enter(frm, "edtBarkod_KeyDown", b);
-                cikti.WriteLine("after barcode: b=" + b.Text + " m=" + m.Text);
-                m.Text = "5"; Ortam.Enter(frm, "edtMiktar_KeyDown", m);
-                cikti.WriteLine("after qty: b=" + b.Text + " m=" + m.Text + " rows=" + frm.dtFisDetay.Rows.Count + " q=" + frm.dtFisDetay.Rows[0]["QUANTITYCOUNT"]);
-                cikti.WriteLine(string.Join("|", o.Mesajlar.Metinler));
-                cikti.WriteLine(System.IO.File.Exists(o.Klasor + "LogFile.ini") ? System.IO.File.ReadAllText(o.Klasor + "LogFile.ini") : "");
+                Yaz(o.SunucuSql("SELECT PARAMNAME, EDITDATE FROM UPSYSPARAM"));
+                cikti.WriteLine("--");
+                Yaz(o.SunucuSql("SELECT PARAMNAME FROM UPSYSPARAM WHERE ISNULL(EDITDATE, '01.01.1900') >= @p0", new System.DateTime(1900, 1, 1)));
+                cikti.WriteLine("--");
+                Yaz(o.SunucuSql("SELECT ISNULL(EDITDATE, '01.01.1900'), @p0 FROM UPSYSPARAM", new System.DateTime(1900, 1, 1)));
             }
         }
     }

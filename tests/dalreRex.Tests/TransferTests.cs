@@ -37,6 +37,48 @@ namespace dalreRex.Tests
             }
         }
 
+        [Fact]
+        public void J19_IncomingTransfer_OneLineScanned_IsAcceptedAndTheServerMarked()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                GelenTransfer(o, 0);
+                using (frmTransfer frm = new frmTransfer { SrvLib = o.SrvLib, MalKabul = true })
+                {
+                    frm.Show();
+                    Yaz(Ortam.Alan<DataTable>(frm, "dtTransferFisi"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnMalKabul"));
+                    Ortam.Alan<TextBox>(frm, "edtBarkod").Text = "8690000000012";
+                    Ortam.Enter(frm, "edtBarkod_KeyDown", Ortam.Alan<TextBox>(frm, "edtBarkod"));
+                    Yaz(Ortam.Alan<DataTable>(frm, "dtFisDetay"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+                }
+                cikti.WriteLine(string.Join(" | ", o.Mesajlar.Metinler));
+                cikti.WriteLine(System.IO.File.Exists(o.Klasor + "LogFile.ini") ? System.IO.File.ReadAllText(o.Klasor + "LogFile.ini") : "");
+                Yaz(o.SrvLib.CeGetDataTable("SELECT * FROM STOCKTRANSREC"));
+                Yaz(o.SrvLib.CeGetDataTable("SELECT * FROM STOCKTRANSRECITEM"));
+                Yaz(o.SunucuSql("SELECT * FROM STOCKTRANSREC"));
+                Yaz(o.SunucuSql("SELECT * FROM STOCKTRANSRECITEM"));
+            }
+        }
+
+        /// <summary>A transfer from depot 2 to the terminal's depot 1 waiting on the server, pulled by J08 (pending transfers ticked).</summary>
+        private static void GelenTransfer(Ortam o, int GlbAlertId)
+        {
+            o.SunucuSql("INSERT INTO STOCKTRANSREC (COMPANYID, CPERIODID, RECEIPTID, STATUS, RECEIPTTYPE, GROUPCODE, RECEIPTNO, DOCUMENTNO, DESCRIPTION, DEPOTIDEXIT, DEPOTIDENTRY, TRANSTYPE, TRANSDATE, INSERTUSERID, INSERTDATE, NOTENT, APPROVE, GLBALERTID, EDITUSERID, EDITDATE) " +
+                "VALUES (1, 1, 7, 2, 11, 'TALEP', 'DT-7', 'DT-7', 'ŞUBE', 2, 1, 304, GETDATE(), 2, GETDATE(), 1, 1, @p0, 2, GETDATE())", GlbAlertId);
+            o.SunucuSql("INSERT INTO STOCKTRANSRECITEM (COMPANYID, CPERIODID, RECEIPTID, ITEMNO, BARCODE, STOCKID, UNITID, DEPOTIDEXIT, DEPOTIDENTRY, QUANTITY, PRICE, TOTAL, STATUS) " +
+                "VALUES (1, 1, 7, 1, '8690000000012', 1, 1, 2, 1, 5, 110, 550, 2), (1, 1, 7, 2, '8690000000029', 2, 1, 2, 1, 7, 35, 245, 2)");
+            using (frmSenkronizasyon frm = new frmSenkronizasyon())
+            {
+                frm.SrvLib = o.SrvLib;
+                frm.Show();
+                Ortam.Alan<CheckBox>(frm, "cbNewData").Checked = false;
+                Ortam.Alan<CheckBox>(frm, "cbkabultrans").Checked = true;
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnGetVeri"));
+            }
+        }
+
         private static void Okut(frmTransfer frm, string barkod, string miktar)
         {
             Ortam.Alan<TextBox>(frm, "edtBarkod").Text = barkod;

@@ -662,7 +662,7 @@ namespace DalreRexRaporLib
                 YUZLER[i] = BIRLER[i] + YUZ;
             }
             SAYIST = string.Format("{0:0.00}", SAYI);
-            for (int i = 1; i <= 15 - SAYIST.Length; i++)
+            while (SAYIST.Length < 15)
             {
                 SAYIST = SAYIST.Insert(0, " ");
             }

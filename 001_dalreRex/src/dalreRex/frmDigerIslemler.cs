@@ -345,12 +345,12 @@ namespace dalreRex
         {
             // Each semicolon list has one entry per field, three here, with an empty third
             // caption; keep the field, width and caption lists the same length.
-            SrvLib.AlanAra("ACT", "ACTNAME;REMTOTAL;REMTYPENAME", "ACTNAME", "180;60;40", "Cari Adı;Bakiye;", "", "ACTNAME", false, true);
+            SrvLib.AlanAra("ACT", "ACTNAME;REMTOTAL;REMTYPENAME", "ACTNAME", "180;60;40", "Cari Adı;Bakiye;", "ACTNAME", "", false, true);
         }
 
         public void btnStokListesi_Click(object sender, EventArgs e)
         {
-            SrvLib.AlanAra("STOCK", "STOCKNO;STOCKNAME;QREM;UNITNAME;DEPOTNO", "STOCKNAME", "40;180;40;40;30", "Stok No;Stok Adı;Bakiye;Birim;Depo", "", "STOCKNAME", false, true);
+            SrvLib.AlanAra("STOCK", "STOCKNO;STOCKNAME;QREM;UNITNAME;DEPOTNO", "STOCKNAME", "40;180;40;40;30", "Stok No;Stok Adı;Bakiye;Birim;Depo", "STOCKNAME", "", false, true);
         }
 
         private void btnKonfigrasyon_Click(object sender, EventArgs e)

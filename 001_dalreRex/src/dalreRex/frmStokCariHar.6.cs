@@ -405,7 +405,7 @@ namespace dalreRex
                         // The document type's depot is applied only when no default depot is
                         // configured, so a configured depot is not overridden.
                         if (SrvLib.Vdepotid == 0)
-                            (cbDepo).SelectedValue = dtdocuments.Rows[0]["DEPOTID"].ToString(); //Evrağın serisinde yazılı gelen depo değeri
+                            (cbDepo).SelectedValue = dtdocuments.Rows[0]["DEPOTID"]; //Evrağın serisinde yazılı gelen depo değeri
 
 
                         // VATINOUT stored as "False" means prices are entered without VAT.

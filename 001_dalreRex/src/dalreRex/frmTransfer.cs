@@ -653,8 +653,8 @@ namespace dalreRex
                 dtSecilenLotlar = SrvLib.CeGetDataTable("SELECT UNITIDTRANS STOCKID, STOCKLOTSID, ROOTRECEIPTNO LOTNO, QUANTITY FROM STOCKLOTSTRANS WHERE " + SrvLib.CompPeriodWhere() + " AND ROOT = 304 AND ROOTID = " + VReceiptId);
                 if (dtFisDetay.Rows.Count > 0)
                 {
-                    cbGirisDepo.SelectedValue = dtFisDetay.Rows[0]["DEPOTIDENTRY"].ToString();
-                    cbCikisDepo.SelectedValue = dtFisDetay.Rows[0]["DEPOTIDEXIT"].ToString();
+                    cbGirisDepo.SelectedValue = SrvLib.StrToInt(dtFisDetay.Rows[0]["DEPOTIDENTRY"].ToString());
+                    cbCikisDepo.SelectedValue = SrvLib.StrToInt(dtFisDetay.Rows[0]["DEPOTIDEXIT"].ToString());
                 }
                 gdTransFisDetay.TableStyles.Clear();
                 if (MalKabul)
