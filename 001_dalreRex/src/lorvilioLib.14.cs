@@ -355,7 +355,9 @@ public partial class lorvilioLib
                 return;
             if (Satir < 0 || Satir >= dg.BindingContext[dg.DataSource, dg.DataMember].Count)
                 return;
-            dg.CurrentRowIndex = Satir;
+            // Mono raises CurrentCellChanged even when the row stays the same.
+            if (dg.CurrentRowIndex != Satir)
+                dg.CurrentRowIndex = Satir;
             dg.Select(Satir);
         }
         catch (Exception ex)

@@ -386,6 +386,11 @@ public partial class lorvilioLib
     }
     public void CeCommitTransaction()
     {
+        if (OnlineCalis == true)
+        {
+            CommitTransaction();
+            return;
+        }
         if (CeLib.CeHasTrans_ == true)
         {
             CeLib.CeHasTrans_ = false;
@@ -402,6 +407,11 @@ public partial class lorvilioLib
     }
     public void CeRollBackTransaction()
     {
+        if (OnlineCalis == true)
+        {
+            RollBackTransaction();
+            return;
+        }
         if (CeLib.CeHasTrans_ == true)
         {
             CeLib.CeHasTrans_ = false;

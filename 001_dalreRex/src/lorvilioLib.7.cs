@@ -119,7 +119,7 @@ public partial class lorvilioLib
                 bool DonguSonuAtla = false;
                 if (VTableName == "STOCKTRANSREC")
                 {
-                    // GLBALERTID "1" with NOTENT "False" on the stored receipt means the transfer
+                    // GLBALERTID "1" with NOTENT "False" on the server's receipt means the transfer
                     // was accepted meanwhile; local edits are dropped and only logged.
                     if (panelBaslikDosya.Rows[i]["GLBALERTID"].ToString() == "1")
                     {

@@ -30,6 +30,7 @@ namespace dalreRex.Tests
             using (Ortam o = Ortam.Hazir())
             using (frmSayim frm = Sayim(o))
             {
+                Ortam.Alan<CheckBox>(frm, "cbTekOkut").Checked = false;
                 Okut(frm, "8690000000012", "5");
                 Okut(frm, "STK002", "3");
                 Okut(frm, "8690000000012", "2");
@@ -45,7 +46,7 @@ namespace dalreRex.Tests
                 Assert.Equal("1", sunucu.Rows[0]["DEPOTID"].ToString());
                 Assert.Equal("8690000000012", sunucu.Rows[0]["BARCODE"].ToString());
                 Assert.Equal(7.0, System.Convert.ToDouble(sunucu.Rows[0]["QUANTITYCOUNT"]));
-                Assert.Equal("8690000000029", sunucu.Rows[1]["BARCODE"].ToString());
+                Assert.Equal("STK002", sunucu.Rows[1]["BARCODE"].ToString());
                 Assert.Equal(3.0, System.Convert.ToDouble(sunucu.Rows[1]["QUANTITYCOUNT"]));
                 Assert.True(Ortam.Alan<Panel>(frm, "pnlBaslik").Visible);
             }
@@ -57,7 +58,6 @@ namespace dalreRex.Tests
             using (Ortam o = Ortam.Hazir())
             using (frmSayim frm = Sayim(o))
             {
-                Ortam.Alan<CheckBox>(frm, "cbTekOkut").Checked = true;
                 Okut(frm, "2800004012508", null);
                 Okut(frm, "1234567890123", null);
 
@@ -75,6 +75,7 @@ namespace dalreRex.Tests
             {
                 using (frmSayim frm = Sayim(o))
                 {
+                    Ortam.Alan<CheckBox>(frm, "cbTekOkut").Checked = false;
                     Okut(frm, "8690000000012", "4");
                     Okut(frm, "8690000000036", "2");
                 }
@@ -85,6 +86,76 @@ namespace dalreRex.Tests
                     Assert.Equal("DETERJAN 3 KG", frm.dtFisDetay.Rows[1]["STOCKNAME"].ToString());
                     Assert.Equal(4.0, System.Convert.ToDouble(frm.dtFisDetay.Rows[0]["QUANTITYCOUNT"]));
                 }
+            }
+        }
+
+        /// <summary>
+        /// Sayım on the main menu with isOnlineSayim "1": frmSayimOnline, on which islem runs (after the
+        /// timer's tick, so the screen's own messages get answered) before Kapat.
+        /// </summary>
+        static void OnlineSayim(Ortam o, System.Action<frmSayimOnline> islem)
+        {
+            o.SrvLib.isOnlineSayim = "1";
+            bool acildi = false;
+            System.Exception hata = null;
+            o.Mesajlar.Formlar = f =>
+            {
+                frmSayimOnline frm = f as frmSayimOnline;
+                if (frm == null) return false;
+                if (acildi) return true;
+                acildi = true;
+                frm.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try
+                    {
+                        Ortam.Tikla(Ortam.Alan<Control>(frm, "btnYeniSayim"));
+                        islem(frm);
+                    }
+                    catch (System.Exception ex) { hata = ex; }
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKapat"));
+                }));
+                return true;
+            };
+            using (frmAnaMenu menu = new frmAnaMenu { SrvLib = o.SrvLib })
+            {
+                menu.Show();
+                Ortam.Tikla(menu.btnSayim);
+            }
+            Assert.True(acildi);
+            if (hata != null) throw hata;
+        }
+
+        static void Okut(frmSayimOnline frm, string barkod)
+        {
+            Ortam.Alan<TextBox>(frm, "edtBarkod").Text = barkod;
+            Ortam.Enter(frm, "edtBarkod_KeyDown", Ortam.Alan<TextBox>(frm, "edtBarkod"));
+        }
+
+        [Fact]
+        public void J13_OnlineCount_OfAWaybillBarcode_IsSavedOnTheServer_ThenTheBarcodeIsRefused()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                o.SunucuSql("INSERT INTO STOCKTRANS (COMPANYID, CPERIODID, STOCKID, TRANSDATE, ITEMNO, DEPOTID, ROOT, ROOTID, ROOTRECEIPTITEMNO, QENTRY, QEXIT) VALUES (1, 1, 2, GETDATE(), 9, 1, 302, 123, 2, 24, 0)");
+                OnlineSayim(o, frm =>
+                {
+                    Okut(frm, "0302000123000002");
+                    Assert.Single(frm.dtFisDetay.Rows);
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+                });
+                DataTable sunucu = o.SunucuSql("SELECT A.DEPOTID, B.STOCKID, B.BARCODE, B.QUANTITYCOUNT, C.BARCODE SAYILAN FROM STOCKCOUNT A, STOCKCOUNTITEM B, STOCKCOUNTBARCODE C"
+                    + " WHERE B.COMPANYID = A.COMPANYID AND B.STOCKCOUNTID = A.STOCKCOUNTID AND C.COMPANYID = B.COMPANYID AND C.STOCKCOUNTID = B.STOCKCOUNTID AND C.ITEMNO = B.ITEMNO");
+                Assert.Equal(1, sunucu.Rows.Count);
+                Assert.Equal("2", sunucu.Rows[0]["STOCKID"].ToString());
+                Assert.Equal(24.0, System.Convert.ToDouble(sunucu.Rows[0]["QUANTITYCOUNT"]));
+                Assert.Equal("0302000123000002", sunucu.Rows[0]["SAYILAN"].ToString());
+
+                OnlineSayim(o, frm =>
+                {
+                    Okut(frm, "0302000123000002");
+                    Assert.Empty(frm.dtFisDetay.Rows);
+                });
+                Assert.Equal("Girilen barkod: " + System.DateTime.Today.ToString("dd-MM-yyyy") + " Tarihinde 1 nolu sayım fişi içerisinde sayılmış!", o.Mesajlar.Son);
             }
         }
     }

@@ -1,24 +1,57 @@
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
-using Xunit.Abstractions;
 namespace dalreRex.Tests
 {
     public class J11Dbg
     {
-        readonly ITestOutputHelper cikti;
-        public J11Dbg(ITestOutputHelper c) { cikti = c; }
-        void Yaz(DataTable dt) { foreach (DataRow r in dt.Rows) cikti.WriteLine(string.Join(",", r.ItemArray)); }
+        static void L(string s) { File.AppendAllText("/tmp/j11/log.txt", s + "\n"); }
         [Fact]
         public void Dbg()
         {
-            using (Ortam o = new Ortam())
+            File.WriteAllText("/tmp/j11/log.txt", "");
+            using (Ortam o = Ortam.Hazir())
             {
-                Yaz(o.SunucuSql("SELECT PARAMNAME, EDITDATE FROM UPSYSPARAM"));
-                cikti.WriteLine("--");
-                Yaz(o.SunucuSql("SELECT PARAMNAME FROM UPSYSPARAM WHERE ISNULL(EDITDATE, '01.01.1900') >= @p0", new System.DateTime(1900, 1, 1)));
-                cikti.WriteLine("--");
-                Yaz(o.SunucuSql("SELECT ISNULL(EDITDATE, '01.01.1900'), @p0 FROM UPSYSPARAM", new System.DateTime(1900, 1, 1)));
+                L("hazir");
+                o.SunucuSql("INSERT INTO STOCKTRANS (COMPANYID, CPERIODID, STOCKID, TRANSDATE, ITEMNO, DEPOTID, ROOT, ROOTID, ROOTRECEIPTITEMNO, QENTRY, QEXIT) VALUES (1, 1, 2, GETDATE(), 9, 1, 302, 123, 2, 24, 0)");
+                L("ins");
+                o.SrvLib.isOnlineSayim = "1";
+                bool acildi = false;
+                o.Mesajlar.Formlar = f =>
+                {
+                    L("form " + f.GetType().Name);
+                    frmSayimOnline frm = f as frmSayimOnline;
+                    if (frm == null) return false;
+                    if (acildi) return true;
+                    acildi = true;
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnYeniSayim"));
+                    L("yeni");
+                    Ortam.Alan<TextBox>(frm, "edtBarkod").Text = "0302000123000002";
+                    Ortam.Enter(frm, "edtBarkod_KeyDown", Ortam.Alan<TextBox>(frm, "edtBarkod"));
+                    L("scan " + frm.dtFisDetay.Rows.Count + " " + string.Join("|", o.Mesajlar.Metinler));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+                    L("kaydet");
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKapat"));
+                    L("kapat");
+                    return true;
+                };
+                using (frmAnaMenu menu = new frmAnaMenu { SrvLib = o.SrvLib })
+                {
+                    menu.Show();
+                    L("menu");
+                    Ortam.Tikla(menu.btnSayim);
+                    L("done");
+                }
+                acildi = false;
+                using (frmAnaMenu menu = new frmAnaMenu { SrvLib = o.SrvLib })
+                {
+                    menu.Show();
+                    L("menu2");
+                    Ortam.Tikla(menu.btnSayim);
+                    L("done");
+                }
+                L(File.Exists(o.Klasor + "LogFile.ini") ? File.ReadAllText(o.Klasor + "LogFile.ini") : "");
             }
         }
     }

@@ -16,6 +16,7 @@ namespace dalreRex.Tests
         static bool Ayarlar(Ortam o, Form ekran, string sifre, Action<frmBaglantiAyarlari> islem)
         {
             bool acildi = false;
+            Exception hata = null;
             o.Mesajlar.Formlar = f =>
             {
                 if (f is frmSPass)
@@ -28,12 +29,14 @@ namespace dalreRex.Tests
                 if (!acildi)
                 {
                     acildi = true;
-                    islem((frmBaglantiAyarlari)f);
+                    try { islem((frmBaglantiAyarlari)f); }
+                    catch (Exception ex) { hata = ex; f.DialogResult = DialogResult.Cancel; }
                 }
                 return true;
             };
             ekran.Show();
             Ortam.Tikla(Ortam.Alan<Control>(ekran, "btnAyarlar"));
+            if (hata != null) throw new Exception("settings screen", hata);
             return acildi;
         }
 
@@ -53,11 +56,12 @@ namespace dalreRex.Tests
         {
             using (Ortam o = Ortam.Hazir())
             {
-                Assert.Equal("27,28", o.SrvLib.MikBarBas);
-                o.SrvLib.CeRunCommand("UPDATE UPSYSPARAM SET PARAMVALUE = '100' WHERE PARAMNAME = 'BARKODMIKTARBOLENI'");
+                o.SrvLib.CeRunCommand("DELETE FROM UPSYSPARAM WHERE PARAMNAME LIKE 'BARKOD%'");
+                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODBASLANGICIMIKTARLI', '27,28')");
+                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODMIKTARBOLENI', '100')");
                 Assert.Equal(DialogResult.OK, o.Login("1234"));
+                Assert.Equal("27,28", o.SrvLib.MikBarBas);
                 Assert.Equal("100", o.SrvLib.MikBarBolen);
-
                 Assert.Equal(DialogResult.None, o.Login(""));
                 Assert.Empty(o.Mesajlar.Metinler);
 
@@ -114,6 +118,8 @@ namespace dalreRex.Tests
                 {
                     Assert.Equal("2", A<TextBox>(frm, "edtCihazId").Text);
                     Assert.True(A<CheckBox>(frm, "chkRota").Checked);
+                    A<TabControl>(frm, "tabControl1").SelectedIndex = 2;
+                    Assert.Equal("ŞUBE DEPO", A<ComboBox>(frm, "cbdepo").Text);
                     Ortam.Tikla(A<Control>(frm, "btnGeri5"));
                 }));
             }
@@ -165,6 +171,7 @@ namespace dalreRex.Tests
                 using (frmAnaMenu menu = new frmAnaMenu { SrvLib = o.SrvLib })
                 {
                     menu.Show();
+                    Assert.True(false, "DBG " + menu.btnRota.Visible + menu.btnSatis.Visible + menu.Visible + " [" + o.SrvLib.XmlDegerAl("ACCES.XML", "SATIS1", "") + "] " + string.Join(",", System.IO.Directory.GetFiles(o.Klasor)));
                     Assert.False(menu.btnSatis.Visible);
                     Assert.True(menu.btnMalKabul.Visible);
                     Assert.True(menu.btnDiger.Visible);

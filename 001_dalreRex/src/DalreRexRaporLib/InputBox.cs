@@ -471,7 +471,7 @@ namespace DalreRexRaporLib
             }
 
             string[] tmpDetay = outStrLines.Split('\n'); /*Detayı satır satır yazdır*/
-            int sayfaSay = tmpDetay.Length / satirSay;
+            int sayfaSay = tmpDetay.Length / satirSay; /*sayfaSay + 1 sayfa: son '\n' sonrasındaki boş eleman sayılmaz*/
 
             string[] raporSayfalari = new string[1];
             if (sayfaSay > 0)

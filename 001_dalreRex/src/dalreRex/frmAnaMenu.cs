@@ -84,13 +84,14 @@ namespace dalreRex
 
         private void frmAnaMenu_Load(object sender, EventArgs e)
         {
-            SrvLib.ScaleControl(this);
-            this.Left = 0;
-            this.Top = 0;
+            // Before ScaleControl, which overwrites every Tag with "99".
             foreach (Control btn in panMain.Controls)
                 if (btn.Tag.ToString() != "")
                     btn.Visible = SrvLib.XmlDegerAl("ACCES.XML", btn.Tag + SrvLib.UserId.ToString(), "") != "Unchecked";
             btnRota.Visible = SrvLib.GetRota == "Checked";
+            SrvLib.ScaleControl(this);
+            this.Left = 0;
+            this.Top = 0;
         }
 
         private bool Yetkili(object sender)

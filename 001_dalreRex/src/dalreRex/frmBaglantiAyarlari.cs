@@ -2616,7 +2616,7 @@ namespace dalreRex
             edtftppass.Text = SrvLib.ftppass;
             edtftpuser.Text = SrvLib.ftpuser;
 			SrvLib.ComboDoldur_(this.cbSirket,"SELECT COMPANYID, COMPANYNO FROM COMPANY WHERE COMPANYTYPE = 1","COMPANYNO","COMPANYID");
-			cbSirket.SelectedValue = SrvLib.Companyid.ToString();
+			cbSirket.SelectedValue = SrvLib.Companyid;
 			
 			SrvLib.ScaleControl(this);
 			SrvLib.ActiveControl = edtCihazId;

@@ -55,7 +55,7 @@ namespace dalreRex
             CTRLNo = this.edtCariNo;
             CTRLName = this.edtCariAdi;
 
-            CTRLNo.Text = SrvLib.AlanAra("ORDERS", "ACTNAME;ACTNO", "ACTNO", "60;200", "Cari Adı;Cari No", "ACTNO", CTRLName.Text, true); ;
+            CTRLNo.Text = SrvLib.AlanAra("ORDERS", "ACTNAME;ACTNO", "ACTNO", "60;200", "Cari Adı;Cari No", "ACTNAME", CTRLName.Text, true); ;
 
             if (CTRLNo.Text != "")
             {
@@ -329,7 +329,9 @@ namespace dalreRex
                                 {
                                     // Values go in as strings and rely on the table's Int32
                                     // columns to convert them; the column order must match
-                                    // PaketListeTablosuOlustur.
+                                    // PaketListeTablosuOlustur. A package spanning several
+                                    // selected lines is listed once, as a scanned one is.
+                                    if (dsPaketListesiBaslik.Select("PPACKAGEID=" + dshazirpaket.Rows[y]["PPACKAGEID"]).Length == 0)
                                     dsPaketListesiBaslik.Rows.Add(new object[] {dshazirpaket.Rows[y]["PPACKAGEID"].ToString(),
                                     dshazirpaket.Rows[y]["PPACKAGENO"].ToString(),
                                     dshazirpaket.Rows[y]["ACTID"].ToString(),

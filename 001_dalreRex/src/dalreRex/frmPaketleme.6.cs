@@ -349,7 +349,7 @@ namespace dalreRex
         /// Prints the package label (ZPL, UTF-8): package number, customer, date, the 16-digit
         /// package barcode that edtBarkod reads back (8081 + id + 000000) and the package lines.
         /// The port is the branch's COMPORTLIST entry, else SrvLib.yaziciPortNo; a "COMn" name goes
-        /// through spBarkodYazici, any other name is a device or file path written directly.
+        /// through spBarkodYazici, any other name is a device or file path written directly (relative to ProgramPath).
         /// </summary>
         public void EtiketYaz(int packageId)
         {
@@ -417,7 +417,7 @@ namespace dalreRex
                 }
                 else
                 {
-                    using (FileStream fs = new FileStream(port, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (FileStream fs = new FileStream(Path.IsPathRooted(port) ? port : SrvLib.ProgramPath + port, FileMode.OpenOrCreate, FileAccess.Write))
                     {
                         if (fs.CanSeek)
                             fs.Seek(0, SeekOrigin.End);

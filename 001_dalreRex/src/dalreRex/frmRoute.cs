@@ -311,10 +311,10 @@ namespace dalreRex
             if (MessageBox.Show(((Control)sender).Text, "Olay Eklenecek.!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 FieldList.Clear();
-                // The new STATUS comes from the Tag of the pressed button ("1" to "4"), so these
-                // buttons must keep numeric Tags. The event text saved below is the button's
-                // caption.
-                SrvLib.CeAddParams(FieldList, "STATUS", SrvLib.StrToInt(((Control)sender).Tag.ToString()));
+                // The new STATUS is the pressed button's designer Tag ("1" to "4"); ScaleControl
+                // overwrites Tags with "99", so it is taken from the button's place in this list.
+                // The event text saved below is the button's caption.
+                SrvLib.CeAddParams(FieldList, "STATUS", Array.IndexOf(new Control[] { btnNoCash, btnClosed, btnNoVisit, btnYetkiliyok }, sender) + 1);
                 // The visit status is updated for every ACTVISIT row of this customer in the
                 // company, on every day and for every employee, not just the list row for the
                 // chosen day.

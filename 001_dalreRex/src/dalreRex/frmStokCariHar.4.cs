@@ -493,7 +493,6 @@ namespace dalreRex
 									for (int j = 0; j < dtItems.Rows.Count; j++)
 									{
 										edtBarkod.Text = dtItems.Rows[j]["BARCODE"].ToString();
-										edtMiktar.Text = dtItems.Rows[j]["QUANTITY"].ToString();
                                         aktarReceiptID = dtItems.Rows[j]["RECEIPTID"].ToString();
                                         aktarItemNo = dtItems.Rows[j]["ITEMNO"].ToString();
 										
@@ -510,6 +509,7 @@ namespace dalreRex
 										}
 										if (StockId != 0)
 										{
+											edtMiktar.Text = dtItems.Rows[j]["QUANTITY"].ToString();
                                             // Sending btnDevam2 as the sender lets
                                             // btnKayitEkle_Click tell an imported line apart from
                                             // one keyed in by hand. The aktarReceiptID and
@@ -530,10 +530,6 @@ namespace dalreRex
 						{
 							edtBarkod.Text = dsBagliEvrakBaslikDetay.Rows[i]["BARCODE"].ToString();
 							edtStokAdi.Text = dsBagliEvrakBaslikDetay.Rows[i]["STOCKNAME"].ToString();
-							// For orders, the quantity brought in is BAKIYE: QUANTITY minus the
-							// delivered DQUANTITY, with null treated as 0. For example, 10 ordered
-							// and 4 delivered gives 6.
-							edtMiktar.Text = dsBagliEvrakBaslikDetay.Rows[i]["BAKIYE"].ToString();
                             aktarReceiptID = dsBagliEvrakBaslikDetay.Rows[i]["RECEIPTID"].ToString();
                             aktarItemNo = dsBagliEvrakBaslikDetay.Rows[i]["ITEMNO"].ToString();
 
@@ -547,12 +543,19 @@ namespace dalreRex
 							}
 							if (StockId != 0)
 							{
+								// For orders, the quantity brought in is BAKIYE: QUANTITY minus the
+								// delivered DQUANTITY, with null treated as 0. For example, 10 ordered
+								// and 4 delivered gives 6, set after SetStockId's barcode quantity.
+								edtMiktar.Text = dsBagliEvrakBaslikDetay.Rows[i]["BAKIYE"].ToString();
                                 btnKayitEkle_Click(btnDevam2, null);
 							}
 						}
 					}
 				}
 
+				// Lines scanned after the import are not linked to the source document.
+				aktarReceiptID = "0";
+				aktarItemNo = "0";
 				SrvLib.PanelGoster(pnlEvrak, pnlMain);
 				edtBarkod.Focus();
 			}

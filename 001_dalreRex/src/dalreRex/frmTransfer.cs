@@ -649,7 +649,7 @@ namespace dalreRex
                     return;
                 }
                 VReceiptId = SrvLib.StrToInt(dtTransferFisi.Rows[gdTransFisler.CurrentRowIndex]["RECEIPTID"].ToString());
-                dtFisDetay = SrvLib.CeGetDataTable("SELECT ' ' SEND, A.STOCKID, A.UNITID, A.BARCODE, B.STOCKNAME,        A.DESCRIPTION, A.DEPOTIDEXIT, A.DEPOTIDENTRY, A.QUANTITY, A.TOTAL, A.PRICE,A.CURREXC,A.CURRPRICE,A.CURRTOTAL,A.GRADEID  FROM STOCKTRANSRECITEM A, STOCK B WHERE A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID  AND A.COMPANYID = " + SrvLib.Companyid + " AND A.RECEIPTID = " + VReceiptId);
+                dtFisDetay = SrvLib.CeGetDataTable("SELECT ' ' SEND, A.STOCKID, A.UNITID, A.BARCODE, B.STOCKNAME,        A.DESCRIPTION, A.DEPOTIDEXIT, A.DEPOTIDENTRY, A.QUANTITY, A.GRAMS, A.TOTAL, A.PRICE,A.CURRCODE,A.CURREXC,A.CURRPRICE,A.CURRTOTAL,A.GRADEID  FROM STOCKTRANSRECITEM A, STOCK B WHERE A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID  AND A.COMPANYID = " + SrvLib.Companyid + " AND A.RECEIPTID = " + VReceiptId);
                 dtSecilenLotlar = SrvLib.CeGetDataTable("SELECT UNITIDTRANS STOCKID, STOCKLOTSID, ROOTRECEIPTNO LOTNO, QUANTITY FROM STOCKLOTSTRANS WHERE " + SrvLib.CompPeriodWhere() + " AND ROOT = 304 AND ROOTID = " + VReceiptId);
                 if (dtFisDetay.Rows.Count > 0)
                 {
