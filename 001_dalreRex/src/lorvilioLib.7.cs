@@ -123,7 +123,7 @@ public partial class lorvilioLib
                     // was accepted meanwhile; local edits are dropped and only logged.
                     if (panelBaslikDosya.Rows[i]["GLBALERTID"].ToString() == "1")
                     {
-                        dsTemp = CeGetDataTable("SELECT NOTENT FROM STOCKTRANSREC  WHERE COMPANYID = " + this.Companyid + " AND CPERIODID = " + this.Cperiodid + " AND RECEIPTID = " + panelBaslikDosya.Rows[i]["RECEIPTID"].ToString());
+                        dsTemp = GetDataTable_("SELECT NOTENT FROM STOCKTRANSREC  WHERE COMPANYID = " + this.Companyid + " AND CPERIODID = " + this.Cperiodid + " AND RECEIPTID = " + panelBaslikDosya.Rows[i]["RECEIPTID"].ToString());
                         if (dsTemp.Rows.Count > 0)
                         {
                             if (dsTemp.Rows[0]["NOTENT"].ToString() == "False")

@@ -534,6 +534,7 @@ public partial class lorvilioLib
     public string XmlDegerAl(string xmlfile, string Key, string VDefault)
     {
         string returnvalue = string.Empty;
+        xmlfile = XmlDosyaAdi(xmlfile);
 
         using (DataSet dsXml = new DataSet())
         {
@@ -610,8 +611,22 @@ public partial class lorvilioLib
 
 
 
+    /// <summary>
+    /// The settings file's name as it already exists in ProgramPath, whatever its letter case (the
+    /// device's file system does not tell "Fisno.xml" from "FisNo.XML"); else the name as given.
+    /// </summary>
+    string XmlDosyaAdi(string xmlFile)
+    {
+        if (!File.Exists(ProgramPath + @"\" + xmlFile) && Directory.Exists(ProgramPath))
+            foreach (string f in Directory.GetFiles(ProgramPath))
+                if (string.Equals(Path.GetFileName(f), xmlFile, StringComparison.OrdinalIgnoreCase))
+                    return Path.GetFileName(f);
+        return xmlFile;
+    }
+
     public void XmlDegerYaz(string xmlFile, string Key, string Value)
     {
+        xmlFile = XmlDosyaAdi(xmlFile);
         using (DataSet dsXml = new DataSet())
         {
 

@@ -56,15 +56,20 @@ namespace dalreRex.Tests
         public void J12_WeightLabel_GivesItsQuantity_AnUnknownBarcodeIsRefused()
         {
             using (Ortam o = Ortam.Hazir())
-            using (frmSayim frm = Sayim(o))
             {
-                Okut(frm, "2800004012508", null);
-                Okut(frm, "1234567890123", null);
+                // the first sync runs before any login (CPERIODID 0) and brings no period parameters: as a later sync would
+                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODBASLANGICIMIKTARLI', '27,28')");
+                o.Login("1234");
+                using (frmSayim frm = Sayim(o))
+                {
+                    Okut(frm, "2800004012508", null);
+                    Okut(frm, "1234567890123", null);
 
-                Assert.Equal("Ürün bulunamadı", o.Mesajlar.Son);
-                Assert.Single(frm.dtFisDetay.Rows);
-                Assert.Equal("PEYNİR", frm.dtFisDetay.Rows[0]["STOCKNAME"].ToString());
-                Assert.Equal(1.25, System.Convert.ToDouble(frm.dtFisDetay.Rows[0]["QUANTITYCOUNT"]));
+                    Assert.Equal("Ürün bulunamadı", o.Mesajlar.Son);
+                    Assert.Single(frm.dtFisDetay.Rows);
+                    Assert.Equal("PEYNİR", frm.dtFisDetay.Rows[0]["STOCKNAME"].ToString());
+                    Assert.Equal(1.25, System.Convert.ToDouble(frm.dtFisDetay.Rows[0]["QUANTITYCOUNT"]));
+                }
             }
         }
 

@@ -84,6 +84,7 @@ namespace dalreRex.Tests
                 string sunucu = o.SrvLib.ServerName;
                 Assert.True(Ayarlar(o, null, frm =>
                 {
+                    Assert.Equal(System.Drawing.Point.Empty, frm.Location);
                     ComboBox sirket = A<ComboBox>(frm, "cbSirket");
                     Assert.Equal("1", sirket.SelectedValue.ToString());
                     A<TextBox>(frm, "edtCihazId").Text = "2";
@@ -171,7 +172,6 @@ namespace dalreRex.Tests
                 using (frmAnaMenu menu = new frmAnaMenu { SrvLib = o.SrvLib })
                 {
                     menu.Show();
-                    Assert.True(false, "DBG " + menu.btnRota.Visible + menu.btnSatis.Visible + menu.Visible + " [" + o.SrvLib.XmlDegerAl("ACCES.XML", "SATIS1", "") + "] " + string.Join(",", System.IO.Directory.GetFiles(o.Klasor)));
                     Assert.False(menu.btnSatis.Visible);
                     Assert.True(menu.btnMalKabul.Visible);
                     Assert.True(menu.btnDiger.Visible);
@@ -208,6 +208,7 @@ namespace dalreRex.Tests
                 o.Mesajlar.Formlar = f =>
                 {
                     gorulen.Add(f.GetType());
+                    System.IO.File.AppendAllText("/tmp/j09_loc.txt", f.GetType().Name + " " + f.Location + " " + f.Size + "\n");
                     return false;
                 };
                 menu.Show();

@@ -419,7 +419,7 @@ namespace DalreRexRaporLib
                     string[] strSplitItem = strItems[i].Split('=');
                     if (strSplitItem.Length > 1)
                     {
-                        if (strSplitItem[0].IndexOf("[TOTAL]") > 0)
+                        if (strSplitItem[0].IndexOf("[TOTAL]") >= 0)
                         {
                             bCheckYekun = true;
                         }
@@ -471,7 +471,7 @@ namespace DalreRexRaporLib
             }
 
             string[] tmpDetay = outStrLines.Split('\n'); /*Detayı satır satır yazdır*/
-            int sayfaSay = tmpDetay.Length / satirSay; /*sayfaSay + 1 sayfa: son '\n' sonrasındaki boş eleman sayılmaz*/
+            int sayfaSay = (tmpDetay.Length - 2) / satirSay; /*sayfaSay + 1 sayfa: son '\n' sonrasındaki boş eleman sayılmaz*/
 
             string[] raporSayfalari = new string[1];
             if (sayfaSay > 0)

@@ -2561,6 +2561,8 @@ namespace dalreRex
 
       this.Name = "frmBaglantiAyarlari";
 
+      this.StartPosition = global::System.Windows.Forms.FormStartPosition.Manual;
+
       this.Tag = "1";
 
       this.Text = "Form1";

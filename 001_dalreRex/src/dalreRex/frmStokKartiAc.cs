@@ -383,7 +383,9 @@ namespace dalreRex
 
                 // Any failure to save a photo is swallowed, so a bad image never stops the card
                 // from being saved.
-                Img.Save(SrvLib.ProgramPath + "\\StockPicture\\" + Filename + ".Jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                // Saved through a FileStream: GDI+ would take the backslash path literally on Linux.
+                using (FileStream fs = File.Create(SrvLib.ProgramPath + "\\StockPicture\\" + Filename + ".Jpg"))
+                    Img.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
 
             }
             catch { }

@@ -233,7 +233,7 @@ namespace dalreRex
             {
                 try
                 {
-                    if (SrvLib.Online)
+                    if (SrvLib.ServerBaglantisiVar())
                     {
                         DataTable dt;
                         DataTable tdtBarkod = new DataTable();
