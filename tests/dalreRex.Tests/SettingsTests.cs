@@ -208,7 +208,6 @@ namespace dalreRex.Tests
                 o.Mesajlar.Formlar = f =>
                 {
                     gorulen.Add(f.GetType());
-                    System.IO.File.AppendAllText("/tmp/j09_loc.txt", f.GetType().Name + " " + f.Location + " " + f.Size + "\n");
                     return false;
                 };
                 menu.Show();
