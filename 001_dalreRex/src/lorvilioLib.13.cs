@@ -1386,6 +1386,7 @@ public partial class lorvilioLib
 
 
             ((Form)VControl).AutoScroll = false;
+            ((Form)VControl).StartPosition = FormStartPosition.Manual; // else desktop WinForms ignores Left/Top set before Show
 
 
 

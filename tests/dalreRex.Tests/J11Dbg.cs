@@ -7,10 +7,11 @@ namespace dalreRex.Tests
     public class J11Dbg
     {
         static void L(string s) { File.AppendAllText("/tmp/j11/log.txt", s + "\n"); }
-        static void Okut(frmSayim frm, string barkod)
+        static void Enter(Form frm, string kutu, string metin)
         {
-            Ortam.Alan<TextBox>(frm, "edtBarkod").Text = barkod;
-            Ortam.Enter(frm, "edtBarkod_KeyDown", Ortam.Alan<TextBox>(frm, "edtBarkod"));
+            TextBox t = Ortam.Alan<TextBox>(frm, kutu);
+            t.Text = metin;
+            Ortam.Enter(frm, kutu + "_KeyDown", t);
         }
         [Fact]
         public void Dbg()
@@ -18,20 +19,18 @@ namespace dalreRex.Tests
             File.WriteAllText("/tmp/j11/log.txt", "");
             using (Ortam o = Ortam.Hazir())
             {
-                frmSayim frm = new frmSayim { SrvLib = o.SrvLib };
+                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPIP", "127.0.0.1:2121");
+                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPKULLANICI", "etiket");
+                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPSIFRE", "1234");
+                o.SrvLib.GetSystemIni();
+                frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib };
                 frm.Show();
-                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnYeniSayim"));
-                Okut(frm, "8690000000012"); Okut(frm, "8690000000012");
-                o.Sunucu.Stop(); if (o.SrvLib.dbGlobal != null) o.SrvLib.dbGlobal.Close(); System.Data.SqlClient.SqlConnection.ClearAllPools();
-                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+                Enter(frm, "edtBarkod", "8690000000012");
+                Enter(frm, "edtBarkod", "STK002");
+                Enter(frm, "edtBarkod", "2800004012508");
+                try { Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet")); } catch (System.Exception ex) { L("EX " + ex); }
                 L("msgs " + string.Join("|", o.Mesajlar.Metinler));
-                foreach (DataRow r in o.SrvLib.CeGetDataTable("SELECT * FROM STOCKCOUNT").Rows) L(string.Join(",", r.ItemArray));
-                L("list " + frm.dtSayimFisi.Rows.Count);
-                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSayimDetay"));
-                L("devam " + frm.VStockCountId + " rows=" + frm.dtFisDetay.Rows.Count + " " + string.Join(",", frm.dtFisDetay.Rows[0].ItemArray));
-                Okut(frm, "8690000000029");
-                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
-                foreach (DataRow r in o.SrvLib.CeGetDataTable("SELECT * FROM STOCKCOUNTITEM").Rows) L(string.Join(",", r.ItemArray));
+                L(string.Join(" ", Directory.GetFiles(o.Klasor)));
                 L(File.Exists(o.Klasor + "LogFile.ini") ? File.ReadAllText(o.Klasor + "LogFile.ini") : "");
             }
         }

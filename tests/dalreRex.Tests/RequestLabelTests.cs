@@ -47,5 +47,28 @@ namespace dalreRex.Tests
                 Assert.Equal(4.0, Convert.ToDouble(sunucu.Rows[1]["QUANTITY"]));
             }
         }
+
+        [Fact]
+        public void J21_Labels_WithoutFtp_AreFilledFromLabelPrint_WrittenToTheHistory_AndSent()
+        {
+            using (Ortam o = Ortam.Hazir())
+            using (frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib })
+            {
+                frm.Show();
+                Enter(frm, "edtBarkod", "8690000000012");
+                Enter(frm, "edtBarkod", "STK002");
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+
+                Assert.Empty(o.SrvLib.CeGetDataTable("SELECT * FROM LABELPRINTHISTORY").Rows);
+                DataTable sunucu = o.SunucuSql("SELECT STOCKID, BARCODE, COMPORT, SUBEID, SENDPRINT, LABELNO, BARCODEPRINTFILE FROM LABELPRINTHISTORY ORDER BY STOCKID");
+                Assert.Equal(2, sunucu.Rows.Count);
+                string tarih = DateTime.Today.ToString("dd.MM.yyyy");
+                Assert.Equal("ÇAY 1 KG 150.00 TL 8690000000012 " + tarih, sunucu.Rows[0]["BARCODEPRINTFILE"].ToString());
+                Assert.Equal("COM1", sunucu.Rows[0]["COMPORT"].ToString());
+                Assert.Equal("1", sunucu.Rows[0]["LABELNO"].ToString());
+                Assert.Equal("\u00DEEKER 1 KG 45.00 TL STK002 " + tarih, sunucu.Rows[1]["BARCODEPRINTFILE"].ToString());
+                Assert.True(frm.IsDisposed || !frm.Visible);
+            }
+        }
     }
 }

@@ -56,6 +56,7 @@ namespace dalreRex.Tests
         {
             using (Ortam o = Ortam.Hazir())
             {
+                // The rows a sync pulls once the period is known (a first sync runs with period 0).
                 o.SrvLib.CeRunCommand("DELETE FROM UPSYSPARAM WHERE PARAMNAME LIKE 'BARKOD%'");
                 o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODBASLANGICIMIKTARLI', '27,28')");
                 o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODMIKTARBOLENI', '100')");
@@ -93,7 +94,7 @@ namespace dalreRex.Tests
                     A<CheckBox>(frm, "cbstokacsin").Checked = true;
                     A<TabControl>(frm, "tabControl1").SelectedIndex = 2;
                     ComboBox depo = A<ComboBox>(frm, "cbdepo"), kasa = A<ComboBox>(frm, "cbkasa"), banka = A<ComboBox>(frm, "cbbankapos");
-                    Assert.Equal(1, banka.Items.Count);
+                    Assert.Single(banka.Items);
                     banka.SelectedIndex = 0;
                     kasa.SelectedIndex = kasa.FindStringExact("MERKEZ KASA");
                     depo.SelectedIndex = depo.FindStringExact("ŞUBE DEPO");

@@ -2561,8 +2561,6 @@ namespace dalreRex
 
       this.Name = "frmBaglantiAyarlari";
 
-      this.StartPosition = global::System.Windows.Forms.FormStartPosition.Manual;
-
       this.Tag = "1";
 
       this.Text = "Form1";
