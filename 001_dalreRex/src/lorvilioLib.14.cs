@@ -113,12 +113,25 @@ public partial class lorvilioLib
     {
         try
         {
-            if (!CeTabloVarmi("ELTERMINALI"))
-                return;
+            // On a new terminal (no local ELTERMINALI yet) the first sync takes the period from the server.
+            string Sql = "SELECT CPERIODID FROM ELTERMINALI WHERE COMPANYID = @COMPANYID AND ELTERMINALIID = @ELTERMINALIID";
             ArrayList Param = new ArrayList();
-            CeAddParams(Param, "COMPANYID", Companyid);
-            CeAddParams(Param, "ELTERMINALIID", StrToInt(Deviceid));
-            using (DataTable dt = CeGetDataTableForParams("SELECT CPERIODID FROM ELTERMINALI WHERE COMPANYID = @COMPANYID AND ELTERMINALIID = @ELTERMINALIID", Param))
+            DataTable dt;
+            if (CeTabloVarmi("ELTERMINALI"))
+            {
+                CeAddParams(Param, "COMPANYID", Companyid);
+                CeAddParams(Param, "ELTERMINALIID", StrToInt(Deviceid));
+                dt = CeGetDataTableForParams(Sql, Param);
+            }
+            else if (Online)
+            {
+                AddParams_(Param, "COMPANYID", Companyid);
+                AddParams_(Param, "ELTERMINALIID", StrToInt(Deviceid));
+                dt = GetDataTableForParams_(Sql, Param);
+            }
+            else
+                return;
+            using (dt)
             {
                 if (KayitVarmi(dt))
                     Cperiodid = FieldToInt(dt.Rows[0]["CPERIODID"]);

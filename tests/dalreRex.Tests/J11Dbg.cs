@@ -19,18 +19,28 @@ namespace dalreRex.Tests
             File.WriteAllText("/tmp/j11/log.txt", "");
             using (Ortam o = Ortam.Hazir())
             {
-                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPIP", "127.0.0.1:2121");
-                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPKULLANICI", "etiket");
-                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPSIFRE", "1234");
-                o.SrvLib.GetSystemIni();
+                o.Sunucu.Stop(); if (o.SrvLib.dbGlobal != null) o.SrvLib.dbGlobal.Close(); System.Data.SqlClient.SqlConnection.ClearAllPools();
                 frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib };
                 frm.Show();
                 Enter(frm, "edtBarkod", "8690000000012");
-                Enter(frm, "edtBarkod", "STK002");
-                Enter(frm, "edtBarkod", "2800004012508");
-                try { Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet")); } catch (System.Exception ex) { L("EX " + ex); }
+                Enter(frm, "edtBarkod", "8690000000036");
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
                 L("msgs " + string.Join("|", o.Mesajlar.Metinler));
-                L(string.Join(" ", Directory.GetFiles(o.Klasor)));
+                foreach (DataRow r in o.SrvLib.CeGetDataTable("SELECT * FROM LABELPRINTHISTORY").Rows) L(string.Join(",", r.ItemArray));
+                frm = new frmEtiketleme { SrvLib = o.SrvLib };
+                frm.Show();
+                ComboBox cb = Ortam.Alan<ComboBox>(frm, "cbFisNo");
+                L("items " + cb.Items.Count + " text=" + cb.Text + " idx=" + cb.SelectedIndex + " " + cb.GetItemText(cb.Items[0]));
+                DataTable t = o.SrvLib.CeGetDataTable("SELECT TOP 10 RECEIPTID FROM LABELPRINTHISTORY WHERE SUBEID = 1 ORDER BY RECEIPTID DESC");
+                foreach (DataColumn c in t.Columns) L("col " + c.ColumnName + " " + c.DataType);
+                DataTable t2 = o.SrvLib.CeGetDataTable("SELECT * FROM LABELPRINTHISTORY");
+                foreach (DataColumn c in t2.Columns) L("col2 " + c.ColumnName + " " + c.DataType);
+                foreach (DataRow r in o.SrvLib.CeGetDataTable("SELECT COLUMN_NAME, DATA_TYPE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'LABELPRINTHISTORY'").Rows) L(string.Join(",", r.ItemArray));
+                foreach (DataRow r in o.SrvLib.CeGetDataTable("SELECT RECEIPTID, BARCODE FROM LABELPRINTHISTORY").Rows) L("q " + string.Join(",", r.ItemArray));
+                foreach (DataRow r in t.Rows) L(string.Join(",", r.ItemArray));
+                cb.SelectedIndex = 0;
+                L("fis " + cb.Text + " rows " + frm.tmpEtiket.Rows.Count);
+                foreach (DataRow r in frm.tmpEtiket.Rows) L(string.Join(",", r.ItemArray));
                 L(File.Exists(o.Klasor + "LogFile.ini") ? File.ReadAllText(o.Klasor + "LogFile.ini") : "");
             }
         }

@@ -1,6 +1,10 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,6 +12,67 @@ namespace dalreRex.Tests
 {
     public class RequestLabelTests
     {
+        /// <summary>A loopback FTP listener in passive mode, for the label upload: keeps each STOR's text by file name.</summary>
+        sealed class FtpDinleyici : IDisposable
+        {
+            readonly TcpListener kontrol = new TcpListener(IPAddress.Loopback, 0);
+            public readonly Dictionary<string, string> Dosyalar = new Dictionary<string, string>();
+            public int Port { get { return ((IPEndPoint)kontrol.LocalEndpoint).Port; } }
+
+            public FtpDinleyici()
+            {
+                kontrol.Start();
+                new Thread(Dinle) { IsBackground = true }.Start();
+            }
+
+            void Dinle()
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = kontrol.AcceptTcpClient())
+                        using (StreamReader r = new StreamReader(c.GetStream()))
+                        using (StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                        {
+                            TcpListener veri = null;
+                            w.WriteLine("220 hazir");
+                            for (string satir; (satir = r.ReadLine()) != null && !satir.StartsWith("QUIT");)
+                            {
+                                string komut = satir.Split(' ')[0];
+                                if (komut == "USER") w.WriteLine("331 sifre");
+                                else if (komut == "PASS") w.WriteLine("230 tamam");
+                                else if (komut == "PWD") w.WriteLine("257 \"/\"");
+                                else if (komut == "PASV")
+                                {
+                                    veri = new TcpListener(IPAddress.Loopback, 0);
+                                    veri.Start();
+                                    int p = ((IPEndPoint)veri.LocalEndpoint).Port;
+                                    w.WriteLine("227 (127,0,0,1," + p / 256 + "," + p % 256 + ")");
+                                }
+                                else if (komut == "STOR")
+                                {
+                                    w.WriteLine("150 gonder");
+                                    using (TcpClient d = veri.AcceptTcpClient())
+                                    using (StreamReader dr = new StreamReader(d.GetStream()))
+                                        lock (Dosyalar) Dosyalar[satir.Substring(5)] = dr.ReadToEnd();
+                                    veri.Stop();
+                                    w.WriteLine("226 alindi");
+                                }
+                                else w.WriteLine("200 tamam");
+                            }
+                            w.WriteLine("221 gule gule");
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }
+
+            public void Dispose()
+            {
+                kontrol.Stop();
+            }
+        }
+
         static void Enter(Form frm, string kutu, string metin)
         {
             TextBox t = Ortam.Alan<TextBox>(frm, kutu);
@@ -49,7 +114,7 @@ namespace dalreRex.Tests
         }
 
         [Fact]
-        public void J21_Labels_WithoutFtp_AreFilledFromLabelPrint_WrittenToTheHistory_AndSent()
+        public void J21_Labels_WithoutFtp_AreFilledFromLabelPrint_WrittenToTheHistory_AndSent_NoPriceTypeClosesTheScreen()
         {
             using (Ortam o = Ortam.Hazir())
             using (frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib })
@@ -67,7 +132,40 @@ namespace dalreRex.Tests
                 Assert.Equal("COM1", sunucu.Rows[0]["COMPORT"].ToString());
                 Assert.Equal("1", sunucu.Rows[0]["LABELNO"].ToString());
                 Assert.Equal("\u00DEEKER 1 KG 45.00 TL STK002 " + tarih, sunucu.Rows[1]["BARCODEPRINTFILE"].ToString());
-                Assert.True(frm.IsDisposed || !frm.Visible);
+                Assert.False(frm.Visible);
+
+                o.SrvLib.CeRunCommand("UPDATE SUBE SET STOCKPRICETYPEID = NULL");
+                using (frmEtiketleme fiyatsiz = new frmEtiketleme { SrvLib = o.SrvLib })
+                {
+                    fiyatsiz.Show();
+                    Assert.Equal("Fiyat tipi bulunamadı", o.Mesajlar.Son);
+                    Assert.False(fiyatsiz.Visible);
+                }
+            }
+        }
+
+        [Fact]
+        public void J21_Labels_WithAnFtpAddress_FillTheDesignFiles_AndAreUploaded()
+        {
+            using (Ortam o = Ortam.Hazir())
+            using (FtpDinleyici ftp = new FtpDinleyici())
+            using (frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib })
+            {
+                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPIP", "127.0.0.1:" + ftp.Port);
+                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPKULLANICI", "etiket");
+                o.SrvLib.XmlDegerYaz("SYSTEM.XML", "FTPSIFRE", "1234");
+                o.SrvLib.GetSystemIni();
+                frm.Show();
+                Enter(frm, "edtBarkod", "8690000000012");
+                Enter(frm, "edtBarkod", "STK002");
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+
+                Assert.Equal("Etiketler Gönderildi", o.Mesajlar.Son);
+                string tarih = DateTime.Today.ToString("dd.MM.yyyy");
+                Assert.Equal("N\nA20,10,0,3,1,1,N,\"ÇAY 1 KG\"\nA20,40,0,4,1,1,N,\"150.00 TL\"\nB20,80,0,E30,2,4,60,B,\"8690000000012\"\nA20,170,0,1,1,1,N,\"" + tarih + "\"\nP1\n",
+                    ftp.Dosyalar["8690000000012-0.PRN"]);
+                Assert.Contains("B20,80,0,1,2,4,60,B,\"STK002\"", ftp.Dosyalar["STK002-1.PRN"]);
+                Assert.False(File.Exists(o.Klasor + "8690000000012-0.PRN"));
             }
         }
     }
