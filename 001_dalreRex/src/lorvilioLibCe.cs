@@ -1911,9 +1911,9 @@ internal class lorvilioLibCe
         try
         {
             sqlString = sqlString.Replace("(NOLOCK)", "");
+            sqlString = sqlString.Replace("TOP 10", "");
             sqlString = sqlString.Replace("TOP 1", "");
             sqlString = sqlString.Replace("TOP 2", "");
-            sqlString = sqlString.Replace("TOP 10", "");
             SqlCeCommand Command = new SqlCeCommand();
             Command.UpdatedRowSource = System.Data.UpdateRowSource.Both;
             Command.CommandType = commandType;

@@ -1,5 +1,4 @@
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -57,7 +56,7 @@ namespace dalreRex.Tests
         {
             using (Ortam o = Ortam.Hazir())
             {
-                // the first sync runs before any login (CPERIODID 0) and brings no period parameters: as a later sync would
+                // the weight-label prefixes as a later sync brings them (the first one, before any login, may bring none)
                 o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODBASLANGICIMIKTARLI', '27,28')");
                 o.Login("1234");
                 using (frmSayim frm = Sayim(o))
@@ -137,23 +136,30 @@ namespace dalreRex.Tests
         }
 
         [Fact]
-        public void J13_OnlineCount_OfAWaybillBarcode_IsSavedOnTheServer_ThenTheBarcodeIsRefused()
+        public void J13_OnlineCount_OfAWaybillAndAPackage_IsSavedOnTheServer_ThenACountedBarcodeIsRefused()
         {
             using (Ortam o = Ortam.Hazir())
             {
                 o.SunucuSql("INSERT INTO STOCKTRANS (COMPANYID, CPERIODID, STOCKID, TRANSDATE, ITEMNO, DEPOTID, ROOT, ROOTID, ROOTRECEIPTITEMNO, QENTRY, QEXIT) VALUES (1, 1, 2, GETDATE(), 9, 1, 302, 123, 2, 24, 0)");
+                o.SunucuSql("INSERT INTO PPACKAGE (COMPANYID, CPERIODID, PPACKAGEID, PPACKAGENO, DEPOTIDENTRY) VALUES (1, 1, 7, 'PK7', 1)");
+                o.SunucuSql("INSERT INTO PPACKAGEITEM (COMPANYID, CPERIODID, PPACKAGEID, ITEMNO, STOCKID, GRADEID, QUANTITY, QUANTITY2, QUANTITY3) VALUES (1, 1, 7, 1, 3, 0, 5, 1, 0)");
                 OnlineSayim(o, frm =>
                 {
                     Okut(frm, "0302000123000002");
-                    Assert.Single(frm.dtFisDetay.Rows);
+                    Okut(frm, "8081000007000000");
+                    Assert.Equal(2, frm.dtFisDetay.Rows.Count);
                     Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
                 });
-                DataTable sunucu = o.SunucuSql("SELECT A.DEPOTID, B.STOCKID, B.BARCODE, B.QUANTITYCOUNT, C.BARCODE SAYILAN FROM STOCKCOUNT A, STOCKCOUNTITEM B, STOCKCOUNTBARCODE C"
-                    + " WHERE B.COMPANYID = A.COMPANYID AND B.STOCKCOUNTID = A.STOCKCOUNTID AND C.COMPANYID = B.COMPANYID AND C.STOCKCOUNTID = B.STOCKCOUNTID AND C.ITEMNO = B.ITEMNO");
-                Assert.Equal(1, sunucu.Rows.Count);
+                DataTable sunucu = o.SunucuSql("SELECT A.DEPOTID, B.STOCKID, B.QUANTITYCOUNT, B.QUANTITYCOUNT2, C.BARCODE FROM STOCKCOUNT A, STOCKCOUNTITEM B, STOCKCOUNTBARCODE C"
+                    + " WHERE B.COMPANYID = A.COMPANYID AND B.STOCKCOUNTID = A.STOCKCOUNTID AND C.COMPANYID = B.COMPANYID AND C.STOCKCOUNTID = B.STOCKCOUNTID AND C.ITEMNO = B.ITEMNO ORDER BY B.ITEMNO");
+                Assert.Equal(2, sunucu.Rows.Count);
+                Assert.Equal("1", sunucu.Rows[0]["DEPOTID"].ToString());
                 Assert.Equal("2", sunucu.Rows[0]["STOCKID"].ToString());
                 Assert.Equal(24.0, System.Convert.ToDouble(sunucu.Rows[0]["QUANTITYCOUNT"]));
-                Assert.Equal("0302000123000002", sunucu.Rows[0]["SAYILAN"].ToString());
+                Assert.Equal("0302000123000002", sunucu.Rows[0]["BARCODE"].ToString());
+                Assert.Equal("3", sunucu.Rows[1]["STOCKID"].ToString());
+                Assert.Equal(1.0, System.Convert.ToDouble(sunucu.Rows[1]["QUANTITYCOUNT2"]));
+                Assert.Equal("8081000007000000", sunucu.Rows[1]["BARCODE"].ToString());
 
                 OnlineSayim(o, frm =>
                 {

@@ -113,33 +113,63 @@ namespace dalreRex.Tests
             }
         }
 
+        /// <summary>Etiket as the menu opens it: the barcodes scanned, then Kaydet.</summary>
+        static frmEtiketleme Etiketle(Ortam o, params string[] barkodlar)
+        {
+            frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib };
+            frm.Show();
+            foreach (string barkod in barkodlar) Enter(frm, "edtBarkod", barkod);
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+            return frm;
+        }
+
         [Fact]
-        public void J21_Labels_WithoutFtp_AreFilledFromLabelPrint_WrittenToTheHistory_AndSent_NoPriceTypeClosesTheScreen()
+        public void J21_Labels_WithoutFtp_AreFilledFromLabelPrint_WrittenToTheHistory_AndSent()
         {
             using (Ortam o = Ortam.Hazir())
-            using (frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib })
+            using (frmEtiketleme frm = Etiketle(o, "8690000000012", "STK002"))
             {
-                frm.Show();
-                Enter(frm, "edtBarkod", "8690000000012");
-                Enter(frm, "edtBarkod", "STK002");
-                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
-
+                Assert.False(frm.Visible);
                 Assert.Empty(o.SrvLib.CeGetDataTable("SELECT * FROM LABELPRINTHISTORY").Rows);
                 DataTable sunucu = o.SunucuSql("SELECT STOCKID, BARCODE, COMPORT, SUBEID, SENDPRINT, LABELNO, BARCODEPRINTFILE FROM LABELPRINTHISTORY ORDER BY STOCKID");
                 Assert.Equal(2, sunucu.Rows.Count);
                 string tarih = DateTime.Today.ToString("dd.MM.yyyy");
                 Assert.Equal("ÇAY 1 KG 150.00 TL 8690000000012 " + tarih, sunucu.Rows[0]["BARCODEPRINTFILE"].ToString());
                 Assert.Equal("COM1", sunucu.Rows[0]["COMPORT"].ToString());
+                Assert.Equal("1", sunucu.Rows[0]["SUBEID"].ToString());
                 Assert.Equal("1", sunucu.Rows[0]["LABELNO"].ToString());
                 Assert.Equal("\u00DEEKER 1 KG 45.00 TL STK002 " + tarih, sunucu.Rows[1]["BARCODEPRINTFILE"].ToString());
-                Assert.False(frm.Visible);
+            }
+        }
+
+        [Fact]
+        public void J21_Offline_EachBatchKeepsItsRef_AndIsReloaded_WithoutAPriceTypeTheScreenCloses()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                o.Sunucu.Stop();
+                if (o.SrvLib.dbGlobal != null) o.SrvLib.dbGlobal.Close();
+                System.Data.SqlClient.SqlConnection.ClearAllPools();
+                Etiketle(o, "8690000000012", "8690000000036").Dispose();
+                Etiketle(o, "STK002").Dispose();
+                Assert.Equal("Etiket Fiş Ref : 1|Etiket Fiş Ref : 2", string.Join("|", o.Mesajlar.Metinler));
+
+                using (frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib })
+                {
+                    frm.Show();
+                    ComboBox fisler = Ortam.Alan<ComboBox>(frm, "cbFisNo");
+                    fisler.SelectedIndex = fisler.Items.Count - 1;
+                    Assert.Equal("1", fisler.Text);
+                    Assert.Equal(2, frm.tmpEtiket.Rows.Count);
+                    Assert.Equal("8690000000036", frm.tmpEtiket.Rows[1]["BARCODE"].ToString());
+                }
 
                 o.SrvLib.CeRunCommand("UPDATE SUBE SET STOCKPRICETYPEID = NULL");
-                using (frmEtiketleme fiyatsiz = new frmEtiketleme { SrvLib = o.SrvLib })
+                using (frmEtiketleme frm = new frmEtiketleme { SrvLib = o.SrvLib })
                 {
-                    fiyatsiz.Show();
+                    frm.Show();
                     Assert.Equal("Fiyat tipi bulunamadı", o.Mesajlar.Son);
-                    Assert.False(fiyatsiz.Visible);
+                    Assert.False(frm.Visible);
                 }
             }
         }
