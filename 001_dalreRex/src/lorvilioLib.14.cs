@@ -26,6 +26,7 @@ public partial class lorvilioLib
         PingKullan = XmlDegerAl("SYSTEM.XML", "PING", "UnChecked");
         BagliEvrak = XmlDegerAl("SYSTEM.XML", "BAGLIEVRAKGETIR", "");
         StokAc = XmlDegerAl("SYSTEM.XML", "STOKAC", "") == "Checked";
+        isOnlineSayim = XmlDegerAl("SYSTEM.XML", "ISONLINESAYIM", "0");
         CariBakiGoster = XmlDegerAl("SYSTEM.XML", "CARIBAKIYEGOSTER", "Checked") == "Checked";
         EvraklardaHareketOlusturma = XmlDegerAl("SYSTEM.XML", "EVRAKALARDAHAREKETOLUSTURMA", "Checked") == "Checked";
         OnlineCalis = XmlDegerAl("SYSTEM.XML", "ONLINECALIS", "") == "Checked";
@@ -123,7 +124,7 @@ public partial class lorvilioLib
                 CeAddParams(Param, "ELTERMINALIID", StrToInt(Deviceid));
                 dt = CeGetDataTableForParams(Sql, Param);
             }
-            else if (Online)
+            else if (Connectdb())
             {
                 AddParams_(Param, "COMPANYID", Companyid);
                 AddParams_(Param, "ELTERMINALIID", StrToInt(Deviceid));

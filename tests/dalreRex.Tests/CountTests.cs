@@ -56,9 +56,6 @@ namespace dalreRex.Tests
         {
             using (Ortam o = Ortam.Hazir())
             {
-                // the weight-label prefixes as a later sync brings them (the first one, before any login, may bring none)
-                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODBASLANGICIMIKTARLI', '27,28')");
-                o.Login("1234");
                 using (frmSayim frm = Sayim(o))
                 {
                     Okut(frm, "2800004012508", null);

@@ -56,13 +56,10 @@ namespace dalreRex.Tests
         {
             using (Ortam o = Ortam.Hazir())
             {
-                // The rows a sync pulls once the period is known (a first sync runs with period 0).
-                o.SrvLib.CeRunCommand("DELETE FROM UPSYSPARAM WHERE PARAMNAME LIKE 'BARKOD%'");
-                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODBASLANGICIMIKTARLI', '27,28')");
-                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'BARKODMIKTARBOLENI', '100')");
+                // The server's weight-barcode parameters, which the first sync brings.
                 Assert.Equal(DialogResult.OK, o.Login("1234"));
                 Assert.Equal("27,28", o.SrvLib.MikBarBas);
-                Assert.Equal("100", o.SrvLib.MikBarBolen);
+                Assert.Equal("1000", o.SrvLib.MikBarBolen);
                 Assert.Equal(DialogResult.None, o.Login(""));
                 Assert.Empty(o.Mesajlar.Metinler);
 
