@@ -43,7 +43,7 @@ namespace dalreRex
             btn.Tag = Yetki;
             btn.TabIndex = Tag;
             btn.Text = Text;
-            btn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            btn.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             btn.Click += Click;
             this.panMain.Controls.Add(btn);
             return btn;
