@@ -13,7 +13,7 @@ namespace dalreRex.Tests
             {
                 o.Sync();
                 DataTable dt = o.SrvLib.CeGetDataTable("SELECT EMPLOYEENAME FROM EMPLOYEE WHERE PASS = '1234'");
-                Assert.True(dt != null && dt.Rows.Count == 1, string.Join(" | ", o.Mesajlar.Metinler) + (System.IO.File.Exists(o.Klasor + "LogFile.ini") ? System.IO.File.ReadAllText(o.Klasor + "LogFile.ini") : ""));
+                Assert.Equal(1, dt.Rows.Count);
 
                 Assert.Equal(DialogResult.OK, o.Login("1234"));
                 Assert.Equal(1, o.SrvLib.UserId);
