@@ -40,11 +40,11 @@ namespace DalreRexRaporLib
             buttonOk.Anchor     = AnchorStyles.Bottom | AnchorStyles.Right;
             buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
+            form.ClientSize = new Size(Math.Max(210, label.Right + 10), form.ClientSize.Height);
             form.Controls.Add(label);
             form.Controls.Add(textBox);
             form.Controls.Add(buttonOk);
             form.Controls.Add(buttonCancel);
-            form.ClientSize = new Size(Math.Max(210, label.Right + 10), form.ClientSize.Height);
 
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
             form.Left            = (Screen.PrimaryScreen.Bounds.Width - form.Width) / 2;
