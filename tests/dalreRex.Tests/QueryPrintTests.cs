@@ -70,7 +70,7 @@ namespace dalreRex.Tests
                 Fatura(o);
                 using (frmIslemSorgula frm = IslemSorgula(o))
                 {
-                    Control btn = Ortam.Alan<Panel>(frm, "panListe").Controls.Cast<Control>().Single();
+                    Control btn = Ortam.Alan<Panel>(frm, "panListe").Controls["INVOICE"];
                     Assert.Equal("INVOICE", btn.Name);
                     Assert.Equal("Faturalar {Sayı:1}\nTopam:330", btn.Text);
                     List<string> gorulen = new List<string>();
@@ -178,14 +178,14 @@ namespace dalreRex.Tests
             return frm;
         }
 
-        /// <summary>A two-line sales invoice to customer C001, saved today and not sent yet.</summary>
+        /// <summary>A two-line sales invoice to customer C001, saved today and sent (the send leaves the header under COMPANYID -1).</summary>
         private static void Fatura(Ortam o)
         {
             System.Collections.ArrayList prm = new System.Collections.ArrayList();
             o.SrvLib.CeAddParams(prm, "TARIH", o.SrvLib.GetDate());
             o.SrvLib.CeRunCommand("INSERT INTO INVOICE (COMPANYID, CPERIODID, RECEIPTID, RECEIPTTYPE, RECEIPTNO, DOCUMENTNO, ACTID, DEPOTID, TRANSTYPE, PAYMENTTYPE, " +
                 "DESCRIPTION1, TRANSDATE, TAXOFFICE, TAXNO, PRODUCTSUM, DISCOUNTSUM, VATSUM, TOTAL, STATUS) " +
-                "VALUES (1, 1, 1, 1, 'SF000001', 'SF000001', 1, 1, 101, 5000, 'Fatura', @TARIH, 'MERKEZ', '1234567890', 300, 0, 30, 330, 2)", prm);
+                "VALUES (-1, 1, 1, 1, 'SF000001', 'SF000001', 1, 1, 101, 5000, 'Fatura', @TARIH, 'MERKEZ', '1234567890', 300, 0, 30, 330, 2)", prm);
             o.SrvLib.CeRunCommand("INSERT INTO INVOICEITEM (COMPANYID, CPERIODID, RECEIPTID, ITEMNO, STOCKID, DESCRIPTION, QUANTITY, PRICE, TOTAL) " +
                 "VALUES (1, 1, 1, 1, 1, 'ÇAY 1 KG', 1, 150, 150), (1, 1, 1, 2, 2, 'ŞEKER 1 KG', 4, 37.5, 150)");
         }

@@ -518,13 +518,13 @@ namespace dalreRex
       {
         // Rows stored with the negated company id are matched too, so records under either sign of
         // the current company appear.
-        string strWhere = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM " + ((Control)sender).Name + " A, ACT B WHERE A.COMPANYID = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
+        string strWhere = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM " + ((Control)sender).Name + " A, ACT B WHERE ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
         string tName = ((Control)sender).Name;
         if (tName == "ACTRECEIPT")
         {
           // Cash receipts also list invoices paid with payment type 5001 that carry a cash id,
           // joined by UNION so both sources show in one grid with matching columns.
-          string strWhere2 = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM INVOICE A, ACT B WHERE  A.PAYMENTTYPE=5001 AND CASHID >0 AND A.COMPANYID = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
+          string strWhere2 = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM INVOICE A, ACT B WHERE  A.PAYMENTTYPE=5001 AND CASHID >0 AND ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
           strWhere = strWhere + " UNION " + strWhere2;
         }
         else
@@ -639,10 +639,11 @@ namespace dalreRex
       // table's own row order.
       tt = SrvLib.StrToInt( dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["TRANSTYPE"].ToString());
       rID = SrvLib.StrToInt(dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["RECEIPTID"].ToString());
-      DataTable dtBaslik = SrvLib.CeGetDataTable("SELECT * FROM " + this.MasterTableName + " WHERE " + SrvLib.CompPeriodWhere() + " AND RECEIPTID=" + rID);
+      string sWhere = " (COMPANYID = " + SrvLib.Companyid + " OR COMPANYID = -" + SrvLib.Companyid + ") AND CPERIODID = " + SrvLib.Cperiodid;
+      DataTable dtBaslik = SrvLib.CeGetDataTable("SELECT * FROM " + this.MasterTableName + " WHERE " + sWhere + " AND RECEIPTID=" + rID);
       // Line items live in a table named after the header table with an "ITEM" suffix, for example
       // ORDERS and ORDERSITEM.
-      DataTable dtDetay = SrvLib.CeGetDataTable("SELECT * FROM " + this.MasterTableName + "ITEM WHERE " + SrvLib.CompPeriodWhere() + " AND RECEIPTID=" + rID);
+      DataTable dtDetay = SrvLib.CeGetDataTable("SELECT * FROM " + this.MasterTableName + "ITEM WHERE " + sWhere + " AND RECEIPTID=" + rID);
       frmYazdir ekran = new frmYazdir();
       ekran.SrvLib = this.SrvLib;
       ekran.Init();
