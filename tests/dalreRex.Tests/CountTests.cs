@@ -145,6 +145,8 @@ namespace dalreRex.Tests
                     Okut(frm, "0302000123000002");
                     Okut(frm, "8081000007000000");
                     Assert.Equal(2, frm.dtFisDetay.Rows.Count);
+                    Assert.Equal(new System.Drawing.Rectangle(0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height), frm.Bounds);
+                    Assert.Same(Ortam.Alan<TextBox>(frm, "edtBarkod"), frm.ActiveControl);
                     Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
                 });
                 DataTable sunucu = o.SunucuSql("SELECT A.DEPOTID, B.STOCKID, B.QUANTITYCOUNT, B.QUANTITYCOUNT2, C.BARCODE FROM STOCKCOUNT A, STOCKCOUNTITEM B, STOCKCOUNTBARCODE C"

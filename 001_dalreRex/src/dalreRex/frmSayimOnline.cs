@@ -721,8 +721,7 @@ namespace dalreRex
                 this.dtFisDetay = this.SrvLib.GetDataTable_("SELECT A.STOCKID, A.GRADEID, A.BARCODE, B.STOCKNAME,A.STOCKLOTSID,  A.DEPOTID, A.QUANTITYCOUNT,A.QUANTITYCOUNT2,A.QUANTITYCOUNT3 FROM STOCKCOUNTITEM A, STOCK B WHERE 0 = 1");
                 this.SrvLib.SetDataGrid(this.grdSayimOnline, this.dtFisDetay);
 
-                this.SrvLib.ScaleControl(this.pnlBaslik);
-                this.SrvLib.ScaleControl(this.pnlDetay);
+                this.SrvLib.ScaleControl(this);
                 this.SrvLib.ActiveControl = this.edtBarkod;
             }
             catch (SqlException ex)
@@ -902,6 +901,7 @@ namespace dalreRex
                         // The field is cleared after every scan, successful or not, so the next
                         // scan starts from an empty field.
                         this.edtBarkod.Text = "";
+                        this.edtBarkod.Focus();
                     }
                     else
                     {
