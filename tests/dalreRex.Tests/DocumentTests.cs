@@ -115,6 +115,17 @@ namespace dalreRex.Tests
                 Assert.Equal("1:105:95,2:206:186", Satirlar(o.SrvLib.CeGetDataTable("SELECT STOCKID, QENTRY, QREM FROM STOCK WHERE STOCKID IN (1, 2) ORDER BY STOCKID")));
                 Assert.Equal("2500", Satirlar(o.SrvLib.CeGetDataTable("SELECT REMTOTAL FROM ACT WHERE ACTID = 3")));
                 Assert.Equal("2", Satirlar(o.SunucuSql("SELECT COUNT(*) FROM DELIVERYITEM")));
+
+                // then a purchase invoice (201), which reaches the server too
+                o.SrvLib.BagliEvrak = "";
+                Ortam.Tikla(frm.btnFatura);
+                Cari(o, frm, "T001");
+                Ortam.Tikla(frm.btnDevam1);
+                Satir(frm, "8690000000029", "2");
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam3"));
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnFaturaKaydet"));
+                Assert.Equal("201:3:-1", Satirlar(o.SrvLib.CeGetDataTable("SELECT TRANSTYPE, ACTID, COMPANYID FROM INVOICE")));
+                Assert.Equal("201:70:1", Satirlar(o.SunucuSql("SELECT TRANSTYPE, TOTAL, (SELECT COUNT(*) FROM INVOICEITEM) FROM INVOICE")));
             }
         }
 
