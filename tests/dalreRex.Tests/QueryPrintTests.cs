@@ -29,6 +29,8 @@ namespace dalreRex.Tests
                     frm.Show();
                     DataTable dt = Sorgula(frm, "8690000000012");
                     Assert.Equal("ÇAY 1 KG 80 10", string.Join(" ", dt.Rows[0]["STOCKNAME"], dt.Rows[0]["MERKEZ DEPO"], dt.Rows[0]["ŞUBE DEPO"]));
+                    dt = Sorgula(frm, "8690000000029");
+                    Assert.Equal("ŞEKER 1 KG 180 0", string.Join(" ", dt.Rows[0]["STOCKNAME"], dt.Rows[0]["MERKEZ DEPO"], dt.Rows[0]["ŞUBE DEPO"]));
                 }
             }
         }

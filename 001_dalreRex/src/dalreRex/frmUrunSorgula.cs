@@ -293,6 +293,7 @@ namespace dalreRex
                             {
                                 SrvLib.KolonOlustur(style, dt.Columns[i].ColumnName, 50, dt.Columns[i].ColumnName);
                             }
+                            dgSorgu.TableStyles.Clear();
                             dgSorgu.TableStyles.Add(style);
                             dgSorgu.DataSource = dt;
                             SrvLib.SetGridColumnView(dgSorgu);
@@ -324,6 +325,7 @@ namespace dalreRex
             this.Left = 0;
             this.Top = 0;
             SrvLib.ScaleControl(this);
+            edtBarkod.Focus();
         }
 
         private void frmUrunSorgula_Activated(object sender, System.EventArgs e)
