@@ -195,6 +195,7 @@ namespace PrireRio
                     return;
                 }
                 FText = value;
+                base.Text = value;
                 this.Invalidate();
             }
         }
