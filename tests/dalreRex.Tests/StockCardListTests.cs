@@ -110,6 +110,7 @@ namespace dalreRex.Tests
             using (Ortam o = Ortam.Hazir())
             {
                 string liste = null;
+                Diger(o, "btnCariListesi");   // the one frmArama, shown first for another table
                 Isle<frmArama>(o, a =>
                 {
                     liste = a.dsData.Rows.Count.ToString();
@@ -119,6 +120,7 @@ namespace dalreRex.Tests
                 Diger(o, "btnStokListesi");
 
                 Assert.Equal("4 | DETERJAN 3 KG:45:01,ÇAY 1 KG:90:01,ŞEKER 1 KG:180:01 | 3", liste);
+                Assert.Equal("DETERJAN 3 KG", o.SrvLib.FRMArama.dgArama[0, 1]);
                 Assert.Empty(o.Mesajlar.Metinler);
             }
         }

@@ -245,7 +245,6 @@ namespace dalreRex
                 SrvLib.KolonOlustur(ts1, alanlar[i], (int)((i < genislikler.Length ? SrvLib.StrToInt(genislikler[i]) : 60) * cc),
                     i < basliklar.Length ? basliklar[i] : alanlar[i]);
             }
-            dgArama.DataSource = null;
             dgArama.TableStyles.Clear();
             dgArama.TableStyles.Add(ts1);
         }
