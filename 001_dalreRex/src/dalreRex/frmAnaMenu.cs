@@ -186,7 +186,10 @@ namespace dalreRex
                     if (Route.ShowDialog() != DialogResult.OK) break;
                     islem = Route.islem;
                 }
-                DataTable dtAct = SrvLib.CeGetDataTable("SELECT ACTID, ACTNO, ACTNAME FROM ACT WHERE" + SrvLib.CompanyWhere() + " AND ACTID = " + SrvLib.RooteSetAct);
+                System.Collections.ArrayList prm = new System.Collections.ArrayList();
+                SrvLib.CeAddParams(prm, "COMPANYID", SrvLib.Companyid);
+                SrvLib.CeAddParams(prm, "ACTID", SrvLib.RooteSetAct);
+                DataTable dtAct = SrvLib.CeGetDataTableForParams("SELECT ACTID, ACTNO, ACTNAME FROM ACT WHERE COMPANYID = @COMPANYID AND ACTID = @ACTID", prm);
                 if (!SrvLib.KayitVarmi(dtAct)) continue;
                 if (islem >= 101 && islem <= 104)
                 {

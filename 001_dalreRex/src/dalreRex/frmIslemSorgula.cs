@@ -639,11 +639,14 @@ namespace dalreRex
       // table's own row order.
       tt = SrvLib.StrToInt( dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["TRANSTYPE"].ToString());
       rID = SrvLib.StrToInt(dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["RECEIPTID"].ToString());
-      string sWhere = " (COMPANYID = " + SrvLib.Companyid + " OR COMPANYID = -" + SrvLib.Companyid + ") AND CPERIODID = " + SrvLib.Cperiodid;
-      DataTable dtBaslik = SrvLib.CeGetDataTable("SELECT * FROM " + this.MasterTableName + " WHERE " + sWhere + " AND RECEIPTID=" + rID);
+      ArrayList prm = new ArrayList();
+      SrvLib.CeAddParams(prm, "COMPANYID", SrvLib.Companyid);
+      SrvLib.CeAddParams(prm, "CPERIODID", SrvLib.Cperiodid);
+      string sWhere = " (COMPANYID = @COMPANYID OR COMPANYID = -@COMPANYID) AND CPERIODID = @CPERIODID";
+      DataTable dtBaslik = SrvLib.CeGetDataTableForParams("SELECT * FROM " + this.MasterTableName + " WHERE " + sWhere + " AND RECEIPTID=" + rID, prm);
       // Line items live in a table named after the header table with an "ITEM" suffix, for example
       // ORDERS and ORDERSITEM.
-      DataTable dtDetay = SrvLib.CeGetDataTable("SELECT * FROM " + this.MasterTableName + "ITEM WHERE " + sWhere + " AND RECEIPTID=" + rID);
+      DataTable dtDetay = SrvLib.CeGetDataTableForParams("SELECT * FROM " + this.MasterTableName + "ITEM WHERE " + sWhere + " AND RECEIPTID=" + rID, prm);
       frmYazdir ekran = new frmYazdir();
       ekran.SrvLib = this.SrvLib;
       ekran.Init();
