@@ -49,9 +49,11 @@ namespace EvreRex
         /// </summary>
         public static void Snapshot(string fileName, Rectangle rectangle)
         {
-            Bitmap snapshot = Snapshot(rectangle);
-            // Always JPEG, whatever extension fileName has.
-            snapshot.Save(fileName, ImageFormat.Jpeg);
+            using (Bitmap snapshot = Snapshot(rectangle))
+            {
+                // Always JPEG, whatever extension fileName has.
+                snapshot.Save(fileName, ImageFormat.Jpeg);
+            }
         }
     }
 }
