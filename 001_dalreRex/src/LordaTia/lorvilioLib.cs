@@ -31,7 +31,7 @@ using System.Data.SqlServerCe;
                                         "  SELECT @SENDERCOMPANYID = " + Companyid.ToString() + "," +
                                         "        @SENDERSTOCKID = " + StockId.ToString() + "," +
                                         "        @SENDERTRANSDATE = CONVERT(DATETIME, '" + TransDate.ToString("dd.MM.yyyy") +"', 104),"+
-                                        "        @SENDERINSERTDATE = CONVERT(DATETIME, '"+InsertDate.ToString("dd.MM.yyyy") +"', 104)" +
+                                        "        @SENDERINSERTDATE = CONVERT(DATETIME, '"+InsertDate.ToString("dd.MM.yyyy HH':'mm':'ss.fff") +"', 104)" +
 
                                         " SELECT ROW_NUMBER() OVER (ORDER BY TRANSDATE, INSERTDATE) ROWNO, STOCKID, TRANSDATE, ITEMNO, QENTRY ,QEXIT,PRICE,INSERTDATE, CAST(0 AS FLOAT) AS CIKILAN, CAST(0 AS FLOAT) AS KALAN, CAST(0 AS DECIMAL(18,2)) AS COST INTO #FIFO FROM STOCKTRANS WITH (NOLOCK) " +
                                         " WHERE COMPANYID = @SENDERCOMPANYID AND STOCKID  =  @SENDERSTOCKID AND TRANSDATE <= @SENDERTRANSDATE AND INSERTDATE <= @SENDERINSERTDATE AND ROOT <> 304 ORDER BY TRANSDATE, INSERTDATE" +
@@ -44,24 +44,26 @@ using System.Data.SqlServerCe;
                                         "        @ECIKILAN    FLOAT," +
                                         "        @EKALAN      NUMERIC(18,2)," +
                                         "        @ECOST NUMERIC(18,2)," +
-                                        "        @COSTTOTAL NUMERIC(18,2)" +
+                                        "        @COSTTOTAL NUMERIC(18,2)," +
+                                        "        @ROWNO int," +
+                                        "        @EROWNO int" +
 
                                         "                                                                                 " +
                                         " DECLARE CurrLIFO SCROLL CURSOR FOR " +
-                                       " SELECT STOCKID, TRANSDATE, ITEMNO, QEXIT, CIKILAN, KALAN, COST " +
+                                       " SELECT STOCKID, TRANSDATE, ITEMNO, QEXIT, CIKILAN, KALAN, COST, ROWNO " +
                                         " FROM #FIFO WHERE QEXIT > 0 " +
                                         " ORDER BY TRANSDATE, INSERTDATE" +
                                         " OPEN CurrLIFO " +
-                                        " FETCH FIRST FROM CurrLIFO INTO @STOCKID, @TRANSDATE, @ITEMNO, @QEXIT, @CIKILAN, @KALAN, @COST" +
+                                        " FETCH FIRST FROM CurrLIFO INTO @STOCKID, @TRANSDATE, @ITEMNO, @QEXIT, @CIKILAN, @KALAN, @COST, @ROWNO" +
                                         " WHILE @@FETCH_STATUS = 0" +
                                         " BEGIN" +
                                         "  DECLARE CurrELIFO SCROLL CURSOR FOR" +
-                                        "    SELECT STOCKID, TRANSDATE, ITEMNO, QENTRY, PRICE, CIKILAN, KALAN, COST" +
+                                        "    SELECT STOCKID, TRANSDATE, ITEMNO, QENTRY, PRICE, CIKILAN, KALAN, COST, ROWNO" +
                                         "    FROM #FIFO" +
                                         "    WHERE QENTRY > 0 AND CIKILAN < QENTRY AND TRANSDATE <= @TRANSDATE" +
                                         "    ORDER BY ROWNO" +
                                         "  OPEN CurrELIFO" +
-                                        "  FETCH FIRST FROM CurrELIFO INTO @ESTOCKID, @ETRANSDATE, @EITEMNO, @EQENTRY, @EPRICE, @ECIKILAN,@EKALAN, @ECOST" +
+                                        "  FETCH FIRST FROM CurrELIFO INTO @ESTOCKID, @ETRANSDATE, @EITEMNO, @EQENTRY, @EPRICE, @ECIKILAN,@EKALAN, @ECOST, @EROWNO" +
                                         "   WHILE @@FETCH_STATUS = 0 AND  @CIKILAN <> @QEXIT" +
                                         "  BEGIN" +
                                         "    if (@QEXIT - @CIKILAN) > (@EQENTRY - @ECIKILAN)" +
@@ -82,7 +84,7 @@ using System.Data.SqlServerCe;
                                         "         KALAN   = QENTRY - @ECIKILAN" +
                                         "   WHERE STOCKID = @ESTOCKID " +
                                         "   AND TRANSDATE = @ETRANSDATE " +
-                                        "   AND ITEMNO = @EITEMNO " +
+                                        "   AND ITEMNO = @EITEMNO AND ROWNO = @EROWNO " +
                                         "    " +
                                         "   UPDATE #FIFO " +
                                         "     SET CIKILAN =  @CIKILAN," +
@@ -90,14 +92,14 @@ using System.Data.SqlServerCe;
                                         "         COST = COST + @SATIRCIKILAN * @EPRICE" +
                                         "   WHERE STOCKID = @STOCKID " +
                                         "   AND TRANSDATE = @TRANSDATE " +
-                                        "   AND ITEMNO = @ITEMNO" +
+                                        "   AND ITEMNO = @ITEMNO AND ROWNO = @ROWNO" +
                                         "  " +
-                                        "  FETCH NEXT FROM CurrELIFO INTO @ESTOCKID, @ETRANSDATE,@EITEMNO, @EQENTRY, @EPRICE, @ECIKILAN,@EKALAN, @ECOST" +
+                                        "  FETCH NEXT FROM CurrELIFO INTO @ESTOCKID, @ETRANSDATE,@EITEMNO, @EQENTRY, @EPRICE, @ECIKILAN,@EKALAN, @ECOST, @EROWNO" +
                                         " END" +
                                         " CLOSE CurrELIFO" +
                                         " DEALLOCATE CurrELIFO" +
 
-                                        " FETCH NEXT FROM CurrLIFO INTO @STOCKID, @TRANSDATE,@ITEMNO, @QEXIT, @CIKILAN,@KALAN, @COST" +
+                                        " FETCH NEXT FROM CurrLIFO INTO @STOCKID, @TRANSDATE,@ITEMNO, @QEXIT, @CIKILAN,@KALAN, @COST, @ROWNO" +
                                         " END" +
                                         " UPDATE #FIFO" +
                                         " SET KALAN = QENTRY - CIKILAN WHERE QENTRY > 0" +
