@@ -99,7 +99,7 @@ public partial class lorvilioLib
                                  + " SELECT"
                                  + " CASE WHEN ENTRYEXIT = 1 THEN"
                                  + " SUM(QUANTITY) ELSE SUM(QUANTITY) * -1 END QUANTITY"
-                                 + " FROM " + (LotluIslem ? "VE_STOCKLOTSTRANS" : "STOCKLOTSTRANS") + " WHERE STOCKLOTSID= B.STOCKLOTSID AND COMPANYID=A.COMPANYID AND DEPOTID=" + DepotIDD
+                                 + " FROM " + (LotluIslem ? "VE_STOCKLOTSTRANS" : "STOCKLOTSTRANS") + " WHERE STOCKLOTSID= B.STOCKLOTSID AND COMPANYID=A.COMPANYID" + (DepotIDD != "" ? " AND DEPOTID=" + DepotIDD : "")
                                  + " GROUP BY ENTRYEXIT"
                                  + " )"
                                  + " TMP) QUANTITY, 0 BARCODETYPE, A.FOLLOWLOT, A.VATSALES, A.VATPURCHASE, '' BARCODE FROM STOCK A, STOCKLOTS B "
@@ -168,7 +168,7 @@ public partial class lorvilioLib
                     AddParams_(prms, "CSID", GetTableMaxValue_(VDetayTableName, "CSID"));
                 }
 
-                if (panelDetayDosya.Rows[htest][panelDetayDosya.Columns[i].ColumnName].ToString() != "")
+                if (panelDetayDosya.Rows[rsay][panelDetayDosya.Columns[i].ColumnName].ToString() != "")
                 {
                     if (VDetayTableName == "STOCKBARCODES" | VDetayTableName == "STOCKPRICE")
                     {
@@ -258,9 +258,9 @@ public partial class lorvilioLib
                 }
             }
 
-            // A duplicate barcode ends the whole method, so the remaining detail rows are not
-            // inserted either.
-            if (KoliArama) { return; }
+            // A duplicate barcode skips this row; the remaining detail rows are still
+            // inserted.
+            if (KoliArama) { continue; }
 
             // The key field is set to the new server header id, replacing the local header
             // reference.
@@ -332,7 +332,7 @@ public partial class lorvilioLib
         try
         {
             // One StockTrans object is reused for every movement. Fields not set again keep the
-            // values from the previous movement, including Credit, CurrPrice and the currency
+            // values from the previous movement, including the currency
             // fields on the package entry.
             StockTrans StkTransRec = new StockTrans();
             ArrayList prms = new ArrayList();
@@ -437,6 +437,10 @@ public partial class lorvilioLib
                         StkTransRec.Price = sToplam / StkTransRec.QEntry;
                     else StkTransRec.Price = 0;
                     StkTransRec.TransType = 3546;
+                    StkTransRec.CurrPrice = StkTransRec.Price;
+                    StkTransRec.Credit = 0;
+                    StkTransRec.Debit = StkTransRec.QEntry * StkTransRec.Price;
+                    StkTransRec.CurrTotal = StkTransRec.Debit + StkTransRec.Credit;
                     AddStockTrans(StkTransRec);
                 }
             }
