@@ -216,7 +216,7 @@ using System.Data.SqlServerCe;
         /// <summary>
         /// Same resolution order as GetFiyat, but it reads through GetDataTable_ instead of the CE
         /// calls. Unlike GetFiyat, an item contract here also supplies all six discounts. The
-        /// stock-card fallback is still read with CeGetDataTable.
+        /// stock-card fallback is read with GetDataTable_ as well.
         /// </summary>
         public double GetFiyat_(int ActId, int StockId, int Root, int ReceiptType, ref string Isk1, ref string Isk2, ref string Isk3, ref string Isk4, ref string Isk5, ref string Isk6)
         {
@@ -352,7 +352,7 @@ using System.Data.SqlServerCe;
                             }
                             else
                             {
-                                dsTemp = CeGetDataTable("SELECT STOCKPRICETYPEID, PSTOCKPRICETYPEID FROM STOCK WHERE " + CompanyWhere() + " AND STOCKID = " + StockId);
+                                dsTemp = GetDataTable_("SELECT STOCKPRICETYPEID, PSTOCKPRICETYPEID FROM STOCK WHERE " + CompanyWhere() + " AND STOCKID = " + StockId);
                                 if ((Root == 201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
                                 {
                                     if ((KayitVarmi(dsTemp)) && StrToInt(dsTemp.Rows[0]["PSTOCKPRICETYPEID"].ToString()) > 0)
