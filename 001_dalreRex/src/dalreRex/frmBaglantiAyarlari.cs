@@ -2861,10 +2861,10 @@ namespace dalreRex
 					if(cbkasa.Items.Count > 0 && SrvLib.Vcashid > 0)
 						cbkasa.SelectedValue = SrvLib.Vcashid;
 
-					if(cbbankapos.Items.Count > 0 && SrvLib.Vcashid > 0)
+					if(cbbankapos.Items.Count > 0 && SrvLib.Vbankidpos > 0)
 						cbbankapos.SelectedValue = SrvLib.Vbankidpos;
 
-					if(cbdepo.Items.Count > 0 && SrvLib.Vcashid > 0)
+					if(cbdepo.Items.Count > 0 && SrvLib.Vdepotid > 0)
 						cbdepo.SelectedValue = SrvLib.Vdepotid;
 				}
 				catch{}  
@@ -2903,7 +2903,7 @@ namespace dalreRex
 
         private void frmBaglantiAyarlari_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
@@ -2933,8 +2933,15 @@ namespace dalreRex
         {
            if(!webBrowser1.Visible)
            {
-            Uri Address = new Uri(edtissurl.Text.ToString());
-            webBrowser1.Navigate(Address);
+            try
+            {
+                Uri Address = new Uri(edtissurl.Text.ToString());
+                webBrowser1.Navigate(Address);
+            }
+            catch (Exception ex)
+            {
+                SrvLib.MsgUyar("Hata Oluştu : " + ex.Message);
+            }
            }
             else
             webBrowser1.Visible = false;
