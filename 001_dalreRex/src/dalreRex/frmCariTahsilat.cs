@@ -306,7 +306,7 @@ namespace dalreRex
         /// </summary>
         private void frmCariTahsilat_Activated(object sender, EventArgs e)
         {
-            if (this.SrvLib.TamEkranWinMobile == "Cheked")
+            if (this.SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
@@ -1752,9 +1752,9 @@ namespace dalreRex
                 }
                 else
                 {
-                    // Credit card needs a bank button pressed, and YeniFiseBasla resets the
-                    // selection to -1 on every new receipt. Bank transfer does not enforce this.
-                    if ((this.Root == 0x25d) && (this.selectedBankId == -1))
+                    // Credit card and bank transfer need a bank button pressed, and YeniFiseBasla
+                    // resets the selection to -1 on every new receipt.
+                    if (((this.Root == 0x25d) || (this.Root == 0x25a)) && (this.selectedBankId == -1))
                     {
                         this.SrvLib.MsgUyar("Lütfen Kredi kartı seçiniz!");
                     }
@@ -1892,10 +1892,9 @@ namespace dalreRex
                         this.drDetay["CURRCODE"] = this.drBaslik["CURRCODE"];
                         this.drDetay["CURRDATE"] = this.SrvLib.GetDate();
                         this.drDetay["CURREXC"] = this.drBaslik["CURREXC"];
-                        // The line's CURRTOTAL takes the header TOTAL, not the header CURRTOTAL.
-                        // For a cheque of 100 in a currency at rate 30, the line gets 3000 for
-                        // both, while the header keeps 100 as CURRTOTAL.
-                        this.drDetay["CURRTOTAL"] = this.drBaslik["TOTAL"];
+                        // The line's CURRTOTAL takes the header CURRTOTAL. For a cheque of 100 in
+                        // a currency at rate 30, the line gets 100 as CURRTOTAL and 3000 as TOTAL.
+                        this.drDetay["CURRTOTAL"] = this.drBaslik["CURRTOTAL"];
                         this.drDetay["TOTAL"] = this.drBaslik["TOTAL"];
                         if (this.Root == 0x196)
                         {
@@ -1966,9 +1965,8 @@ namespace dalreRex
                             }
                         }
                         // The three print boxes are all checked by default and only one belongs to
-                        // the shown panel. Any one of them being checked triggers printing for
-                        // every payment type.
-                        if ((this.chYazdir1.Checked || this.chYazdir2.Checked) || this.chYazdir3.Checked)
+                        // the shown panel. The box of the current payment type decides printing.
+                        if (((this.Root == 0x196) && this.chYazdir1.Checked) || (((this.Root == 0x25d) || (this.Root == 0x25a)) && this.chYazdir2.Checked) || (((this.Root == 0x1f7) || (this.Root == 0x1ff)) && this.chYazdir3.Checked))
                         {
                             // The print form is created once and reused for later receipts of this
                             // form.
