@@ -394,7 +394,7 @@ namespace dalreRex
 
         private void frmDigerIslemler_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
