@@ -509,8 +509,15 @@ namespace dalreRex
                                     // giving a one-based start s and a length n. Example:
                                     // "@STOKADI,1,20" yields start 1 and length 20, and the name
                                     // is cut to 20 characters. Any error clears the name.
-                                    tmpTmpStr = tmpData[d].Substring((tmpIx + 9), 5);
+                                    int tmpStart = Math.Min(tmpIx + 9, tmpData[d].Length);
+                                    tmpTmpStr = tmpData[d].Substring(tmpStart, Math.Min(5, tmpData[d].Length - tmpStart));
                                     tmpTempX = tmpTmpStr.Split(",".ToCharArray());
+                                    if (tmpTempX.Length > 1)
+                                    {
+                                        int tmpK = 0;
+                                        while ((tmpK < tmpTempX[1].Length) && char.IsDigit(tmpTempX[1][tmpK])) tmpK++;
+                                        tmpTempX[1] = tmpTempX[1].Substring(0, tmpK);
+                                    }
                                     tmpTmpStr = "";
                                     try
                                     {
@@ -587,12 +594,13 @@ namespace dalreRex
                     if (isEditing)
                     {
                         SendPrint = false;
+                        tmpReceiptID = SrvLib.StrToInt(editReceiptID);
                     }
                     else
                     {
                         SendPrint = true;
                         // A new job takes its receipt id from CeGetTableMaxValue. When editing,
-                        // tmpReceiptID stays -1 and editReceiptID picks out the rows.
+                        // tmpReceiptID takes editReceiptID, which also picks out the rows.
                         tmpReceiptID = SrvLib.CeGetTableMaxValue("LABELPRINTHISTORY", "RECEIPTID");
                     }
                     string VEtiketNo = "";
@@ -600,11 +608,11 @@ namespace dalreRex
 
                     if (isEditing)
                     {
-                        // This delete does not depend on the loop index; it removes every row of
-                        // the edited receipt once for each entry in deletedRows.
+                        // Each entry in deletedRows removes the rows of the edited receipt with
+                        // that STOCKID.
                         for (int i = 0; i < deletedRows.Count; i++)
                         {
-                        SrvLib.CeRunCommand("DELETE LABELPRINTHISTORY WHERE " + SrvLib.CompanyWhere() + " AND RECEIPTID=" + editReceiptID, null);
+                        SrvLib.CeRunCommand("DELETE LABELPRINTHISTORY WHERE " + SrvLib.CompanyWhere() + " AND RECEIPTID=" + editReceiptID + " AND STOCKID=" + deletedRows[i].ToString(), null);
                     }
                         deletedRows.Clear();
                 }
@@ -694,11 +702,11 @@ namespace dalreRex
                         // edited ones.
                         SrvLib.CeAddParams(Arl,"SENDPRINT", !SendPrint);
                         SrvLib.CeAddParams(Arl, "LABELNO", VEtiketNo);
-                        if (isEditing)
+                        if (isEditing && SrvLib.CeGetDataTableForParams("SELECT STOCKID FROM LABELPRINTHISTORY WHERE COMPANYID=@COMPANYID AND RECEIPTID=@RECEIPTID AND STOCKID=@STOCKID", Arl).Rows.Count > 0)
                         {
-                            // When editing, every row of the receipt is updated with this row's
-                            // values, so the last row processed decides the stored content.
-                            SrvLib.CeUpdateTable("LABELPRINTHISTORY", Arl, SrvLib.CompanyWhere() + " AND RECEIPTID= " +editReceiptID);
+                            // When editing, the stored rows of the receipt with this row's
+                            // STOCKID are updated; rows not stored yet are inserted.
+                            SrvLib.CeUpdateTable("LABELPRINTHISTORY", Arl, SrvLib.CompanyWhere() + " AND RECEIPTID= " +editReceiptID + " AND STOCKID=@STOCKID");
                       }
                         else
                         {
@@ -802,8 +810,8 @@ namespace dalreRex
             {
               if (isEditing)
               {
-                // In edit mode the removed row's STOCKID is recorded, and Save uses the count of
-                // these entries to decide whether to delete the receipt rows.
+                // In edit mode the removed row's STOCKID is recorded, and Save deletes the
+                // receipt rows with these STOCKIDs.
                 deletedRows.Add(tmpEtiket.Rows[grdEtiket.CurrentRowIndex]["STOCKID"].ToString());
               }
               tmpEtiket.Rows.RemoveAt(grdEtiket.CurrentRowIndex);
@@ -847,9 +855,9 @@ namespace dalreRex
 
         private void frmEtiketleme_Activated(object sender, EventArgs e)
         {
-            // "Cheked" is compared exactly as the setting stores it. The lock is released and
+            // "Checked" is compared exactly as the setting stores it. The lock is released and
             // applied again on each activation, and failures are ignored.
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
