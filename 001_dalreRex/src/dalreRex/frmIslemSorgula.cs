@@ -500,7 +500,7 @@ namespace dalreRex
       // them and so lists every date. Dates are passed as dd.MM.yyyy with style 104, the matching
       // format, so day and month are not swapped.
       if (dtBasTarih.Enabled)
-        strWhere1 = " AND A.TRANSDATE BETWEEN CONVERT(DATETIME, '" + dtBasTarih.Value.Date.ToString("dd.MM.yyyy") + "',104) AND CONVERT(DATETIME,'" + dtBitisTarih.Value.Date.ToString("dd.MM.yyyy") + "', 104)";
+        strWhere1 = " AND A.TRANSDATE >= CONVERT(DATETIME, '" + dtBasTarih.Value.Date.ToString("dd.MM.yyyy") + "',104) AND A.TRANSDATE < CONVERT(DATETIME,'" + dtBitisTarih.Value.Date.AddDays(1).ToString("dd.MM.yyyy") + "', 104)";
 
       ArrayList dbFieldNames = new ArrayList();
       dbFieldNames.Add("TRANSDATE");
@@ -525,7 +525,7 @@ namespace dalreRex
           // Cash receipts also list invoices paid with payment type 5001 that carry a cash id,
           // joined by UNION so both sources show in one grid with matching columns.
           string strWhere2 = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM INVOICE A, ACT B WHERE  A.PAYMENTTYPE=5001 AND CASHID >0 AND ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
-          strWhere = strWhere + " UNION " + strWhere2;
+          strWhere = strWhere + " AND A.CPERIODID = " + SrvLib.Cperiodid + strWhere1 + " UNION " + strWhere2;
         }
         else
         {
@@ -533,8 +533,8 @@ namespace dalreRex
 
         }
         // The period filter is not applied to STOCKCOUNT or LABELPRINTHISTORY, and the date filter
-        // is not applied to LABELPRINTHISTORY. For ACTRECEIPT these clauses are appended after the
-        // UNION, so they restrict only the invoice half of the query.
+        // is not applied to LABELPRINTHISTORY. For ACTRECEIPT the receipt half gets these clauses
+        // before the UNION, and the ones appended here restrict the invoice half of the query.
         if (!(tName == "STOCKCOUNT" || tName == "LABELPRINTHISTORY"))
         {
           strWhere += " AND A.CPERIODID = " + SrvLib.Cperiodid;
@@ -756,7 +756,7 @@ namespace dalreRex
 
     private void frmIslemSorgula_Activated(object sender, System.EventArgs e)
     {
-      if (SrvLib.TamEkranWinMobile == "Cheked")
+      if (SrvLib.TamEkranWinMobile == "Checked")
       {
         // Lockdown errors are swallowed so that activating the form never fails on them.
         try
