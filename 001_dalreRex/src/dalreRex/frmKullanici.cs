@@ -183,6 +183,7 @@ namespace dalreRex
                     FRMBaglantiAyarlari.SrvLib = this.SrvLib;
                     FRMBaglantiAyarlari.Init();
                     FRMBaglantiAyarlari.ShowDialog();
+                    SrvLib.GetSystemIni();
                     SrvLib.FRMSplash.Hide();
                 }
                 else
@@ -230,7 +231,7 @@ namespace dalreRex
 
         private void frmKullanici_Activated(object sender, EventArgs e)
         {
-           if (SrvLib.TamEkranWinMobile == "Cheked")
+           if (SrvLib.TamEkranWinMobile == "Checked")
            {
                try
                {
