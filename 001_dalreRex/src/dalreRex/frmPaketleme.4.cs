@@ -160,6 +160,23 @@ namespace dalreRex
                                             DataRow[] rs = dsPaketListesiBaslik.Select("PPACKAGEID=" + table.Rows[0]["PPACKAGEID"]);
                                             if (rs.Length == 0)
                                             {
+                                                // Every item is checked before any is applied, with
+                                                // the package's whole quantity of its stock, so a
+                                                // refused package leaves nothing half done.
+                                                for (int i = 0; i < table.Rows.Count; i++)
+                                                {
+                                                    iStockId = SrvLib.StrToInt(table.Rows[i]["STOCKID"].ToString());
+                                                    fQty = SrvLib.StrToFloat(table.Compute("SUM(QUANTITY)", "STOCKID = " + iStockId.ToString()).ToString());
+                                                    rowsSelect = dsSeciliSiparisListe.Select("(STOCKID = " + iStockId.ToString() + ") AND CHECKCOL=True");
+                                                    object sum1 = dsSeciliSiparisListe.Compute("SUM(PQUANTITY)", "(STOCKID = " + iStockId.ToString() + ") AND CHECKCOL=True");
+                                                    object sum2 = dsSeciliSiparisListe.Compute("SUM(QUANTITY)", "(STOCKID = " + iStockId.ToString() + ") AND CHECKCOL=True");
+                                                    if (((double)(rowsSelect[0]["PQUANTITY"]) + fQty) > (double)(rowsSelect[0]["QUANTITY"]) && (double)(sum1) + fQty > (double)(sum2))
+                                                    {
+                                                        SrvLib.MsgUyar("Okuttuğunuz paketin miktarı ile toplam miktar sipariş miktarından büyük oluyor!");
+                                                        edtBarkod.Text = "";
+                                                        return;
+                                                    }
+                                                }
                                                 for (int i = 0; i < table.Rows.Count; i++)
                                                 {
 
@@ -195,16 +212,17 @@ namespace dalreRex
                                                     // Clears the package's earlier order links on the
                                                     // server before new ones are inserted, so scanning a
                                                     // package again does not leave duplicate
-                                                    // PPACKAGEORDER rows. This runs once per package
-                                                    // item, so each later item deletes the links written
-                                                    // for the items before it.
-                                                    SrvLib.RunCommand_("DELETE PPACKAGEORDER WHERE COMPANYID=" + SrvLib.Companyid
+                                                    // PPACKAGEORDER rows. This runs only for the first
+                                                    // package item, so the links written for earlier
+                                                    // items are kept.
+                                                    if (i == 0)
+                                                        SrvLib.RunCommand_("DELETE PPACKAGEORDER WHERE COMPANYID=" + SrvLib.Companyid
                                                                        + " AND CPERIODID=" + SrvLib.Cperiodid
                                                                        + " AND PPACKAGEID=" + table.Rows[0]["PPACKAGEID"].ToString(), null);
-                                                    // The quantity is read from the first package row,
-                                                    // not from row i, so every stock in the package is
-                                                    // spread using the first item's quantity.
-                                                    double PachetMiktar = SrvLib.StrToFloat(table.Rows[0]["QUANTITY"].ToString());
+                                                    // The quantity is read from package row i, so
+                                                    // each stock in the package is spread using its
+                                                    // own quantity.
+                                                    double PachetMiktar = SrvLib.StrToFloat(table.Rows[i]["QUANTITY"].ToString());
                                                     // Spreads the package quantity over the selected
                                                     // order lines in list order. Each line takes its
                                                     // full QUANTITY while the remainder exceeds it, and
@@ -298,13 +316,14 @@ namespace dalreRex
                                     SrvLib.MsgUyar("Girmeye çalıştığınız miktar ile toplam miktar sipariş miktarından büyük oluyor!");
                                     return;
                                 }
-                                // Non-serial scans of the same stock, order and lot are merged
+                                // Non-serial scans of the same stock, order line and lot are merged
                                 // into one detail row by adding to its quantity, instead of adding
                                 // a new row each time.
                                 if (StockSeriLotNo == 0)
                                 {
                                     DataRow[] drZatenVar = dsPaketDetay.Select("STOCKID = " + rowsSelect[0]["STOCKID"]
                                                             + " AND SIPID=" + rowsSelect[0]["RECEIPTID"]
+                                                            + " AND ITEMNO=" + rowsSelect[0]["ITEMNO"]
                                                             + " AND STOCKLOTSID=" + stockLotRef.ToString()
                                                             + " AND STOCKSERIESID=" + 0);
                                     if (drZatenVar.Length > 0)
@@ -408,9 +427,10 @@ namespace dalreRex
             if (dsPaketDetay.Rows.Count > 0 && SrvLib.MsgSor("Satır Silinecek\nEminmisiniz?"))
             {
                 DataRow[] temp = dsSeciliSiparisListe.Select("STOCKID = " + dsPaketDetay.Rows[grdPaketDetay.CurrentRowIndex]["STOCKID"] 
-                                                    + " AND RECEIPTID =" + dsPaketDetay.Rows[grdPaketDetay.CurrentRowIndex]["SIPID"]);
-                // Gives the removed row's quantity back to the first order line with the same
-                // stock and order. This keeps PQUANTITY equal to the sum of the detail rows.
+                                                    + " AND RECEIPTID =" + dsPaketDetay.Rows[grdPaketDetay.CurrentRowIndex]["SIPID"]
+                                                    + " AND ITEMNO =" + dsPaketDetay.Rows[grdPaketDetay.CurrentRowIndex]["ITEMNO"]);
+                // Gives the removed row's quantity back to the order line with the same stock,
+                // order and item number. This keeps PQUANTITY equal to the sum of the detail rows.
                 temp[0]["PQUANTITY"] = (double)(temp[0]["PQUANTITY"]) - (double)(dsPaketDetay.Rows[grdPaketDetay.CurrentRowIndex]["QUANTITY"]);
                 // RemoveAt uses the grid's current row index as a table index. This matches only
                 // while the grid view stays unsorted and unfiltered.
@@ -505,7 +525,7 @@ namespace dalreRex
             // With no pending scan in quantity mode, the click does nothing.
             if (miktarIcinRow != null)
             {
-                double miktar = SrvLib.StrToInt(this.edtMiktar.Text);
+                double miktar = SrvLib.StrToFloat(this.edtMiktar.Text);
                 // The overfill check is made against the row remembered at scan time, so changes
                 // made between the scan and this click are taken into account.
                 if ((double)(miktarIcinRow["PQUANTITY"]) + miktar > (double)(miktarIcinRow["QUANTITY"]))
@@ -515,6 +535,7 @@ namespace dalreRex
                 }
                 DataRow[] drZatenVar = dsPaketDetay.Select("STOCKID = " + miktarIcinRow["STOCKID"]
                                             + " AND SIPID=" + rowsSelect[0]["RECEIPTID"]
+                                            + " AND ITEMNO=" + miktarIcinRow["ITEMNO"]
                                             + " AND STOCKLOTSID=" + MiktarIcinslotsID.ToString()
                                             + " AND STOCKSERIESID=" + MiktarIcinSeriNo.ToString());
                 if (drZatenVar.Length > 0)
