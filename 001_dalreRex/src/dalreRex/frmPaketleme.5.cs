@@ -265,7 +265,7 @@ namespace dalreRex
 
 		private void btnSiparisSec_Click(object sender, System.EventArgs e)
 		{
-			DataRow[] draw =dsAcikSiparisBaslik.Select("RECEIPTID =" + edSipID.Text);
+			DataRow[] draw =dsAcikSiparisBaslik.Select("RECEIPTID =" + SrvLib.StrToInt(edSipID.Text));
 			if(draw.Length > 0)
 			{
 				draw[0]["CHECKCOL"] = true;
