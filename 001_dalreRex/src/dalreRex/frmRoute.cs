@@ -223,6 +223,11 @@ namespace dalreRex
                 // so transfer and Close stay reachable.
                 if (ListView1.FocusedItem != null && ListView1.FocusedItem.Index >= 0)
                     RootMenu.Show(this, new Point(0, 0));
+                else
+                {
+                    menufalsetrue(false);
+                    RootMenu.Show(this, new Point(0, 0));
+                }
             }
             catch
             {
@@ -303,7 +308,7 @@ namespace dalreRex
         {
             // RooteSetAct is 0 when no customer is selected. ListView1_SelectedIndexChanged keeps
             // it in step with the list, and it is also shared through SrvLib.
-            if (SrvLib.RooteSetAct == 0)
+            if (SrvLib.RooteSetAct == 0 || RooteACTID == 0 || ListView1.FocusedItem == null)
             {
                 SrvLib.ShowMesaj(this, "Müşteri Seçimi Yapılmamış", Color.Red, true);
                 return;
@@ -359,9 +364,9 @@ namespace dalreRex
         }
         private void frmRoute_Activated(object sender, EventArgs e)
         {
-            // Full-screen mode is applied only when the setting holds exactly "Cheked". The lock
+            // Full-screen mode is applied only when the setting holds exactly "Checked". The lock
             // is released and taken again each time the form is activated. Any failure is ignored.
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
