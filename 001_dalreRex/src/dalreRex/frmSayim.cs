@@ -390,10 +390,11 @@ namespace dalreRex
                 return;
             }
 
+            Boolean Yeni = false;
+            Boolean Kaydedildi = false;
             try
             {
                 int i;
-                Boolean Yeni = false;
                 ArrayList sparams = new ArrayList();
 
                 // A zero id means a new count. The next id comes from CeGetTableMaxValue on
@@ -441,6 +442,7 @@ namespace dalreRex
                     SrvLib.CeInsertTable("STOCKCOUNTITEM", sparams);
 
                 }
+                Kaydedildi = true;
                 // The scan list is cleared before btnGeri_Click runs, so returning to the list
                 // does not ask for confirmation after a successful save.
                 dtFisDetay.Clear();
@@ -452,17 +454,25 @@ namespace dalreRex
             catch (System.Data.SqlClient.SqlException ex)
             {
                 SrvLib.WriteLog("btnKaydet_Click Sql : " + ex.Message, ex);
-                // On any failure, the header and all lines for this id are deleted. For an
-                // existing count this also removes its previously saved data. The scan list stays
-                // in memory and in the XML file.
-                SrvLib.CeRunCommand("DELETE STOCKCOUNT WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
-                SrvLib.CeRunCommand("DELETE STOCKCOUNTITEM WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
+                // When a new count fails before all its lines are written, its header and lines
+                // are deleted and the id is cleared so a retry inserts it again. An existing
+                // count keeps its saved data. The scan list also stays in the XML file.
+                if (Yeni && !Kaydedildi)
+                {
+                    SrvLib.CeRunCommand("DELETE STOCKCOUNT WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
+                    SrvLib.CeRunCommand("DELETE STOCKCOUNTITEM WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
+                    VStockCountId = 0;
+                }
             }
             catch (System.Exception ex)
             {
                 SrvLib.WriteLog("btnKaydet_Click: " + ex.Message, ex);
-                SrvLib.CeRunCommand("DELETE STOCKCOUNT WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
-                SrvLib.CeRunCommand("DELETE STOCKCOUNTITEM WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
+                if (Yeni && !Kaydedildi)
+                {
+                    SrvLib.CeRunCommand("DELETE STOCKCOUNT WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
+                    SrvLib.CeRunCommand("DELETE STOCKCOUNTITEM WHERE COMPANYID = " + SrvLib.Companyid + " AND STOCKCOUNTID = " + VStockCountId, null);
+                    VStockCountId = 0;
+                }
             }
         }
 
@@ -575,9 +585,9 @@ namespace dalreRex
 
         private void frmSayim_Activated(object sender, EventArgs e)
         {
-            // "Cheked" is compared exactly as written. Lockdown is reset on each activation so it
+            // "Checked" is compared exactly as written. Lockdown is reset on each activation so it
             // uses this form's title. Failures are ignored.
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
