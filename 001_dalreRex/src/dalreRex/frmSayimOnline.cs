@@ -774,7 +774,7 @@ namespace dalreRex
                         // A barcode already saved in a count slip on or after the last count date
                         // is reported together with that slip number and its count date. Counts
                         // older than that date do not block a rescan.
-                        using (DataTable dt = this.SrvLib.GetDataTable_("SELECT STOCKCOUNTID,COUNTDATE FROM STOCKCOUNTBARCODE WHERE COMPANYID=" + this.SrvLib.Companyid + " AND BARCODE='" + this.edtBarkod.Text.Replace("'", "''") + "' AND COUNTDATE>='" + sonSayimTarihi.ToString() + "'"))
+                        using (DataTable dt = this.SrvLib.GetDataTable_("SELECT STOCKCOUNTID,COUNTDATE FROM STOCKCOUNTBARCODE WHERE COMPANYID=" + this.SrvLib.Companyid + " AND BARCODE='" + this.edtBarkod.Text.Replace("'", "''") + "' AND COUNTDATE>=CONVERT(DATETIME,'" + sonSayimTarihi.ToString("dd.MM.yyyy") + "',104)"))
                         {
                             if (dt != null && dt.Rows.Count > 0)
                             {
@@ -1040,6 +1040,7 @@ namespace dalreRex
             {
                 return;
             }
+            bool ekleme = false;
             try
             {
                 // The slip header, the deletion of old lines and the inserts of new lines all run
@@ -1047,7 +1048,6 @@ namespace dalreRex
                 this.SrvLib.BeginTransaction();
                 ArrayList PKeyList = new ArrayList();
 
-                bool ekleme = false;
                 // A VStockCountId of 0 means a new slip, and its id is taken from
                 // GetTableMaxValue_. A nonzero id means an existing slip that is updated in place.
                 if (this.VStockCountId == 0)
@@ -1133,12 +1133,16 @@ namespace dalreRex
             {
                 this.SrvLib.WriteLog("btnKaydet_Click Sql : " + ex.Message, ex);
                 this.SrvLib.RollBackTransaction();
+                if (ekleme)
+                    this.VStockCountId = 0;
             }
 
             catch (Exception ex)
             {
                 this.SrvLib.WriteLog("btnKaydet_Click: " + ex.Message, ex);
                 this.SrvLib.RollBackTransaction();
+                if (ekleme)
+                    this.VStockCountId = 0;
             }
         }
 
