@@ -532,7 +532,7 @@ namespace dalreRex
 
 		private void frmSenkronizasyon_Activated(object sender, EventArgs e)
 		{
-			if (SrvLib.TamEkranWinMobile == "Cheked")
+			if (SrvLib.TamEkranWinMobile == "Checked")
 			{
 				try
 				{
@@ -611,7 +611,13 @@ namespace dalreRex
 					if (System.IO.File.Exists(SrvLib.ProgramPath + "data\\DalreRex.sdf"))
 					{
 						bool VTHatali = false;
-						SrvLib.EntegrasyonSendRecordToServer(ref VTHatali, true,true);
+						if (!SrvLib.EntegrasyonSendRecordToServer(ref VTHatali, true,true))
+						{
+							SrvLib.Online = false;
+							SrvLib.dbGlobal.Close(); SrvLib.FRMProgress.Hide();
+							SrvLib.MsgUyar("Cihazdaki kayıtlar ana makineye gönderilemedi");
+							return;
+						}
 					}
 		
 					// The server connection and the local database connection are both closed
@@ -705,6 +711,7 @@ namespace dalreRex
 			
 			if (!SrvLib.Online)
 			{
+				SrvLib.DegisenAl = false;
 				SrvLib.MsgUyar("Ana makine ile bağlantı kurulamıyor");
 				return;
 			}
