@@ -139,12 +139,12 @@ namespace dalreRex
                     if (dtFisDetay.Rows.Count > 0)
                     {
                         // When the slip already holds lines for this stock, the check compares
-                        // stock balance against the summed slip quantity for it, replacing the
+                        // stock balance against the summed slip quantity for it plus the
                         // quantity passed in; an empty sum (DBNull) keeps the passed quantity.
                         object vToplam = dtFisDetay.Compute("SUM(QUANTITY)", "STOCKID=" + StockId);
                         if (vToplam != DBNull.Value)
                         {
-                            Miktar = (double)vToplam;
+                            Miktar += Convert.ToDouble(vToplam);
                         }
                     }
                     // Assumes the STOCK query returns at least one row; an unknown StockId makes
