@@ -451,9 +451,9 @@ namespace dalreRex
                 chYazdir.Checked = true;
             if (SrvLib.XmlDegerAl("SYSTEM.XML", "TEKOKUTDEF", "") == "Checked")
                 cbTekOkut.Checked = true;
-            // The comparison is against the exact text "Cheked" as written; any other value skips
+            // The comparison is against the exact text "Checked" as written; any other value skips
             // the lockdown.
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 
                 // Unlock is called before lock so the lockdown is reapplied cleanly with this
@@ -519,8 +519,8 @@ namespace dalreRex
                 case 303:
                     edtCariAdi.Text = dsTemp.Rows[0]["ACTNAME"].ToString();
                     edtCariNo.Text = dsTemp.Rows[0]["ACTNO"].ToString();
-                    cbEvrakTuru.SelectedItem = drBaslik["RECEIPTTYPE"];//Bu SalesWayBillID'yi döndüren bir alan.
-                    cbDepo.SelectedItem = drBaslik["DEPOTID"];
+                    cbEvrakTuru.SelectedValue = drBaslik["RECEIPTTYPE"];//Bu SalesWayBillID'yi döndüren bir alan.
+                    cbDepo.SelectedValue = drBaslik["DEPOTID"];
                     break;
             }//case
         }
