@@ -20,7 +20,7 @@ namespace dalreRex
         private void grdStokHarFisDetay_Click(object sender, System.EventArgs e)
         {
             // Without rows, CurrentRowIndex would not point at a valid DataRow.
-            if (dtFisDetay.Rows.Count > 0)
+            if (grdStokHarFisDetay.CurrentRowIndex > -1 && dtFisDetay.Rows.Count > 0)
             {
                 StockId = SrvLib.StrToInt(dtFisDetay.Rows[grdStokHarFisDetay.CurrentRowIndex]["STOCKID"].ToString());
                 edtStokAdi.Text = dtFisDetay.Rows[grdStokHarFisDetay.CurrentRowIndex]["DESCRIPTION"].ToString();
@@ -123,7 +123,7 @@ namespace dalreRex
                 // Screen lockdown is reapplied each time the form is activated, first released and
                 // then taken for this form's title; any failure is swallowed so activation goes
                 // on.
-                if (SrvLib.TamEkranWinMobile == "Cheked")
+                if (SrvLib.TamEkranWinMobile == "Checked")
                 {
                     try
                     {
