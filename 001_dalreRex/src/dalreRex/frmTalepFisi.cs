@@ -741,13 +741,13 @@ namespace dalreRex
                     {
                         edtBarkod.Text = tmpData.Rows[0]["BARCODE"].ToString();
                     }
-                    // The last row with the same barcode wins. Since the table is kept with at
-                    // most one row per barcode, that is the only match.
+                    // The last row with the same barcode and stock wins. Since the table is kept with at
+                    // most one row per barcode and stock, that is the only match.
                     int Veridx = -1;
 
                     for (int i = 0; i < dtFisDetay.Rows.Count; i++)
                     {
-                        if (dtFisDetay.Rows[i]["BARCODE"].ToString() == edtBarkod.Text)
+                        if (dtFisDetay.Rows[i]["BARCODE"].ToString() == edtBarkod.Text && dtFisDetay.Rows[i]["STOCKID"].ToString() == tmpData.Rows[0]["STOCKID"].ToString())
                         {
                             Veridx = i;
                         }
@@ -868,10 +868,10 @@ namespace dalreRex
                 }
 
                 VStockReqId = SrvLib.StrToInt(dtTalepFisi.Rows[grdTalepFisleri.CurrentRowIndex]["RECEIPTID"].ToString());
-                // The inner join with STOCKBARCODES leaves out lines whose stock has no barcode,
-                // and gives one row per barcode when a stock has several.
+                // The outer join with STOCKBARCODES keeps lines whose stock has no barcode,
+                // and gives one row per line when a stock has several.
                 dtFisDetay = SrvLib.CeGetDataTable("SELECT A.STOCKID,C.BARCODE, B.STOCKNAME, A.DEPOTID, A.QUANTITY " +
-                    "FROM STOCKREQITEM A, STOCK B ,STOCKBARCODES C WHERE A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID AND A.STOCKID=C.STOCKID AND A.COMPANYID=C.COMPANYID " +
+                    "FROM STOCKREQITEM A LEFT OUTER JOIN (SELECT COMPANYID, STOCKID, MIN(BARCODE) AS BARCODE FROM STOCKBARCODES GROUP BY COMPANYID, STOCKID) C ON A.STOCKID=C.STOCKID AND A.COMPANYID=C.COMPANYID, STOCK B WHERE A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID " +
                     "AND A.COMPANYID = " + SrvLib.Companyid + " AND A.RECEIPTID = " + VStockReqId);
                 SrvLib.SetDataGrid(grdTalep, dtFisDetay);
                 SetAltBilgi();
@@ -924,16 +924,16 @@ namespace dalreRex
             // An empty slip is never saved, and nothing is written.
             if (dtFisDetay.Rows.Count == 0)
                 return;
+            bool Yeni = false;
             try
             {
                 SrvLib.CeBeginTransaction();
                 ArrayList alParams = new ArrayList();
-                bool Yeni = false;
                 if (VStockReqId == 0)
                 {
                     Yeni = true;
-                    // If the transaction rolls back, VStockReqId keeps this new value, so a retry
-                    // goes down the update path.
+                    // If the transaction rolls back, VStockReqId is set back to 0, so a retry
+                    // inserts the header again.
                     VStockReqId = SrvLib.CeGetTableMaxValue("STOCKREQ", "RECEIPTID");
                 }
 
@@ -990,11 +990,15 @@ namespace dalreRex
             {
                 SrvLib.WriteLog("btnKaydet_Click Sql : " + ex.Message , ex);
                 SrvLib.CeRollBackTransaction();
+                if (Yeni)
+                    VStockReqId = 0;
             }
             catch (Exception ex)
             {
                 SrvLib.WriteLog("btnKaydet_Click: " + ex.Message , ex);
                 SrvLib.CeRollBackTransaction();
+                if (Yeni)
+                    VStockReqId = 0;
             }
         }
 
@@ -1034,7 +1038,7 @@ namespace dalreRex
 
         private void frmtalepfisi_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
                 try
                 {
                     StartLock.Unlockdown();
