@@ -257,7 +257,7 @@ namespace dalreRex
                                                 "ISNULL(SUM(B.QENTRY) - SUM(B.QEXIT),0)  QREM " +
                                                 ",B.DEPOTNAME " +
                                                 "FROM STOCK A LEFT JOIN VE_STOCKTRANS B ON A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID " +
-                                                "WHERE A.MATRIXSTOCKID = (SELECT MATRIXSTOCKID FROM STOCK WHERE STOCKID =" + tdtBarkod.Rows[0]["STOCKID"].ToString() + ") " +
+                                                "WHERE A.MATRIXSTOCKID = (SELECT MATRIXSTOCKID FROM STOCK WHERE STOCKID =" + tdtBarkod.Rows[0]["STOCKID"].ToString() + " AND COMPANYID =" + SrvLib.Companyid.ToString() + ") AND A.COMPANYID =" + SrvLib.Companyid.ToString() + " " +
                                                 "GROUP BY A.STOCKNO, A.STOCKNAME,B.DEPOTNAME " +
                                                 ") P " +
                                                 "PIVOT " +
@@ -276,7 +276,7 @@ namespace dalreRex
                                                     "ISNULL(SUM(B.QENTRY) - SUM(B.QEXIT),0) QREM " +
                                                     ",B.DEPOTNAME " +
                                                     "FROM STOCK A LEFT JOIN VE_STOCKTRANS B ON A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID " +
-                                                    "WHERE A.STOCKID = (SELECT STOCKID FROM STOCK WHERE STOCKID =" + tdtBarkod.Rows[0]["STOCKID"].ToString() + ") " +
+                                                    "WHERE A.STOCKID = (SELECT STOCKID FROM STOCK WHERE STOCKID =" + tdtBarkod.Rows[0]["STOCKID"].ToString() + " AND COMPANYID =" + SrvLib.Companyid.ToString() + ") AND A.COMPANYID =" + SrvLib.Companyid.ToString() + " " +
                                                     "GROUP BY A.STOCKNO, A.STOCKNAME,B.DEPOTNAME " +
                                                     ") P " +
                                                     "PIVOT " +
@@ -308,8 +308,9 @@ namespace dalreRex
                         SrvLib.ShowMesaj(this, "Ana Makinaya Bağlantı Kurulamıyor...", Color.Red, true);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    SrvLib.ShowMesaj(this, ex.Message, Color.Red, true);
                 }
             }
         }
@@ -330,7 +331,7 @@ namespace dalreRex
 
         private void frmUrunSorgula_Activated(object sender, System.EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
