@@ -74,7 +74,7 @@ public partial class lorvilioLib
         int j = 0;
         // Numeric destination columns start at 0 and String columns at an empty string, so a
         // column missing from the source row is never left null.
-        for (j = 0; j < Dest.Table.Columns.Count - 1; j++)
+        for (j = 0; j < Dest.Table.Columns.Count; j++)
         {
             string fld = Dest.Table.Columns[j].ColumnName;
             if (Dest.Table.Columns[j].DataType.Name == "Int32")
@@ -97,12 +97,11 @@ public partial class lorvilioLib
                 Dest[fld] = ""; ;
         }
         // Copies every source column whose name also exists in the destination, after the defaults
-        // above are set; both loops stop at Count - 1, so the last column of either table is
-        // neither defaulted nor copied.
-        for (i = 0; i < Source.Table.Columns.Count - 1; i++)
+        // above are set; both loops cover every column of either table.
+        for (i = 0; i < Source.Table.Columns.Count; i++)
         {
             string fieldName = Source.Table.Columns[i].ColumnName;
-            for (j = 0; j < Dest.Table.Columns.Count - 1; j++)
+            for (j = 0; j < Dest.Table.Columns.Count; j++)
             {
                 if (Dest.Table.Columns[j].ColumnName == fieldName)
                 {
@@ -136,9 +135,9 @@ public partial class lorvilioLib
             AddParams_(oParams, "PPACKAGEID", TableId);
 
 
-            // The receipt number is requested with the new table id as its first argument, whereas
-            // PaketSevkiyatOlustur passes a root value in that position.
-            string receiptNo = GetLastEvrakFisNo_(TableId, receiptTypeID);
+            // The receipt number is requested with the root value as its first argument, as
+            // PaketSevkiyatOlustur does.
+            string receiptNo = GetLastEvrakFisNo_(VRoot, receiptTypeID);
             AddParams_(oParams, "PPACKAGENO", receiptNo);
 
 
@@ -178,9 +177,6 @@ public partial class lorvilioLib
                 InsertTable_("PPACKAGEITEM", oParams);
 
 
-                // itemNo is incremented before the stock movements are posted, so the first
-                // package line (ITEMNO 1) records RootReceiptItemNo 2.
-                itemNo++;
                 if (doPaketStokhareket)
                 {
                     // A depot id of -1 skips that side: cDepotID posts an exit, gDepotID posts an
@@ -196,6 +192,9 @@ public partial class lorvilioLib
                         PaketStokHareketOlustur(Row, VRoot, TableId, receiptNo, itemNo, StrToInt(dspaketDetay.Rows[0]["ACTID"].ToString()), gDepotID, (int)StokHareketTurEnum.Paketleme, true);
                     }
                 }
+                // itemNo is incremented after the stock movements are posted, so each movement
+                // records the ITEMNO of its package line.
+                itemNo++;
 
 
             }
