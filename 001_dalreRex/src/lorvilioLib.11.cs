@@ -243,8 +243,11 @@ public partial class lorvilioLib
                             // item number and order receipt id. The order fulfilment loop further
                             // down reads them back from INVOICEITEM, so changing what goes into
                             // these columns changes which orders get updated.
-                            AddParams_(addParams, "EDITUSERID", drOrderItemList["ITEMNO"]);
-                            AddParams_(addParams, "INSERTUSERID", drOrderItemList["RECEIPTID"]);
+                            if (drOrderItemList != null)
+                            {
+                                AddParams_(addParams, "EDITUSERID", drOrderItemList["ITEMNO"]);
+                                AddParams_(addParams, "INSERTUSERID", drOrderItemList["RECEIPTID"]);
+                            }
 
                             InsertTable_("INVOICEITEM", addParams);
                             itemNo = itemNo + 1;
