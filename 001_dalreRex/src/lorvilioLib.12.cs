@@ -113,13 +113,13 @@ public partial class lorvilioLib
 
 				string strPackageStockList;
 				
-				strPackageStockList = "SELECT PP.ITEMNO, PP.STOCKID, PP.STOCKNO, PP.STOCKNAME, PP.QUANTITY, PP.ORDERSID, PP.ORDERSITEMNO " +
+				strPackageStockList = "SELECT PP.ITEMNO, PP.STOCKID, PP.STOCKNO, PP.STOCKNAME, PP.QUANTITY, PP.ORDERSID, PP.ORDERSITEMNO, PP.STOCKLOTSID " +
 										"FROM VE_PPACKAGEITEM PP INNER JOIN PDELIVERYPACK PD ON PP.COMPANYID = PD.COMPANYID AND PP.PPACKAGEID = PD.PPACKAGEID " +
 										"WHERE PP.COMPANYID=" + Companyid + " AND PP.CPERIODID=" + Cperiodid + " AND PD.PDELIVERYID=" + pdeliveryID.ToString();
 
 				if (SameStock)
 				{
-					strPackageStockList = "SELECT PP.STOCKID, PP.STOCKNO, PP.STOCKNAME, SUM(PP.QUANTITY) AS QUANTITY, PP.ORDERSID, PP.ORDERSITEMNO " +
+					strPackageStockList = "SELECT PP.STOCKID, PP.STOCKNO, PP.STOCKNAME, SUM(PP.QUANTITY) AS QUANTITY, PP.ORDERSID, PP.ORDERSITEMNO, MAX(PP.STOCKLOTSID) AS STOCKLOTSID " +
 										 "FROM  VE_PPACKAGEITEM PP INNER JOIN PDELIVERYPACK PD " +
 										 "ON PP.COMPANYID = PD.COMPANYID AND  PP.PPACKAGEID = PD.PPACKAGEID " +
 										 "WHERE PP.COMPANYID=" + Companyid + " AND PP.CPERIODID=" + Cperiodid + " AND PD.PDELIVERYID=" + pdeliveryID.ToString() +
@@ -179,7 +179,7 @@ public partial class lorvilioLib
 								AddParams_(list, "CURRPRICE", dr["CURRPRICE"]);
 								AddParams_(list, "CURRTOTAL", qty * StrToFloat(dr["CURRPRICE"].ToString()));
 								AddParams_(list, "DISCOUNTTOTAL", StrToFloat(dr["DISCOUNTTOTAL"].ToString()) / StrToFloat(dr["QUANTITY"].ToString()) * qty);
-								AddParams_(list, "NETTOTAL", qty * StrToFloat(dr["CURRPRICE"].ToString()) - StrToFloat(dr["DISCOUNTTOTAL"].ToString()) / StrToFloat(dr["QUANTITY"].ToString()));
+								AddParams_(list, "NETTOTAL", qty * StrToFloat(dr["CURRPRICE"].ToString()) - StrToFloat(dr["DISCOUNTTOTAL"].ToString()) / StrToFloat(dr["QUANTITY"].ToString()) * qty);
 								//NETTOTAL / @QUANTITY
 								if (qty == 0)
 								{
@@ -187,7 +187,7 @@ public partial class lorvilioLib
 								}
 								else
 								{
-									AddParams_(list, "NETPRICE", (qty * StrToFloat(dr["CURRPRICE"].ToString()) - StrToFloat(dr["DISCOUNTTOTAL"].ToString()) / StrToFloat(dr["QUANTITY"].ToString())) / qty);
+									AddParams_(list, "NETPRICE", (qty * StrToFloat(dr["CURRPRICE"].ToString()) - StrToFloat(dr["DISCOUNTTOTAL"].ToString()) / StrToFloat(dr["QUANTITY"].ToString()) * qty) / qty);
 								}
 								AddParams_(list, "VATTOTAL", qty * (StrToFloat(dr["CURRPRICE"].ToString()) - StrToFloat(dr["DISCOUNTTOTAL"].ToString()) / StrToFloat(dr["QUANTITY"].ToString())) * StrToFloat(dr["VAT"].ToString()) / 100);
 								AddParams_(list, "DISCOUNT1", dr["DISCOUNT1"]);//DISCOUNT1           
@@ -206,7 +206,7 @@ public partial class lorvilioLib
 							AddParams_(list, "INSERTDATE", DateTime.Now);
 							AddParams_(list, "GLBALERTID", ordersID);
 							AddParams_(list, "EDITUSERID", ordersItemNo);
-							AddParams_(list, "INSERTUSERID", dtPackageItemList.Rows[g]["INSERTUSERID"]);
+							AddParams_(list, "INSERTUSERID", dtPackageStockList.Rows[g]["STOCKLOTSID"]);
 							InsertTable_("DELIVERYITEM", list);
 							i++;
 						}
