@@ -1738,9 +1738,12 @@ public partial class lorvilioLib
 
 
                         // If GNTOTST has no row for this stock and depot, Read returns false and
-                        // GetValue throws InvalidOperationException. That exception is not a
-                        // SqlException, so the catch block below does not handle it.
-                        oReader.Read();
+                        // the method returns false without reading a value.
+                        if (!oReader.Read())
+                        {
+                            oReader.Close();
+                            return false;
+                        }
 
 
 
@@ -2136,7 +2139,11 @@ public partial class lorvilioLib
 
         // Renames files from the highest number down to the lowest, so no file is moved onto a
         // name that has not been vacated yet. With 19 or more files, LogFiles19 becomes LogFiles20
-        // and number 1 is freed; an existing LogFiles20 causes MoveTo to throw.
+        // and number 1 is freed; an existing LogFiles20 is deleted first.
+        FileInfo LastLogFile = new FileInfo(ProgramPath + "LogFiles\\LogFiles20." + filetype);
+
+        if (LastLogFile.Exists) LastLogFile.Delete();
+
         for (int i = 19; i > -1; i--)
 
 
@@ -2215,7 +2222,7 @@ public partial class lorvilioLib
 
 
 
-                Dosya = new FileInfo(ProgramPath + "LogFile" + filetype);
+                Dosya = new FileInfo(ProgramPath + "LogFile." + filetype);
 
 
 
@@ -2237,7 +2244,7 @@ public partial class lorvilioLib
 
 
 
-                Dosya = new FileInfo(ProgramPath + "LogFiles\\LogFile" + i + ".ini");
+                Dosya = new FileInfo(ProgramPath + "LogFiles\\LogFile" + i + "." + filetype);
 
 
 
@@ -2245,7 +2252,7 @@ public partial class lorvilioLib
 
 
 
-                    Dosya.MoveTo(ProgramPath + "LogFiles\\LogFile" + (i + 1) + filetype);
+                    Dosya.MoveTo(ProgramPath + "LogFiles\\LogFile" + (i + 1) + "." + filetype);
 
             }
 
