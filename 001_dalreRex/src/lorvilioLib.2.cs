@@ -279,7 +279,7 @@ public partial class lorvilioLib
 
             // Amount used for the foreign currency total. A line with its selected quantity column
             // set uses that quantity times the price.
-            if (dtFisDetay.Columns.IndexOf("PRICE") > -1)
+            if (dtFisDetay.Columns.IndexOf("PRICE") == -1)
                 qtytotal += FieldToFloat(dr["TOTAL"]);
             else
                 if (FieldToFloat(dr[paramtemp]) > 0)
