@@ -105,7 +105,7 @@ public partial class lorvilioLib
         myCSTrans.CurrCode = drTablo["CURRCODE"].ToString();
         myCSTrans.CurrCodeTrans = myCSTrans.CurrCode;
         myCSTrans.CurrDate = StrToDateTime(drTablo["CURRDATE"].ToString());
-        myCSTrans.CurrExc = StrToInt(drTablo["CURREXC"].ToString());
+        myCSTrans.CurrExc = StrToFloat(drTablo["CURREXC"].ToString());
         myCSTrans.LastPos = 1500;
         AddCSTrans(myCSTrans);
         CS myCS = new CS();
@@ -203,7 +203,7 @@ public partial class lorvilioLib
         myBankTrans.CurrCode = dr["CURRCODE"].ToString();
         myBankTrans.CurrCodeTrans = myBankTrans.CurrCode;
         myBankTrans.CurrDate = StrToDateTime(dr["CURRDATE"].ToString());
-        myBankTrans.CurrExc = StrToInt(dr["CURREXC"].ToString());
+        myBankTrans.CurrExc = StrToFloat(dr["CURREXC"].ToString());
         myBankTrans.CurrDebit = myBankTrans.Debit;
         myBankTrans.CurrCredit = myBankTrans.Credit;
         AddBankTrans(myBankTrans);
@@ -256,7 +256,7 @@ public partial class lorvilioLib
         myCashTrans.CurrCode = drData["CURRCODE"].ToString();
         myCashTrans.CurrCodeTrans = myCashTrans.CurrCode;
         myCashTrans.CurrDate = StrToDateTime(drData["CURRDATE"].ToString());
-        myCashTrans.CurrExc = StrToInt(drData["CURREXC"].ToString());
+        myCashTrans.CurrExc = StrToFloat(drData["CURREXC"].ToString());
         myCashTrans.CurrDebit = myCashTrans.Debit;
         myCashTrans.CurrCredit = myCashTrans.Credit;
         AddCashTrans(myCashTrans);
@@ -307,7 +307,7 @@ public partial class lorvilioLib
             myExprevTrans.CurrCode = drData["CURRCODE"].ToString();
             myExprevTrans.CurrCodeTrans = myExprevTrans.CurrCode;
             myExprevTrans.CurrDate = StrToDateTime(drData["CURRDATE"].ToString());
-            myExprevTrans.CurrExc = StrToInt(drData["CURREXC"].ToString());
+            myExprevTrans.CurrExc = StrToFloat(drData["CURREXC"].ToString());
             myExprevTrans.CurrDebit = myExprevTrans.Debit;
             myExprevTrans.CurrCredit = myExprevTrans.Credit;
             AddExprevTrans(myExprevTrans);
@@ -642,10 +642,10 @@ public partial class lorvilioLib
                 myStockTrans.Credit = myStockTrans.QExit * myStockTrans.Price;
             }
             myStockTrans.CurrTotal = myStockTrans.Debit + myStockTrans.Credit;
-            // Lot rows for this receipt replace the quantity and amount set above; only the last
-            // lot row's values reach AddStockTrans, since one entry is added per item row, not per
-            // lot.
-            DataTable drSTLotsTrans = GetDataTable_("SELECT STOCKLOTSID, QUANTITY FROM STOCKLOTSTRANS WHERE " + CompanyWhere() + " AND ROOT = " + VRoot + " AND ROOTID = " + VRootId + " AND UNITIDTRANS = " + drData["STOCKID"].ToString());
+            // Lot rows for this receipt replace the quantity and amount set above; one entry is
+            // added per lot row of this side (ENTRYEXIT 1 entry, 2 exit), or one for the item row
+            // when it has no lots.
+            DataTable drSTLotsTrans = GetDataTable_("SELECT STOCKLOTSID, QUANTITY FROM STOCKLOTSTRANS WHERE " + CompanyWhere() + " AND ROOT = " + VRoot + " AND ROOTID = " + VRootId + " AND UNITIDTRANS = " + drData["STOCKID"].ToString() + " AND ENTRYEXIT = " + (Giris ? 1 : 2));
             for (int j = 0; j < drSTLotsTrans.Rows.Count; j++)
             {
                 drData = drSTLotsTrans.Rows[j];
@@ -661,8 +661,14 @@ public partial class lorvilioLib
                     myStockTrans.Credit = myStockTrans.QExit * myStockTrans.Price;
                 }
                 myStockTrans.CurrTotal = myStockTrans.Debit + myStockTrans.Credit;
+                myStockTrans.Total = myStockTrans.CurrTotal;
+                AddStockTrans(myStockTrans);
+                myStockTrans.ItemNo++;
             }
-            AddStockTrans(myStockTrans);
+            if (drSTLotsTrans.Rows.Count == 0)
+            {
+                AddStockTrans(myStockTrans);
+            }
         }
     }
 }
