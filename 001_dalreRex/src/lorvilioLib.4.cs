@@ -87,10 +87,10 @@ public partial class lorvilioLib
                     // 3, a delivery of 5 only adds to DQUANTITY.
                     if (FieldToFloat(ordersTrans.Quantity) >= FieldToFloat(data0.Rows[0]["KALAN"]))
                     {
-                        // On closing, DQUANTITY is set to this delivery's quantity, not added to
-                        // what was already delivered. The row is matched by STOCKID here, while
+                        // On closing, this delivery's quantity is added to what was already
+                        // delivered. The row is matched by STOCKID here, while
                         // the remaining quantity above was read by ITEMNO.
-                        RunCommand_("UPDATE " + masterTransTableName + "ITEM SET STATUS = 3,DQUANTITY =" + ordersTrans.Quantity
+                        RunCommand_("UPDATE " + masterTransTableName + "ITEM SET STATUS = 3,DQUANTITY = ISNULL(DQUANTITY,0) +" + ordersTrans.Quantity
                                     + "  WHERE COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND RECEIPTID=" + StrToInt(fisrow["GLBALERTID"].ToString())
                                     + " AND STOCKID=" + StrToInt(fisrow["STOCKID"].ToString()));
 
