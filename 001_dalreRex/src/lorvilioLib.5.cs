@@ -435,9 +435,8 @@ public partial class lorvilioLib
             {
                 Connectdb();
             }
-            // The using block disposes the command as the method returns it; callers get a
-            // disposed SqlCommand and rely on it still running afterwards.
-            using (SqlCommand cmd = new SqlCommand())
+            // The command is returned undisposed; callers own it and dispose it after use.
+            SqlCommand cmd = new SqlCommand();
             {
                 cmd.CommandTimeout = 1800;
                 cmd.CommandType = commandType;
@@ -631,6 +630,8 @@ public partial class lorvilioLib
         cmd.CommandType = CommandType.TableDirect;
 
         SqlCeResultSet rs = cmd.ExecuteResultSet(ResultSetOptions.Updatable | ResultSetOptions.Scrollable);
+        try
+        {
         rs.Read();
         SqlCeUpdatableRecord record;
         for (int i = 0; i < dt.Rows.Count; i++)
@@ -651,6 +652,12 @@ public partial class lorvilioLib
             {
                 ProgresBarStep("stoklar" + i);
             }
+        }
+        }
+        finally
+        {
+            rs.Close();
+            cmd.Dispose();
         }
         Cursor.Current = Cursors.Default;
 
@@ -844,6 +851,7 @@ public partial class lorvilioLib
             for (int i = 0; i < panelBaslikDosya.Rows.Count; i++)
             {
                 BeginTransaction();
+                SqlParams.Clear();
 
                 for (int j = 0; j < panelBaslikDosya.Columns.Count; j++)
                 {
@@ -858,8 +866,8 @@ public partial class lorvilioLib
                         AddParams_(SqlParams, panelBaslikDosya.Columns[j].ColumnName, panelBaslikDosya.Rows[i][panelBaslikDosya.Columns[j].ColumnName]);
                     }
                 }
-                // SqlParams is reused across rows, so a column that was skipped because it was
-                // empty keeps the previous row's value.
+                // SqlParams is cleared for each row, so a column that was skipped because it was
+                // empty is not sent for that row.
                 AddParams_(SqlParams, "RECEIPTID", GetTableMaxValue_(VTableName, "RECEIPTID"));
 
                 InsertTable_(VTableName, SqlParams);
