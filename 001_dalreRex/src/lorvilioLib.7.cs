@@ -177,26 +177,8 @@ public partial class lorvilioLib
                     // header insert is prepared and must be sent before any other device inserts
                     // into the table.
                     ItemNo = GetTableMaxValue_(VTableName, Keyfield);
-                    if (VTableName == "NOTES")
+                    if (VTableName == "ACT")
                     {
-                        // NOTEID in ACT is renumbered before NOTES, so accounts sent later carry
-                        // the server note key.
-                        CeRunCommand("UPDATE ACT SET NOTEID = " + ItemNo + " WHERE NOTEID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE NOTES SET NOTESID = " + ItemNo + " WHERE NOTESID = " + PanelDosyaBaslikRef, null);
-                    }
-                    else if (VTableName == "ACT")
-                    {
-                        // Every local table that points at the account is renumbered before the
-                        // documents are sent, because ACT is sent ahead of them in
-                        // EntegrasyonSendRecordToServer.
-                        CeRunCommand("UPDATE ACT SET ACTID = " + ItemNo + ", STATUS = 2 WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE SUBECARDS SET CARDID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ROOT = 401 AND CARDID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE ACTTRANS SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE INVOICE SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE ACTRECEIPT SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE ORDERS SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE DELIVERY SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
-                        CeRunCommand("UPDATE STOCKRECEIPT SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
                         Parama = new ArrayList();
                         AddParams_(Parama, "COMPANYID", Companyid);
                         AddParams_(Parama, "ROOT", 401);
@@ -424,6 +406,27 @@ public partial class lorvilioLib
                 }
             
                 CeBeginTransaction();
+                if (VTableName == "NOTES")
+                {
+                    // NOTEID in ACT is renumbered before NOTES, so accounts sent later carry
+                    // the server note key.
+                    CeRunCommand("UPDATE ACT SET NOTEID = " + ItemNo + " WHERE NOTEID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE NOTES SET NOTESID = " + ItemNo + " WHERE NOTESID = " + PanelDosyaBaslikRef, null);
+                }
+                else if (VTableName == "ACT")
+                {
+                    // Every local table that points at the account is renumbered before the
+                    // documents are sent, because ACT is sent ahead of them in
+                    // EntegrasyonSendRecordToServer.
+                    CeRunCommand("UPDATE ACT SET ACTID = " + ItemNo + ", STATUS = 2 WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE SUBECARDS SET CARDID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ROOT = 401 AND CARDID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE ACTTRANS SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE INVOICE SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE ACTRECEIPT SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE ORDERS SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE DELIVERY SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                    CeRunCommand("UPDATE STOCKRECEIPT SET ACTID = " + ItemNo + " WHERE " + CompanyWhere() + " AND ACTID = " + PanelDosyaBaslikRef, null);
+                }
                 if ((VTableName != "STOCK") & (VTableName != "ACT") & (VTableName != "NOTES") & (VTableName != "EMPLOYEELOGINOUT"))
                 {
 
@@ -544,16 +547,16 @@ public partial class lorvilioLib
     /// <summary>
     /// Sends all tables in dependency order. Notes and accounts go first because later documents
     /// refer to their renumbered keys. InEntegrasyonSendRecord stops a second run from starting
-    /// while one is in progress.
+    /// while one is in progress. Returns false when a send failed or did not run.
     /// </summary>
-    public void EntegrasyonSendRecordToServer(ref bool InEntegrasyonSendRecord, bool IslemSon,bool tryhata)
+    public bool EntegrasyonSendRecordToServer(ref bool InEntegrasyonSendRecord, bool IslemSon,bool tryhata)
     {
+        if (InEntegrasyonSendRecord)
+        {
+            return false;
+        }
         try
         {
-            if (InEntegrasyonSendRecord)
-            {
-                return;
-            }
             InEntegrasyonSendRecord = true;
             SetProgresBar(0, 9);
             ProgresBarStep("Notlar " + this.msg.msg_aktariliyor);
@@ -624,6 +627,7 @@ public partial class lorvilioLib
             SendDosya("ACTEVENTS", "ACTEVENTSID");
 
             SetHiderBar(IslemSon);
+            return true;
         }
         catch (Exception em)
         {
@@ -635,6 +639,7 @@ public partial class lorvilioLib
             // The flag is reset even after an error, so a later call can run again.
             InEntegrasyonSendRecord = false;
         }
+        return false;
     }
     #endregion
 }
