@@ -480,8 +480,8 @@ public partial class lorvilioLib
             // Empty values are skipped so that no "[]" entry is produced.
             if (dt.Rows[i][Column].ToString() == "")
                 continue; ;
-            // A value is skipped when its text already appears anywhere in the list built so far.
-            if (ret.Contains(dt.Rows[i][Column].ToString()))
+            // A value is skipped when it is already an entry in the list built so far.
+            if (ret.Contains("[" + dt.Rows[i][Column].ToString() + "]"))
                 continue;
             ret = ret + "[" + dt.Rows[i][Column].ToString() + "]";
             if (i != dt.Rows.Count - 1)
