@@ -1237,7 +1237,10 @@ internal class lorvilioLibCe
                     SrvLib.HafizaTemizle();
                     if (!SrvLib.DegisenAl)
                     {
-                        DoBulkCopy(true, dS, TableName, KeyField);
+                        if (!DoBulkCopy(true, dS, TableName, KeyField))
+                        {
+                            return TableName + " Alınamadı" + Environment.NewLine;
+                        }
                         dS.Dispose();
                         dtTableCount.Dispose();
                     }
@@ -2416,6 +2419,7 @@ internal class lorvilioLibCe
 
                 }
                 StockTrans_.CurrTotal = StockTrans_.Debit + StockTrans_.Credit;
+                StockTrans_.Total = StockTrans_.CurrTotal;
                 CeAddStockTrans(StockTrans_);
                 StockTrans_.ItemNo++;
             }
