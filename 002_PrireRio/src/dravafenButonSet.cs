@@ -1018,8 +1018,10 @@ namespace PrireRio
             }
 
 
-            // Field names passed to the four-argument overload apply to that fill only. Later
-            // calls read "TAG" and "CAPTION" unless new names are given again.
+            // Field names passed to the four-argument overload apply to that fill and its paging
+            // only. Later calls read "TAG" and "CAPTION" unless new names are given again.
+            _SayfaTagField = TagField;
+            _SayfaCaptionField = CaptionField;
             TagField = "TAG";
             CaptionField = "CAPTION";
         }
@@ -1037,10 +1039,15 @@ namespace PrireRio
         int _Sayfa;
         int _ToplamSayfa;
         int _ButonSiraNo;
+        string _SayfaTagField = "TAG";
+        string _SayfaCaptionField = "CAPTION";
 
         private void btnOnceki_Click(object sender, System.EventArgs e)
         {
-            if (_ButonSiraNo != 0) { _ButonSiraNo = _ButonSiraNo - 28; }
+            if (_dsData == null) { return; }
+            if (_ButonSiraNo != 0) { _ButonSiraNo = Math.Max(0, _ButonSiraNo - 28); }
+            TagField = _SayfaTagField;
+            CaptionField = _SayfaCaptionField;
             ButonOlustur(_dsData , _ButonSiraNo);
 
         }
@@ -1051,6 +1058,8 @@ namespace PrireRio
             if (_Sayfa < _ToplamSayfa)
             {
                 _ButonSiraNo = _ButonSiraNo + 28;
+                TagField = _SayfaTagField;
+                CaptionField = _SayfaCaptionField;
                 ButonOlustur(_dsData, _ButonSiraNo);
             }
 
