@@ -96,7 +96,11 @@ namespace PrireRio {
 			// Any IConvertible value such as 1, 0 or "True" becomes a bool; values that are not
 			// convertible fall through to indeterminate.
 			if (value != null && value != NullValue && value is IConvertible) {
-				value = ((IConvertible)value).ToBoolean(this.FormatInfo);
+				try {
+					value = ((IConvertible)value).ToBoolean(this.FormatInfo);
+				} catch (InvalidCastException) {
+				} catch (FormatException) {
+				}
 			}
 
 			// A bool paints checked or unchecked; null, NullValue and all others paint
