@@ -592,16 +592,19 @@ namespace PrireRio
 
             try
             {
-                // This flips the checked state on every mouse up, whatever the control type. For
-                // radio buttons, the SetAnotherGroupButton call below then clears the other
-                // members of the group.
-                FChecked = !FChecked;
+                // This flips the checked state on every mouse up of an enabled control, whatever
+                // the control type. For radio buttons, the SetAnotherGroupButton call below then
+                // clears the other members of the group.
+                if (Enabled)
+                {
+                    FChecked = !FChecked;
+                }
                 if ((ControlType == ObjControlType.ButtonType) || (ControlType == ObjControlType.RadioButtonType))
                 {
                     base.Capture = false;
                     DrawButton(false);
                 }
-                if (ControlType == ObjControlType.RadioButtonType)
+                if (Enabled && ControlType == ObjControlType.RadioButtonType)
                 {
                     SetAnotherGroupButton();
                 }
@@ -744,6 +747,9 @@ namespace PrireRio
                         if (bGotKeyDown)
                         {
                             this.DrawButton(false);
+                            // A swallow left pending by a press that raised no follow-up Click
+                            // (a double-click, or a release outside) must not eat this one.
+                            ClickCalisti = false;
                             this.OnClick(EventArgs.Empty);
                             bGotKeyDown = false;
                         }
