@@ -154,5 +154,38 @@ namespace dalreRex.Tests
                 Assert.Empty(o.SrvLib.CeGetDataTable("SELECT * FROM STOCKCOUNTITEM WHERE STOCKCOUNTID = 50").Rows);
             }
         }
+
+        [Fact]
+        public void J10_NewStockCard_WhoseSecondBarcodeTheServerHolds_StillSendsItsThirdBarcode()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                using (frmStokKartiAc k = new frmStokKartiAc { SrvLib = o.SrvLib })
+                {
+                    k.Show();
+                    k.edtBarkod.Text = "8691000000019";
+                    k.edtbarkod2.Text = "12345670";
+                    k.edtbarkod3.Text = "96385074";
+                    k.edtStokAdi.Text = "YENİ ÜRÜN";
+                    k.cbDepartman.SelectedValue = 2;
+                    k.cbBirim.SelectedValue = 1;
+                    k.edtFiyat.Text = "12.5";
+                    k.cbDepo.SelectedValue = 2;
+                    Ortam.Tikla(Ortam.Alan<Control>(k, "btnKaydet"));
+                    Assert.Equal(DialogResult.OK, k.DialogResult);
+                }
+                // Another terminal has meanwhile sent the second barcode for another stock.
+                o.SunucuSql("INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, ITEMNO, BARCODETYPE, BARCODE, UNITID, QUANTITY, STOCKPRICETYPEID) VALUES (1, 3, 2, 1, '12345670', 1, 1, 0)");
+
+                using (frmDigerIslemler diger = new frmDigerIslemler { SrvLib = o.SrvLib })
+                {
+                    diger.Show();
+                    Senkronizasyon(o, Ortam.Alan<Control>(diger, "btnKonfigrasyon"), "btnSendVeri");
+                }
+
+                DataTable srv = o.SunucuSql("SELECT B.BARCODE FROM STOCK A, STOCKBARCODES B WHERE A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID AND A.STOCKNO = '8691000000019' ORDER BY B.BARCODE");
+                Assert.Equal("8691000000019|96385074", string.Join("|", srv.Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+            }
+        }
     }
 }
