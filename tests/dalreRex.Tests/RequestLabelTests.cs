@@ -198,5 +198,27 @@ namespace dalreRex.Tests
                 Assert.False(File.Exists(o.Klasor + "8690000000012-0.PRN"));
             }
         }
+
+        [Fact]
+        public void J20_ReopenedRequest_WithAStockOfTwoBarcodes_AndOneOfNone_IsSavedWithItsLinesOnce()
+        {
+            using (Ortam o = Ortam.Hazir())
+            using (frmtalepfisi frm = new frmtalepfisi { SrvLib = o.SrvLib })
+            {
+                o.SrvLib.CeRunCommand("INSERT INTO STOCKREQ (COMPANYID, CPERIODID, RECEIPTID, RECEIPTNO, DEPOTID, DEPOTIDREQ) VALUES (1, 1, 1, 'T1', 2, 1)", null);
+                o.SrvLib.CeRunCommand("INSERT INTO STOCKREQITEM (COMPANYID, CPERIODID, RECEIPTID, ITEMNO, STOCKID, DEPOTID, QUANTITY) VALUES (1, 1, 1, 0, 1, 2, 10), (1, 1, 1, 1, 3, 2, 4)", null);
+                o.SrvLib.CeRunCommand("DELETE STOCKBARCODES WHERE STOCKID = 3", null);
+                frm.Show();
+                Ortam.Alan<ComboBox>(frm, "cbDepo").SelectedValue = 2;
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSayimDetay"));
+                Assert.Equal(2, frm.dtFisDetay.Rows.Count);
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKaydet"));
+
+                DataTable sunucu = o.SunucuSql("SELECT STOCKID, QUANTITY FROM STOCKREQITEM ORDER BY STOCKID");
+                Assert.Equal(2, sunucu.Rows.Count);
+                Assert.Equal(10.0, Convert.ToDouble(sunucu.Rows[0]["QUANTITY"]));
+                Assert.Equal(4.0, Convert.ToDouble(sunucu.Rows[1]["QUANTITY"]));
+            }
+        }
     }
 }
