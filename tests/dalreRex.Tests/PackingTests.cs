@@ -131,5 +131,22 @@ namespace dalreRex.Tests
         {
             return string.Join("|", dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => System.Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
         }
+
+        [Fact]
+        public void J26_QuantityEntry_KeepsAFractionalQuantity()
+        {
+            using (Ortam o = Ortam.Hazir())
+            using (frmPaketleme frm = Ac(o))
+            {
+                Ortam.Alan<CheckBox>(frm, "cbTekOkut").Checked = false;
+                Okut(frm, "8690000000012");
+                TextBox edtMiktar = Ortam.Alan<TextBox>(frm, "edtMiktar");
+                edtMiktar.Text = 1.5.ToString();
+                Ortam.Enter(frm, "edtMiktar_KeyDown", edtMiktar);
+
+                Assert.Equal("1 1.5", Satirlar(Ortam.Alan<DataTable>(frm, "dsPaketDetay").DefaultView.ToTable(false, "STOCKID", "QUANTITY")));
+                Assert.Equal("1.5|0", Satirlar(Ortam.Alan<DataTable>(frm, "dsSeciliSiparisListe").DefaultView.ToTable(false, "PQUANTITY")));
+            }
+        }
     }
 }
