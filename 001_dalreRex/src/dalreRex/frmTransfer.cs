@@ -444,6 +444,8 @@ namespace dalreRex
           {
               return;
           }
+            bool YeniKayit = false;
+            bool Kaydedildi = false;
             try
             {
                 bool SatirVar = false;
@@ -475,7 +477,6 @@ namespace dalreRex
                     }
                 }
                 ArrayList Param = new ArrayList();
-                bool YeniKayit = false;
                 string FisNo;
                 if (VReceiptId == 0)
                 {
@@ -599,6 +600,7 @@ namespace dalreRex
                     SrvLib.StokHareketOlustur(304, VReceiptId, J + 1, false);
                     SrvLib.StokHareketOlustur(304, VReceiptId, J + 1, true);
                 }
+                Kaydedildi = true;
                 if (chYazdir.Checked)
                 {
                     if (FRMYazdirFormu == null)
@@ -626,14 +628,22 @@ namespace dalreRex
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                SrvLib.CeRunCommand("DELETE STOCKTRANSREC WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
-                SrvLib.CeRunCommand("DELETE STOCKTRANSRECITEM WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
+                if (YeniKayit && !Kaydedildi)
+                {
+                    SrvLib.CeRunCommand("DELETE STOCKTRANSREC WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
+                    SrvLib.CeRunCommand("DELETE STOCKTRANSRECITEM WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
+                    VReceiptId = 0;
+                }
                 SrvLib.MsgUyar("btnKaydet_Click Sql : " + ex.Message);
             }
             catch (System.Exception ex)
             {
-                SrvLib.CeRunCommand("DELETE STOCKTRANSREC WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
-                SrvLib.CeRunCommand("DELETE STOCKTRANSRECITEM WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
+                if (YeniKayit && !Kaydedildi)
+                {
+                    SrvLib.CeRunCommand("DELETE STOCKTRANSREC WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
+                    SrvLib.CeRunCommand("DELETE STOCKTRANSRECITEM WHERE COMPANYID=" + SrvLib.Companyid + " AND RECEIPTID = " + VReceiptId);
+                    VReceiptId = 0;
+                }
                 SrvLib.MsgUyar("btnKaydet_Click: " + ex.Message);
             }
 
@@ -910,7 +920,7 @@ namespace dalreRex
 
         private void frmTransfer_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
