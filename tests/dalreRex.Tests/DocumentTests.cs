@@ -332,5 +332,24 @@ namespace dalreRex.Tests
             }
             return string.Join(",", l);
         }
+
+        [Fact]
+        public void J14_NegativeStock_CountsWhatTheSlipAlreadyHoldsOfTheStock()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                frmStokCariHar frm = Ac(o, true);
+                Ortam.Tikla(frm.btnFatura);
+                Cari(o, frm, "C001");
+                Ortam.Tikla(frm.btnDevam1);
+                o.SrvLib.CeRunCommand("INSERT INTO UPSYSPARAM (COMPANYID, CPERIODID, PARAMNAME, PARAMVALUE) VALUES (1, 1, 'STOKMIKTARKONTROL_SMK', '20')");
+                DataTable satirlar = Ortam.Alan<DataTable>(frm, "dtFisDetay");
+                Satir(frm, "8690000000029", "100");
+                Assert.Equal("100", satirlar.Compute("SUM(QUANTITY)", "").ToString());
+                Satir(frm, "8690000000029", "81");
+                Assert.Equal("Stok Eksi Bakiyeye Düştüğünden İşlem Durduruldu", o.Mesajlar.Son);
+                Assert.Equal("100", satirlar.Compute("SUM(QUANTITY)", "").ToString());
+            }
+        }
     }
 }
