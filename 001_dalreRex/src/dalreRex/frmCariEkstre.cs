@@ -221,7 +221,7 @@ namespace dalreRex
 
         private void frmCariEkstre_Activated(object sender, System.EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
