@@ -203,7 +203,7 @@ namespace dalreRex
 		
 		private void frmKonfigrasyon_Activated(object sender, System.EventArgs e)
 		{
-			if (SrvLib.TamEkranWinMobile == "Cheked") 
+			if (SrvLib.TamEkranWinMobile == "Checked") 
 			{
 				try 
 				{
