@@ -433,7 +433,7 @@ namespace dalreRex
 
         private void frmLotSec_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
