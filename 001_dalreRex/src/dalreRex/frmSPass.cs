@@ -180,7 +180,7 @@ namespace dalreRex
 
         private void frmSPass_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
