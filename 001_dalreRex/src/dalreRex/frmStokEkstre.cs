@@ -269,7 +269,7 @@ namespace dalreRex
 
         private void frmStokEkstre_Activated(object sender, System.EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
