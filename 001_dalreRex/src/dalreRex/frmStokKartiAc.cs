@@ -350,8 +350,8 @@ namespace dalreRex
 
         private void frmStokKartiAc_Activated(object sender, EventArgs e)
         {
-            // The setting is compared to the literal "Cheked" exactly as it is stored.
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            // The setting is compared to the literal "Checked" exactly as it is stored.
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
