@@ -297,7 +297,7 @@ namespace dalreRex
 
         private void frmYazdir_Activated(object sender, EventArgs e)
         {
-            if (SrvLib.TamEkranWinMobile == "Cheked")
+            if (SrvLib.TamEkranWinMobile == "Checked")
             {
                 try
                 {
