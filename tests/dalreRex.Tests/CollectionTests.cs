@@ -170,5 +170,26 @@ namespace dalreRex.Tests
                 Assert.Equal(100, Convert.ToDouble(o.SunucuSql("SELECT DEBIT FROM CASHTRANS WHERE CASHID = 1 AND ROOT = 406").Rows[0][0]));
             }
         }
+
+        [Fact]
+        public void J17_Havale_AsksForTheBank_ThenSavesTheChosenBank()
+        {
+            using (Ortam o = Ortam.Hazir())
+            using (frmCariTahsilat frm = Tahsilat(o))
+            {
+                Ortam.Tikla(frm.btnHavale);
+                Cari(frm, frm.edtCariNo2, "btnCariNoAra2");
+                frm.edtKrediMiktar.Text = "150";
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKrediKaydet"));
+                Assert.Equal("Lütfen Kredi kartı seçiniz!", o.Mesajlar.Son);
+                Assert.Equal(0, o.SrvLib.CeGetDataTable("SELECT * FROM BANKRECEIPT").Rows.Count);
+
+                Panel bankalar = Ortam.Alan<Panel>(frm, "panBankalar");
+                Assert.Equal("DEMO BANK HESAP", bankalar.Controls[0].Text);
+                Ortam.Tikla(bankalar.Controls[0]);
+                Ortam.Tikla(Ortam.Alan<Control>(frm, "btnKrediKaydet"));
+                Assert.Equal(2, Convert.ToInt32(Satir(o, "SELECT * FROM BANKRECEIPT")["BANKID"]));
+            }
+        }
     }
 }
