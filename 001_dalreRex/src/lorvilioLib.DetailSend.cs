@@ -120,7 +120,6 @@ public partial class lorvilioLib
     private void InsertDetayDosya(DataRow drBaslik, string VDetayTableName, int PanelDosyaBaslikRef, int VRoot, int VRootId, string Keyfield, bool PerakendeSatisProcCalistir)
     {
         ArrayList prms = new ArrayList();
-        int htest;
         bool KoliArama;
         int i;
         string VNewCSNo;
@@ -136,7 +135,6 @@ public partial class lorvilioLib
         {
             panelDetayDosya = CeLib.CeGetDataTable("SELECT * FROM " + VDetayTableName + " WHERE COMPANYID = " + Companyid + " AND " + Keyfield + " = " + PanelDosyaBaslikRef);
         }
-        htest = 0;
 
         SetNullFields(ref panelDetayDosya);
 

@@ -1,5 +1,5 @@
 -- Stand-in for the central SQL Server database of the program: the tables, VE_ views and procedures that the
--- jobs read and write (shared/gaps/jobs-and-data.md 3a, 3b), in plain T-SQL that the stand-in runs.
+-- jobs read and write, in plain T-SQL that the stand-in runs.
 -- Loaded once into a new database file; GO separates batches.
 
 CREATE TABLE COMPANY (COMPANYID INT NOT NULL, COMPANYNO NVARCHAR(20), COMPANYNAME NVARCHAR(100), COMPANYTYPE INT, EDITDATE DATETIME,

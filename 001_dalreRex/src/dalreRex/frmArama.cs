@@ -283,7 +283,7 @@ namespace dalreRex
         }
 
         /// <summary>
-        /// FROM and WHERE of the list. ORDERS lists the customers with open sales orders (J26).
+        /// FROM and WHERE of the list. ORDERS lists the customers with open sales orders.
         /// </summary>
         protected virtual string KaynakSql(ArrayList prm)
         {

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace dalreRex
 {
     /// <summary>
-    /// Print screen (J24). FormBilgileriOlustur builds the document text from the template
+    /// Print screen. FormBilgileriOlustur builds the document text from the template
     /// DIZAYN\&lt;root&gt;.txt (DIZAYN\&lt;root&gt;-1.txt for a slip, Fismi) with CeRaporLib.RaporHazirla
     /// and shows it; Yazdır writes it to the port named by SYSTEM.XML YAZICIPORT (default
     /// yaziciPortNo), a file path on this machine (relative paths are under ProgramPath).
