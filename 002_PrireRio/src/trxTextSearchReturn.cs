@@ -23,7 +23,7 @@ namespace PrireRio
             }
         }
 
-        private void dravafenTextSearchReturn_Click(object sender, EventArgs e)
+        private void trxTextSearchReturn_Click(object sender, EventArgs e)
         {
             this.Hide();
         }

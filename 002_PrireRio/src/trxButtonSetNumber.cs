@@ -263,7 +263,7 @@ namespace PrireRio {
             this.buttonMultiLine6 = new PrireRio.trxGradientObject();
             this.buttonMultiLine10 = new PrireRio.trxGradientObject();
             this.buttonMultiLine5 = new PrireRio.trxGradientObject();
-            this.dravafenGradientObject2 = new PrireRio.trxGradientObject();
+            this.trxGradientObject2 = new PrireRio.trxGradientObject();
             this.SuspendLayout();
             // 
             // edtActiveControl
@@ -686,40 +686,40 @@ namespace PrireRio {
             this.buttonMultiLine5.WithPressedEffect = true;
             this.buttonMultiLine5.Click += new System.EventHandler(this.btn1_Click);
             // 
-            // dravafenGradientObject2
+            // trxGradientObject2
             // 
-            this.dravafenGradientObject2.BackColor = System.Drawing.Color.Gainsboro;
-            this.dravafenGradientObject2.BorderColor = System.Drawing.Color.DimGray;
-            this.dravafenGradientObject2.Checked = false;
-            this.dravafenGradientObject2.CheckGroupNo = 0;
-            this.dravafenGradientObject2.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
-            this.dravafenGradientObject2.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.dravafenGradientObject2.EndColor = System.Drawing.Color.Silver;
-            this.dravafenGradientObject2.EndOffset = 0;
-            this.dravafenGradientObject2.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
-            this.dravafenGradientObject2.Font = new System.Drawing.Font("Arial", 40F, System.Drawing.FontStyle.Regular);
-            this.dravafenGradientObject2.GradientEnabled = true;
-            this.dravafenGradientObject2.Location = new System.Drawing.Point(86, 307);
-            this.dravafenGradientObject2.Name = "dravafenGradientObject2";
-            this.dravafenGradientObject2.ProgressDefaultCaption = null;
-            this.dravafenGradientObject2.ProgressShow = false;
-            this.dravafenGradientObject2.RoundedCorner = true;
-            this.dravafenGradientObject2.Size = new System.Drawing.Size(84, 84);
-            this.dravafenGradientObject2.StartColor = System.Drawing.Color.White;
-            this.dravafenGradientObject2.StartOffset = 0;
-            this.dravafenGradientObject2.TabIndex = 111;
-            this.dravafenGradientObject2.Text = "x";
-            this.dravafenGradientObject2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.dravafenGradientObject2.TransparentImage = true;
-            this.dravafenGradientObject2.WithPressedEffect = true;
-            this.dravafenGradientObject2.Click += new System.EventHandler(this.btn1_Click);
+            this.trxGradientObject2.BackColor = System.Drawing.Color.Gainsboro;
+            this.trxGradientObject2.BorderColor = System.Drawing.Color.DimGray;
+            this.trxGradientObject2.Checked = false;
+            this.trxGradientObject2.CheckGroupNo = 0;
+            this.trxGradientObject2.ControlType = PrireRio.trxGradientObject.ObjControlType.ButtonType;
+            this.trxGradientObject2.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.trxGradientObject2.EndColor = System.Drawing.Color.Silver;
+            this.trxGradientObject2.EndOffset = 0;
+            this.trxGradientObject2.FillDirectionVertical = GradientFill.FillDirection.LeftToRight;
+            this.trxGradientObject2.Font = new System.Drawing.Font("Arial", 40F, System.Drawing.FontStyle.Regular);
+            this.trxGradientObject2.GradientEnabled = true;
+            this.trxGradientObject2.Location = new System.Drawing.Point(86, 307);
+            this.trxGradientObject2.Name = "trxGradientObject2";
+            this.trxGradientObject2.ProgressDefaultCaption = null;
+            this.trxGradientObject2.ProgressShow = false;
+            this.trxGradientObject2.RoundedCorner = true;
+            this.trxGradientObject2.Size = new System.Drawing.Size(84, 84);
+            this.trxGradientObject2.StartColor = System.Drawing.Color.White;
+            this.trxGradientObject2.StartOffset = 0;
+            this.trxGradientObject2.TabIndex = 111;
+            this.trxGradientObject2.Text = "x";
+            this.trxGradientObject2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.trxGradientObject2.TransparentImage = true;
+            this.trxGradientObject2.WithPressedEffect = true;
+            this.trxGradientObject2.Click += new System.EventHandler(this.btn1_Click);
             // 
             // trxButtonSetNumber
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.Controls.Add(this.dravafenGradientObject2);
+            this.Controls.Add(this.trxGradientObject2);
             this.Controls.Add(this.edtActiveControl);
             this.Controls.Add(this.btnKlavye);
             this.Controls.Add(this.btnEnter);
@@ -757,7 +757,7 @@ namespace PrireRio {
         public trxGradientObject btnEnter;
         private trxGradientObject btnDecimal;
         public trxGradientObject btnSil;
-        private trxGradientObject dravafenGradientObject2;
+        private trxGradientObject trxGradientObject2;
         public trxGradientObject edtActiveControl;
     }
 }

@@ -48,7 +48,7 @@ namespace PrireRio
             this.Controls.Add(this.lbDegerList);
             this.Name = "trxTextSearchReturn";
             this.Size = new System.Drawing.Size(218, 131);
-            this.Click += new System.EventHandler(this.dravafenTextSearchReturn_Click);
+            this.Click += new System.EventHandler(this.trxTextSearchReturn_Click);
             this.ResumeLayout(false);
         }
 
