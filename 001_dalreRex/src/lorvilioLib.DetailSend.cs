@@ -300,7 +300,7 @@ public partial class lorvilioLib
             }
             // Only roots 102 and 101 with a REZERVE6 column create delivery order links. REZERVE6
             // names the linked table.
-            if (VRoot == 102 || VRoot == 101)
+            if (VRoot == RL.SatisIrsaliye_102 || VRoot == RL.SatisFatura_101)
             {
                 if (panelDetayDosya.Columns.IndexOf("REZERVE6") > -1)
                 {
@@ -320,7 +320,7 @@ public partial class lorvilioLib
     {
         // Mixed packages are broken down only for root 101, and only when the server parameter
         // enables automatic production on sales.
-        if (VRoot != 101) return;
+        if (VRoot != RL.SatisFatura_101) return;
         if (!(GetServerParamValue("YESNO_SATISTAOTOURETIM"))) return;
 
         double sToplam;

@@ -228,7 +228,7 @@ using System.Data.SqlServerCe;
                     case 704: break;
                  //Cari Hareket
                     default:
-                        if (VRoot != 301 && VRoot != 101 && VRoot != 304 && VRoot != 0)
+                        if (VRoot != RL.StokKarti_301 && VRoot != RL.SatisFatura_101 && VRoot != RL.StokTransfer_304 && VRoot != 0)
                         {
                             CariHareketOlustur(VTableName, VRoot, VRootId);
                         }
@@ -268,7 +268,7 @@ using System.Data.SqlServerCe;
                     //EXEC PERAKENDEFISIKAYDET
                     RunCommand_("EXEC dbo.PERAKENDEFISIKAYDET " + Companyid + ", " + Cperiodid + ", " + VRootId + ", 3553, 3519, 3519, 3551, 3553, 0", null);
                 }
-                if (VRoot == 101)
+                if (VRoot == RL.SatisFatura_101)
                 {
                     KarmaKoliEntegrasyon(VRoot, VRootId);
                 }

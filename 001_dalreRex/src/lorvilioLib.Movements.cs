@@ -364,7 +364,7 @@ public partial class lorvilioLib
         }
         // Root 304 returns true without setting type, debit or credit; the stock routine sets the
         // transfer type per direction itself.
-        if (VRoot == 304)
+        if (VRoot == RL.StokTransfer_304)
         {
             return true;
         }
@@ -377,9 +377,9 @@ public partial class lorvilioLib
         }
         // Cheque and note receipts (503, 511) are fixed here rather than read from ISLEMLER: the
         // customer account is credited and the cash side debited by the same total.
-        if ((VRoot == 503 || VRoot == 511) && (KartName == "ACT" || KartName == "CASH"))
+        if ((VRoot == RL.MusteriCekGiris_503 || VRoot == RL.MusteriSenetGiris_511) && (KartName == "ACT" || KartName == "CASH"))
         {
-            if (VRoot == 503)
+            if (VRoot == RL.MusteriCekGiris_503)
             {
                 VTransType = 3514;
             }

@@ -256,11 +256,11 @@ public partial class lorvilioLib
         {
             // For a Sevkiyat movement with a root other than 101 or 102, Description is left
             // unset.
-            if (VRoot == 102)
+            if (VRoot == RL.SatisIrsaliye_102)
             {
                 oStockTrans.Description = "irsaliye no " + VRootReceiptNo;
             }
-            else if (VRoot == 101)
+            else if (VRoot == RL.SatisFatura_101)
             {
                 oStockTrans.Description = "fatura no " + VRootReceiptNo;
             }

@@ -156,7 +156,7 @@ using System.Data.SqlServerCe;
                         // Purchase roots (201, 202, 203) use the customer's purchase price type.
                         // The column is aliased so that the read below stays the same for both
                         // cases.
-                        if ((Root == 201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
+                        if ((Root == RL.SatinalmaFatura_201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
                         {
                             SQLTemp = "SELECT PSTOCKPRICETYPEID AS STOCKPRICETYPEID";
                         }
@@ -175,7 +175,7 @@ using System.Data.SqlServerCe;
                                 // The stock card's own type is used only when the customer record
                                 // exists but has no type set.
                                 dsTemp = CeGetDataTable("SELECT STOCKPRICETYPEID, PSTOCKPRICETYPEID FROM STOCK WHERE " + CompanyWhere() + " AND STOCKID = " + StockId);
-                                if ((Root == 201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
+                                if ((Root == RL.SatinalmaFatura_201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
                                 {
                                     if ((KayitVarmi(dsTemp)) && StrToInt(dsTemp.Rows[0]["PSTOCKPRICETYPEID"].ToString()) > 0)
                                     {
@@ -336,7 +336,7 @@ using System.Data.SqlServerCe;
                     else
                     {
                         string SQLTemp = "";
-                        if ((Root == 201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
+                        if ((Root == RL.SatinalmaFatura_201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
                         {
                             SQLTemp = "SELECT PSTOCKPRICETYPEID AS STOCKPRICETYPEID";
                         }
@@ -353,7 +353,7 @@ using System.Data.SqlServerCe;
                             else
                             {
                                 dsTemp = GetDataTable_("SELECT STOCKPRICETYPEID, PSTOCKPRICETYPEID FROM STOCK WHERE " + CompanyWhere() + " AND STOCKID = " + StockId);
-                                if ((Root == 201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
+                                if ((Root == RL.SatinalmaFatura_201) | (Root == RL.SatinalmaIrs_202) | (Root == RL.SatinalmaSip_203))
                                 {
                                     if ((KayitVarmi(dsTemp)) && StrToInt(dsTemp.Rows[0]["PSTOCKPRICETYPEID"].ToString()) > 0)
                                     {
