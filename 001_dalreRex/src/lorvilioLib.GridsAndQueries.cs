@@ -38,7 +38,7 @@ public partial class lorvilioLib
                 {
                     // Widths are designed for a 240-pixel grid and scaled to the real width. For
                     // example, a 480-pixel grid gives cc = 2, so 150 becomes 300.
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKPRICETYPENAME", (int)(150 * cc), "Fiyat Tipi");
                     // The price column is added only when the table has one, so the same grid can
@@ -47,7 +47,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgStokBazindaSatis")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNAME", (int)(250 * cc), "Stok Adı");
                     KolonOlustur(ts1, "STOCKNO", (int)(150 * cc), "Stok No");
@@ -56,16 +56,16 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgKdv")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     // Unlike the other layouts, these widths are fixed pixels and do not scale
                     // with the grid width.
-                    KolonOlustur(ts1, "Kdv", (int)40, "Kdv");
-                    KolonOlusturNumeric(dgGrid, ts1, "Tutar", (int)60, "Tutar", "###,##0.00");
+                    KolonOlustur(ts1, "Kdv", 40, "Kdv");
+                    KolonOlusturNumeric(dgGrid, ts1, "Tutar", 60, "Tutar", "###,##0.00");
                 }
                 else if (dgGrid.Name == "dgCariEkstre")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlusturTarih(dgGrid, ts1, "TRANSDATE", (int)(70 * cc), "Tarih");
                     KolonOlustur(ts1, "KAYNAK", (int)(60 * cc), "Kaynak");
@@ -77,7 +77,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgStokHareket")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNAME", (int)(100 * cc), "Stok Adı");
                     KolonOlusturNumeric(dgGrid, ts1, "QENTRY", (int)(40 * cc), "G.Mik.", "###,##0.##");
@@ -86,7 +86,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgStokEkstre")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlusturTarih(dgGrid, ts1, "TRANSDATE", (int)(70 * cc), "Tarih");
                     KolonOlustur(ts1, "ACTNAME", (int)(60 * cc), "Cari");
@@ -101,21 +101,21 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgKartSatislari")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "BANKNAME", (int)(300 * cc), "Bankası");
                     KolonOlusturNumeric(dgGrid, ts1, "SATIS", (int)(100 * cc), "Tutar", "###,##0.00");
                 }
                 else if (dgGrid.Name == "dggiderdetay")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "EXPREVNAME", (int)(300 * cc), "Gider");
                     KolonOlusturNumeric(dgGrid, ts1, "TOTAL", (int)(100 * cc), "Tutar", "###,##0.00");
                 }
                 else if (dgGrid.Name == "dgSatisFisBaslik")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "DURUM", (int)(40 * cc), "Durum");
                     KolonOlustur(ts1, "RECEIPTNO", (int)(30 * cc), "Fiş No");
@@ -130,7 +130,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgSatisFisDetay")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "DURUM", (int)(40 * cc), "Durum");
                     KolonOlustur(ts1, "RECEIPTNO", (int)(30 * cc), "Fiş No");
@@ -146,7 +146,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdStokHarFisDetay")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "DESCRIPTION", (int)(95 * cc), "Stok Adı");
                     KolonOlustur(ts1, "QUANTITY", (int)(40 * cc), "Mik.");
@@ -155,7 +155,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgSecimList")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     // Column names and captions come from the data itself, so this grid needs a
                     // table with at least three columns.
@@ -165,7 +165,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgFisDetay")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "BARCODE", (int)(130 * cc), "Barkod");
                     KolonOlustur(ts1, "DESCRIPTION", (int)(250 * cc), "Stok Adı");
@@ -175,14 +175,14 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdDepodakiLotlar" || dgGrid.Name == "grdSecilenLotlar")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "LOTNO", (int)(165 * cc), "Lot No");
                     KolonOlusturNumeric(dgGrid, ts1, "QUANTITY", (int)(55 * cc), "Miktar", "###,###.#####");
                 }
                 else if (dgGrid.Name == "grdEtiket")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "BARCODE", (int)(70 * cc), "Barkod");
                     KolonOlustur(ts1, "STOCKNAME", (int)(155 * cc), "Ürün Adı");
@@ -190,7 +190,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdSayimFisleri")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKCOUNTID", (int)(50 * cc), "Fiş Ref.");
                     KolonOlustur(ts1, "TRANSDATE", (int)(100 * cc), "Tarih");
@@ -198,7 +198,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdTalepFisleri")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "RECEIPTID", (int)(50 * cc), "Fiş Ref.");
                     KolonOlustur(ts1, "TRANSDATE", (int)(80 * cc), "Tarih");
@@ -206,7 +206,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdSayim")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNAME", (int)(180 * cc), "Ürün");
                     // This width is fixed at 100 pixels and, unlike the name column beside it,
@@ -215,14 +215,14 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdTalep")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNAME", (int)(180 * cc), "Ürün");
                     KolonOlusturNumeric(dgGrid, ts1, "QUANTITY", (int)(50 * cc), "Miktar", "###,###.#####");
                 }
                 else if (dgGrid.Name == "grdSayimOnline")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNAME", (int)(190 * cc), "Ürün");
                     KolonOlusturNumeric(dgGrid, ts1, "STOCKLOTSID", (int)(140 * cc), "LotRef", "#");
@@ -230,13 +230,13 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "dgArama")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "ACTNAME", (int)(150 * cc), "Cari Adı");
                 }
                 else if (dgGrid.Name == "gdTransFisler")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "RECEIPTID", (int)(150 * cc), "Fiş Ref.");
                     KolonOlustur(ts1, "TRANSDATE", (int)(180 * cc), "Tarih");
@@ -244,7 +244,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "gdTransFisDetay")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNAME", (int)(150 * cc), "Stok Adı");
                     KolonOlustur(ts1, "QUANTITY", (int)(50 * cc), "Mik.");
@@ -253,7 +253,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "gdTransFisDetay_")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "SEND", (int)(110 * cc), "");
                     KolonOlustur(ts1, "STOCKNAME", (int)(1100 * cc), "Stok Adı");
@@ -263,7 +263,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdSecilenTemp")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNO", (int)(80 * cc), "Stok No");
                     KolonOlustur(ts1, "STOCKNAME", (int)(100 * cc), "Stok Adı");
@@ -272,7 +272,7 @@ public partial class lorvilioLib
                 }
                 else if (dgGrid.Name == "grdUrunList")
                 {
-                    float cc = (dgGrid.Width / (float)240);
+                    float cc = (dgGrid.Width / (float)ProjeEkranWidth);
 
                     KolonOlustur(ts1, "STOCKNO", (int)(140 * cc), "Stok No");
                     KolonOlustur(ts1, "STOCKNAME", (int)(300 * cc), "Stok Adı");
