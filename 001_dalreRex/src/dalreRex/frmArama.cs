@@ -233,7 +233,7 @@ namespace dalreRex
         /// </summary>
         public void SetGridField()
         {
-            float cc = (dgArama.Width / (float)240);
+            float cc = (dgArama.Width / (float)SrvLib.ProjeEkranWidth);
             string[] alanlar = VShowFields.Split(';');
             string[] genislikler = VFieldsWidth.Split(';');
             string[] basliklar = VShowFieldsCaption.Split(';');
