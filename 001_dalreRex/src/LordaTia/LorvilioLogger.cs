@@ -44,8 +44,8 @@ namespace LordaTia
             // MinimalLock opens the file only while writing, so other processes can read it
             // between entries.
             roller.LockingModel = new FileAppender.MinimalLock();
-            roller.ActivateOptions();
             roller.Encoding = Encoding.UTF8;
+            roller.ActivateOptions();
             hierarchy.Root.AddAppender(roller);
             hierarchy.Root.Level = Level.Info;
             hierarchy.Configured = true;
