@@ -106,7 +106,7 @@ using System.Data.SqlServerCe;
                                         " CLOSE CurrLIFO" +
 
                                         " DEALLOCATE CurrLIFO" +
-                                        " SELECT TOP 1 CASE WHEN CIKILAN = 0 THEN 0 ELSE COST / CIKILAN END PRICE FROM #FIFO ORDER BY ROWNO DESC" +
+                                        " SELECT TOP 1 CASE WHEN CIKILAN = 0 THEN 0 ELSE COST / CIKILAN END PRICE FROM #FIFO WHERE QEXIT > 0 ORDER BY ROWNO DESC" +
                                         " DROP TABLE #FIFO" );
 
             using (dt)
