@@ -143,6 +143,13 @@ namespace dalreRex.Tests
                 frm.FormBilgileriOlustur(o.Klasor, "900", baslik, detay);
                 Assert.Equal(new[] { "FIS F-1", "S1 10.00", "S2 20.00", "NAKLİ YEKUN TOPLAM = 30.00", "FIS F-1", "S3 30.00", "TOPLAM 60.00" },
                     Satirlar(Ortam.Alan<TextBox>(frm, "edtRapor").Text));
+
+                // A row-number line (start 1, step 1) numbers the detail lines; an empty date prints blank.
+                File.WriteAllText(o.Klasor + "DIZAYN/901.txt", "0\r\n0\r\n20\r\n1\r\n-1\r\n1\r\n1,1\r\n=BASLIK=\r\nTARIH |[TRANSDATE]=T16\r\n=DETAY=\r\n" +
+                    "[SATIRNO]=S3|[STOCKNAME]=S10\r\n=TOPLAM=\r\nSON\r\n");
+                baslik.Columns.Add("TRANSDATE", typeof(DateTime));
+                frm.FormBilgileriOlustur(o.Klasor, "901", baslik, detay);
+                Assert.Equal(new[] { "TARIH", "1 S1", "2 S2", "3 S3", "SON" }, Satirlar(Ortam.Alan<TextBox>(frm, "edtRapor").Text));
             }
         }
 

@@ -163,7 +163,7 @@ namespace DalreRexRaporLib
                     {
                         data = string.Format("{0:0.000}", StrToFloat(data));
                     }
-                    if (alanTipi == "T")
+                    if (alanTipi == "T" && data != "")
                     {
                         DateTime dt = new DateTime();
                         dt = Convert.ToDateTime(data);
@@ -236,7 +236,7 @@ namespace DalreRexRaporLib
                     data = string.Format("{0:0.00}", toplam);
                 }
 
-                if (item.IndexOf("SATIRNO") > 0 && nDETAYSATIRARTIS != 0 && nDETAYSATIRBAS != 0)
+                if (item.IndexOf("SATIRNO") >= 0 && nDETAYSATIRARTIS != 0 && nDETAYSATIRBAS != 0)
                 {
                     data = data.Replace("SATIRNO", nDETAYSATIRBAS.ToString());
                     nDETAYSATIRBAS = nDETAYSATIRBAS + nDETAYSATIRARTIS;
