@@ -418,9 +418,9 @@ namespace dalreRex
                     drTemp["NETPRICE"] = SrvLib.StrToFloat(drTemp["NETPRICE"].ToString()) * (1 - (SrvLib.StrToFloat(edtGnlIsk2.Text) / 100));
                     drTemp["NETPRICE"] = SrvLib.StrToFloat(drTemp["NETPRICE"].ToString()) - SrvLib.StrToFloat(edtGnlIskTpl2.Text);
 
-                    // DISCOUNTTOTAL is the slip-level part only, per unit, and comes out zero or
-                    // negative because it is new net minus the line net.
-                    drTemp["DISCOUNTTOTAL"] = SrvLib.StrToFloat(drTemp["NETPRICE"].ToString()) - vNetPrice;
+                    // DISCOUNTTOTAL is the slip-level part only: the line net less the new net,
+                    // times the quantity.
+                    drTemp["DISCOUNTTOTAL"] = (vNetPrice - SrvLib.StrToFloat(drTemp["NETPRICE"].ToString())) * SrvLib.StrToFloat(drTemp["QUANTITY"].ToString());
 
                     if (cbKdvHaric.Checked == true)
                     {
