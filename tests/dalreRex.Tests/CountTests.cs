@@ -139,7 +139,7 @@ namespace dalreRex.Tests
             {
                 o.SunucuSql("INSERT INTO STOCKTRANS (COMPANYID, CPERIODID, STOCKID, TRANSDATE, ITEMNO, DEPOTID, ROOT, ROOTID, ROOTRECEIPTITEMNO, QENTRY, QEXIT) VALUES (1, 1, 2, GETDATE(), 9, 1, 302, 123, 2, 24, 0)");
                 o.SunucuSql("INSERT INTO PPACKAGE (COMPANYID, CPERIODID, PPACKAGEID, PPACKAGENO, DEPOTIDENTRY) VALUES (1, 1, 7, 'PK7', 1)");
-                o.SunucuSql("INSERT INTO PPACKAGEITEM (COMPANYID, CPERIODID, PPACKAGEID, ITEMNO, STOCKID, GRADEID, QUANTITY, QUANTITY2, QUANTITY3) VALUES (1, 1, 7, 1, 3, 0, 5, 1, 0)");
+                o.SunucuSql("INSERT INTO PPACKAGEITEM (COMPANYID, CPERIODID, PPACKAGEID, ITEMNO, STOCKID, GRADEID, QUANTITY, QUANTITY2, QUANTITY3) VALUES (1, 1, 7, 1, 3, 0, 5, 1, 0), (1, 1, 7, 2, 3, 0, 2, 0, 0)");
                 OnlineSayim(o, frm =>
                 {
                     Okut(frm, "0302000123000002");
@@ -157,6 +157,7 @@ namespace dalreRex.Tests
                 Assert.Equal(24.0, System.Convert.ToDouble(sunucu.Rows[0]["QUANTITYCOUNT"]));
                 Assert.Equal("0302000123000002", sunucu.Rows[0]["BARCODE"].ToString());
                 Assert.Equal("3", sunucu.Rows[1]["STOCKID"].ToString());
+                Assert.Equal(7.0, System.Convert.ToDouble(sunucu.Rows[1]["QUANTITYCOUNT"]));
                 Assert.Equal(1.0, System.Convert.ToDouble(sunucu.Rows[1]["QUANTITYCOUNT2"]));
                 Assert.Equal("8081000007000000", sunucu.Rows[1]["BARCODE"].ToString());
 

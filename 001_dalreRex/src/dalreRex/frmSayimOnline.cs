@@ -852,18 +852,18 @@ namespace dalreRex
                                 break;
                             case "8081":
                             case "0338":
-                            // For package sources every matching row becomes a count line, with
-                            // all three quantities. Rows are limited to packages whose entry depot
-                            // is the selected depot, so a package that entered another depot finds
-                            // nothing.
+                            // For package sources the rows of each stock, grade and lot become one
+                            // count line, with all three quantities summed. Rows are limited to
+                            // packages whose entry depot is the selected depot, so a package that
+                            // entered another depot finds nothing.
                             case "8091"://Belge okutuldu (Depo Cıkıs kaydı)
                                 if (root == "8081")
                                 {
-                                    sql = "SELECT STOCKID,GRADEID,STOCKLOTSID,STOCKNAME,QUANTITY,QUANTITY2,QUANTITY3 FROM  VE_PPACKAGEITEM PP,PPACKAGE PB WHERE  PB.COMPANYID = PP.COMPANYID AND PB.CPERIODID = PP.CPERIODID AND PB.PPACKAGEID=PP.PPACKAGEID AND PP.COMPANYID=" + this.SrvLib.Companyid + " AND PP.CPERIODID=" + this.SrvLib.Cperiodid + " AND PP.RECEIPTID=" + this.SrvLib.StrToInt(rootid) + " AND PB.DEPOTIDENTRY=" + depotid.ToString();
+                                    sql = "SELECT STOCKID,GRADEID,STOCKLOTSID,STOCKNAME,SUM(QUANTITY) QUANTITY,SUM(QUANTITY2) QUANTITY2,SUM(QUANTITY3) QUANTITY3 FROM  VE_PPACKAGEITEM PP,PPACKAGE PB WHERE  PB.COMPANYID = PP.COMPANYID AND PB.CPERIODID = PP.CPERIODID AND PB.PPACKAGEID=PP.PPACKAGEID AND PP.COMPANYID=" + this.SrvLib.Companyid + " AND PP.CPERIODID=" + this.SrvLib.Cperiodid + " AND PP.RECEIPTID=" + this.SrvLib.StrToInt(rootid) + " AND PB.DEPOTIDENTRY=" + depotid.ToString() + " GROUP BY STOCKID,GRADEID,STOCKLOTSID,STOCKNAME";
                                 }
                                 if (root == "8091" || root == "0338")
                                 {
-                                    sql = "SELECT PP.STOCKID,PP.GRADEID,PP.STOCKLOTSID,PP.STOCKNAME,PP.QUANTITY,PP.QUANTITY2,PP.QUANTITY3,PB.DEPOTIDENTRY,PB.DEPOTIDEXIT FROM PDELIVERYPACK PD,VE_PPACKAGEITEM PP,PPACKAGE PB WHERE  PD.COMPANYID = PB.COMPANYID AND PD.CPERIODID = PB.CPERIODID AND PB.PPACKAGEID=PD.PPACKAGEID AND PD.PPACKAGEID = PP.PPACKAGEID AND PD.COMPANYID = PP.COMPANYID AND PD.CPERIODID = PP.CPERIODID AND PP.COMPANYID=" + this.SrvLib.Companyid + " AND PP.CPERIODID=" + this.SrvLib.Cperiodid + " AND PD.PDELIVERYID=" + this.SrvLib.StrToInt(rootid) + " AND PB.DEPOTIDENTRY=" + depotid.ToString();
+                                    sql = "SELECT PP.STOCKID,PP.GRADEID,PP.STOCKLOTSID,PP.STOCKNAME,SUM(PP.QUANTITY) QUANTITY,SUM(PP.QUANTITY2) QUANTITY2,SUM(PP.QUANTITY3) QUANTITY3,MAX(PB.DEPOTIDENTRY) DEPOTIDENTRY,MAX(PB.DEPOTIDEXIT) DEPOTIDEXIT FROM PDELIVERYPACK PD,VE_PPACKAGEITEM PP,PPACKAGE PB WHERE  PD.COMPANYID = PB.COMPANYID AND PD.CPERIODID = PB.CPERIODID AND PB.PPACKAGEID=PD.PPACKAGEID AND PD.PPACKAGEID = PP.PPACKAGEID AND PD.COMPANYID = PP.COMPANYID AND PD.CPERIODID = PP.CPERIODID AND PP.COMPANYID=" + this.SrvLib.Companyid + " AND PP.CPERIODID=" + this.SrvLib.Cperiodid + " AND PD.PDELIVERYID=" + this.SrvLib.StrToInt(rootid) + " AND PB.DEPOTIDENTRY=" + depotid.ToString() + " GROUP BY PP.STOCKID,PP.GRADEID,PP.STOCKLOTSID,PP.STOCKNAME";
                                 }
                                 using (DataTable dt = this.SrvLib.GetDataTable_(sql))
                                 {
