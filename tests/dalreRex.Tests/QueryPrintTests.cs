@@ -118,6 +118,18 @@ namespace dalreRex.Tests
                     Assert.Equal(new[] { "Genel Toplam : 330.00", "Yalniz : UCYUZOTUZ TL." }, Satirlar(rapor).Skip(Satirlar(rapor).Length - 2));
                     Assert.Equal(rapor + "\r\n", File.ReadAllText(o.Klasor + "yazici.prn"));
                 }
+
+                // The cash receipt list also holds invoices paid in cash; such a row prints its invoice.
+                o.SrvLib.CeRunCommand("UPDATE INVOICE SET PAYMENTTYPE = 5001, CASHID = 1");
+                using (frmIslemSorgula frm = IslemSorgula(o))
+                {
+                    Ortam.Alan<ComboBox>(frm, "cbTarih").SelectedItem = "Bugün";
+                    Ortam.Tikla(Ortam.Alan<Panel>(frm, "panListe").Controls["ACTRECEIPT"]);
+                    string rapor = null;
+                    o.Mesajlar.Formlar = f => { if (!(f is frmYazdir)) return false; rapor = Ortam.Alan<TextBox>(f, "edtRapor").Text; f.DialogResult = DialogResult.Cancel; return true; };
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnFisDetay"));
+                    Assert.Equal(new[] { "SATIS FATURASI", "Fatura No : SF000001" }, Satirlar(rapor).Take(2));
+                }
             }
         }
 

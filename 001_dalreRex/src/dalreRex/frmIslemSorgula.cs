@@ -518,13 +518,14 @@ namespace dalreRex
       {
         // Rows stored with the negated company id are matched too, so records under either sign of
         // the current company appear.
-        string strWhere = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM " + ((Control)sender).Name + " A, ACT B WHERE ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
+        string strWhere = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID,'" + ((Control)sender).Name + "' TABLENAME FROM " + ((Control)sender).Name + " A, ACT B WHERE ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
         string tName = ((Control)sender).Name;
         if (tName == "ACTRECEIPT")
         {
           // Cash receipts also list invoices paid with payment type 5001 that carry a cash id,
-          // joined by UNION so both sources show in one grid with matching columns.
-          string strWhere2 = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID FROM INVOICE A, ACT B WHERE  A.PAYMENTTYPE=5001 AND CASHID >0 AND ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
+          // joined by UNION so both sources show in one grid with matching columns. TABLENAME
+          // tells each row's own table.
+          string strWhere2 = "SELECT TRANSDATE,RECEIPTNO,TOTAL,ACTNAME,TRANSTYPE,RECEIPTID,PAYMENTDAY,A.ACTID,A.COMPANYID,A.CPERIODID,'INVOICE' TABLENAME FROM INVOICE A, ACT B WHERE  A.PAYMENTTYPE=5001 AND CASHID >0 AND ABS(A.COMPANYID) = B.COMPANYID AND A.ACTID = B.ACTID AND (A.COMPANYID = " + SrvLib.Companyid + " OR A.COMPANYID = -" + SrvLib.Companyid + ")";
           strWhere = strWhere + " AND A.CPERIODID = " + SrvLib.Cperiodid + strWhere1 + " UNION " + strWhere2;
         }
         else
@@ -561,8 +562,8 @@ namespace dalreRex
             myDataView = new DataView(dtFisBaslik);
             dbListeDetay.DataSource = myDataView;
 
-            // MasterTableName is set only when rows were found, so printing always refers to the
-            // last list that was actually shown.
+            // MasterTableName is set only when rows were found, so it names the last list that
+            // was actually shown. Printing reads each row's own table from its TABLENAME column.
             MasterTableName = ((Control)sender).Name;
             SrvLib.PanelGoster(this.panListeDetay, this.pnlMain);
             // SUM over no non-null values yields DBNull, whose text is empty; the result is
@@ -639,14 +640,15 @@ namespace dalreRex
       // table's own row order.
       tt = SrvLib.StrToInt( dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["TRANSTYPE"].ToString());
       rID = SrvLib.StrToInt(dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["RECEIPTID"].ToString());
+      string tablo = dtFisBaslik.Rows[dbListeDetay.CurrentRowIndex]["TABLENAME"].ToString();
       ArrayList prm = new ArrayList();
       SrvLib.CeAddParams(prm, "COMPANYID", SrvLib.Companyid);
       SrvLib.CeAddParams(prm, "CPERIODID", SrvLib.Cperiodid);
       string sWhere = " (COMPANYID = @COMPANYID OR COMPANYID = -@COMPANYID) AND CPERIODID = @CPERIODID";
-      DataTable dtBaslik = SrvLib.CeGetDataTableForParams("SELECT * FROM " + this.MasterTableName + " WHERE " + sWhere + " AND RECEIPTID=" + rID, prm);
+      DataTable dtBaslik = SrvLib.CeGetDataTableForParams("SELECT * FROM " + tablo + " WHERE " + sWhere + " AND RECEIPTID=" + rID, prm);
       // Line items live in a table named after the header table with an "ITEM" suffix, for example
       // ORDERS and ORDERSITEM.
-      DataTable dtDetay = SrvLib.CeGetDataTableForParams("SELECT * FROM " + this.MasterTableName + "ITEM WHERE " + sWhere + " AND RECEIPTID=" + rID, prm);
+      DataTable dtDetay = SrvLib.CeGetDataTableForParams("SELECT * FROM " + tablo + "ITEM WHERE " + sWhere + " AND RECEIPTID=" + rID, prm);
       frmYazdir ekran = new frmYazdir();
       ekran.SrvLib = this.SrvLib;
       ekran.Init();
