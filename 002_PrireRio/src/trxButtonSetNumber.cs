@@ -126,6 +126,7 @@ namespace PrireRio {
         /// pressed button's own Text.
         /// </summary>
         private void btn1_Click(object sender, System.EventArgs e) {
+            if (ActiveControl == null || ActiveControl.IsDisposed) return;
 
             string Selected = "";
             if (ActiveControl.GetType()==typeof(TextBox) )
@@ -137,9 +138,7 @@ namespace PrireRio {
             }
             if (Selected != "")
             {
-                // String.Replace changes every occurrence of the selected text in the field, not
-                // only the selected span.
-                ActiveControl.Text = ActiveControl.Text.Replace(Selected, ((trxGradientObject)sender).Text);
+                ActiveControl.Text = ActiveControl.Text.Remove(((TextBox)ActiveControl).SelectionStart, ((TextBox)ActiveControl).SelectionLength).Insert(((TextBox)ActiveControl).SelectionStart, ((trxGradientObject)sender).Text);
             }
             else {
                 ActiveControl.Text = ActiveControl.Text + ((trxGradientObject)sender).Text;
@@ -160,7 +159,7 @@ namespace PrireRio {
                         {
                             if (((TextBox)ActiveControl).SelectedText != "")
                             {
-                                ActiveControl.Text = ActiveControl.Text.Replace(((TextBox)ActiveControl).SelectedText, "");
+                                ActiveControl.Text = ActiveControl.Text.Remove(((TextBox)ActiveControl).SelectionStart, ((TextBox)ActiveControl).SelectionLength);
                             }
                             else
                             {

@@ -111,6 +111,36 @@ namespace dalreRex.Tests
         }
 
         [Fact]
+        public void ButtonSetNumber_YalnizSecileniDegistirir_HedefsizPatlamaz()
+        {
+            using (Form frm = new Form())
+            {
+                frm.ClientSize = new Size(400, 500);
+                TextBox edt = new TextBox();
+                trxButtonSetNumber bsn = new trxButtonSetNumber();
+                bsn.Top = 30;
+                frm.Controls.Add(edt);
+                frm.Controls.Add(bsn);
+                frm.Show();
+                Application.DoEvents();
+                edt.Text = "1212";
+                bsn._ActiveControl = edt;
+
+                edt.Select(2, 1);
+                Bas(Tus(bsn, "5"));
+                Assert.Equal("1252", edt.Text);
+                edt.Select(1, 1);
+                Bas(bsn.btnSil);
+                Assert.Equal("152", edt.Text);
+
+                bsn._ActiveControl = null;
+                // The key swallows a handler's exception into its log file, so the handler is called directly.
+                typeof(trxButtonSetNumber).GetMethod("btn1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bsn, new object[] { Tus(bsn, "7"), EventArgs.Empty });
+                Assert.Equal("152", bsn.edtActiveControl.Text);
+            }
+        }
+
+        [Fact]
         public void DataGridKolonlari_HucreyiGosterir_DegeriYazar()
         {
             DataTable dt = new DataTable("STOK");
