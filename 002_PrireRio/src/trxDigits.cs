@@ -55,8 +55,9 @@ namespace PrireRio
 			for (int index = 0; (index <= (dnumber - 1)); index++) {
 				trxOneDigit tmpdigit = new trxOneDigit();
 				tmpdigit.Parent = this;
-				// Each new digit docks left against the earlier ones, so the first one created
-				// ends up rightmost.
+				// Each new digit is brought to the front, so it docks right of the earlier ones and
+				// the first one created ends up leftmost.
+				tmpdigit.BringToFront();
 				tmpdigit.Dock = DockStyle.Left;
 				tmpdigit.BackColor = this.BackColor;
 				tmpdigit.OnColor = this.FDigitOnColor;

@@ -141,6 +141,23 @@ namespace dalreRex.Tests
         }
 
         [Fact]
+        public void Digits_SoldanSagaOkunur()
+        {
+            using (Form frm = new Form())
+            {
+                trxDigits dig = new trxDigits();
+                dig.DigitsNumber = 3;
+                frm.Controls.Add(dig);
+                frm.Show();
+                dig.Value = 12.5;
+                Application.DoEvents();
+                trxOneDigit[] sira = dig.Controls.OfType<trxOneDigit>().OrderBy(d => d.Left).ToArray();
+                Assert.Equal(new[] { 1, 2, 5 }, sira.Select(d => (int)d.Value));
+                Assert.Equal(new[] { false, true, false }, sira.Select(d => d.ShowDot));
+            }
+        }
+
+        [Fact]
         public void DataGridKolonlari_HucreyiGosterir_DegeriYazar()
         {
             DataTable dt = new DataTable("STOK");
