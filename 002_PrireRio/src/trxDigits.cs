@@ -76,7 +76,6 @@ namespace PrireRio
 			get { return this.FValue; }
 			set {
 				if (this.FValue == value) {return;}
-				this.FValue = value;
 				string format = "{0:";
 				// Builds a fixed-width pattern, e.g. 3 digits with 1 decimal gives "{0:00.0}", so
 				// 5.25 formats as "05.3" under a culture using a period.
@@ -88,7 +87,11 @@ namespace PrireRio
 					format += "0";
 				}
 				format += "}";
-				string mvalue = string.Format(format, this.FValue);
+				string mvalue = string.Format(format, value);
+				// A value needing more characters than there are digits, a minus sign included, is
+				// refused before it is stored, so the old value and display stay.
+				if (mvalue.Replace(",", "").Replace(".", "").Length > this.digits.Count) {throw new ArgumentOutOfRangeException("value");}
+				this.FValue = value;
 				// A culture with a comma separator marks the digit left of it at once; the period
 				// position is used after the loop.
 				int dotpos = mvalue.IndexOf(",");

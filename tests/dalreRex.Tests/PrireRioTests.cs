@@ -141,7 +141,7 @@ namespace dalreRex.Tests
         }
 
         [Fact]
-        public void Digits_SoldanSagaOkunur()
+        public void Digits_SoldanSagaOkunur_SigmayanDegeriReddeder()
         {
             using (Form frm = new Form())
             {
@@ -154,6 +154,10 @@ namespace dalreRex.Tests
                 trxOneDigit[] sira = dig.Controls.OfType<trxOneDigit>().OrderBy(d => d.Left).ToArray();
                 Assert.Equal(new[] { 1, 2, 5 }, sira.Select(d => (int)d.Value));
                 Assert.Equal(new[] { false, true, false }, sira.Select(d => d.ShowDot));
+
+                Assert.Throws<ArgumentOutOfRangeException>(() => dig.Value = -12.5);
+                Assert.Equal(12.5, dig.Value);
+                Assert.Equal(new[] { 1, 2, 5 }, sira.Select(d => (int)d.Value));
             }
         }
 
