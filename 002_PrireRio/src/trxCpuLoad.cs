@@ -109,8 +109,9 @@ namespace PrireRio
 					this.cPU_med[index] = 0;
 					checked {++index;}
 				}
+			} else {
+				checked{this.contor++;}
 			}
-			checked{this.contor++;}
 			th=null;
 			GC.Collect();
 			return ret;
