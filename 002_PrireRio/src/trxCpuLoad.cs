@@ -16,7 +16,7 @@ namespace PrireRio
 	{
 		private IContainer components;
 		/// <summary>
-		/// Fixed at 200 slots, so indexing assumes the snapshot holds fewer than 200 threads.
+		/// Start with 200 slots; getCpuLoad grows them when a snapshot holds more threads.
 		/// </summary>
 		private double[] cPU_old = new double[200];
 		private double[] cPU_new = new double[200];
@@ -55,6 +55,9 @@ namespace PrireRio
 			int UserTime = 0;
 			trxCpuLoad.AsThreads ts = new trxCpuLoad.AsThreads();
 			trxCpuLoad.THREADENTRY32[] th = ts.GetThreads(0, ref KernelTime, ref UserTime);
+			Array.Resize(ref this.cPU_old, Math.Max(this.cPU_old.Length, th.Length));
+			Array.Resize(ref this.cPU_new, Math.Max(this.cPU_new.Length, th.Length));
+			Array.Resize(ref this.cPU_med, Math.Max(this.cPU_med.Length, th.Length));
 			int index = 0;
 			int stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 			// Saves the last sample so the difference below measures time used since the previous
@@ -185,8 +188,8 @@ namespace PrireRio
 
 			public int thread_num;
 			/// <summary>
-			/// thread_num is never reset and CPU holds 200 entries, so each AsThreads object
-			/// gathers up to 200 timings.
+			/// thread_num is never reset and CPU starts with 200 entries, doubled whenever it is
+			/// full, so each AsThreads object gathers a timing for every thread it can time.
 			/// </summary>
 			public thread_proc[] CPU = new thread_proc[200];
 
@@ -215,6 +218,8 @@ namespace PrireRio
 						if (processID == 0 || te.th32OwnerProcessID == processID) {
 							lst.Add(te);
 							if (GetThreadTimes(te.th32ThreadID, ref FTCreation, ref FTKernelE, ref FTKernelT, ref FTUserT)) {
+								if (thread_num == CPU.Length)
+									Array.Resize(ref CPU, thread_num * 2);
 								CPU[thread_num].ProcessID = te.th32OwnerProcessID;
 								// Only the low 32 bits of kernel plus user time are added, in 100
 								// ns units, then divided by 1000.
