@@ -74,9 +74,8 @@ namespace PrireRio
 				int index2 = 0;
 				int stop2 = ts.thread_num - 1;
 				while (index2 <= stop2) {
-					// Each thread slot collects the times of every recorded thread sharing its
-					// owner process ID.
-					if ((double)th[index].th32OwnerProcessID == (double)ts.CPU[index2].ProcessID) {
+					// Each thread slot takes the time recorded for its own thread ID.
+					if (th[index].th32ThreadID == ts.CPU[index2].ThreadID) {
 						this.cPU_new[index] = this.cPU_new[index] + ts.CPU[index2].thread_time;
 					}
 					checked {++index2;}
@@ -221,6 +220,7 @@ namespace PrireRio
 								if (thread_num == CPU.Length)
 									Array.Resize(ref CPU, thread_num * 2);
 								CPU[thread_num].ProcessID = te.th32OwnerProcessID;
+								CPU[thread_num].ThreadID = te.th32ThreadID;
 								// Only the low 32 bits of kernel plus user time are added, in 100
 								// ns units, then divided by 1000.
 								CPU[thread_num].thread_time = (double)((FTKernelT.DateTimeLow + FTUserT.DateTimeLow) / 1000d);
@@ -254,6 +254,7 @@ namespace PrireRio
 			public struct thread_proc
 			{
 				public uint ProcessID;
+				public uint ThreadID;
 				public double thread_time;
 			}
 			
