@@ -221,9 +221,9 @@ namespace PrireRio
 									Array.Resize(ref CPU, thread_num * 2);
 								CPU[thread_num].ProcessID = te.th32OwnerProcessID;
 								CPU[thread_num].ThreadID = te.th32ThreadID;
-								// Only the low 32 bits of kernel plus user time are added, in 100
-								// ns units, then divided by 1000.
-								CPU[thread_num].thread_time = (double)((FTKernelT.DateTimeLow + FTUserT.DateTimeLow) / 1000d);
+								// The full 64-bit kernel plus user times are added, in 100 ns units,
+								// then divided by 1000.
+								CPU[thread_num].thread_time = (double)(((((ulong)FTKernelT.DateTimeHigh << 32) | FTKernelT.DateTimeLow) + (((ulong)FTUserT.DateTimeHigh << 32) | FTUserT.DateTimeLow)) / 1000d);
 								thread_num++;
 							}
 							te.dwSize = (uint)Marshal.SizeOf(typeof(THREADENTRY32));
