@@ -330,11 +330,28 @@ public partial class lorvilioLib
                                             "COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND PPACKAGEID=" + dr["PPACKAGEID"].ToString());
                 if (dspackList != null && dspackList.Rows.Count > 0)
                 {
-                    // This deletes every item line of the earlier shipment, including lines that
-                    // belong to other packages still in it, before this package's link is dropped.
-                    RunCommand_("DELETE PDELIVERYITEM WHERE " +
-                                            "COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid +
-                                            " AND PDELIVERYID=" + dspackList.Rows[0]["PDELIVERYID"].ToString(), null);
+                    // Only this package's item lines leave the earlier shipment: for each of its
+                    // package lines the lowest-numbered shipment line with the same stock, quantity,
+                    // order, order line and lot is deleted, so the lines of other packages still in
+                    // it stay, even identical ones, before this package's link is dropped.
+                    DataTable dsPackItems = GetDataTable_("SELECT STOCKID,QUANTITY,ORDERSID,ORDERSITEMNO,STOCKLOTSID FROM VE_PPACKAGEITEM WHERE " + CompPeriodWhere() +
+                                            " AND PPACKAGEID=" + dr["PPACKAGEID"].ToString());
+                    ArrayList oDelParams = new ArrayList();
+                    AddParams_(oDelParams, "COMPANYID", Companyid);
+                    AddParams_(oDelParams, "CPERIODID", Cperiodid);
+                    AddParams_(oDelParams, "PDELIVERYID", dspackList.Rows[0]["PDELIVERYID"]);
+                    foreach (DataRow drItem in dsPackItems.Rows)
+                    {
+                        AddParams_(oDelParams, "STOCKID", drItem["STOCKID"]);
+                        AddParams_(oDelParams, "QUANTITY", drItem["QUANTITY"]);
+                        AddParams_(oDelParams, "GLBALERTID", drItem["ORDERSID"]);
+                        AddParams_(oDelParams, "EDITUSERID", drItem["ORDERSITEMNO"]);
+                        AddParams_(oDelParams, "INSERTUSERID", drItem["STOCKLOTSID"]);
+                        RunCommand_("DELETE PDELIVERYITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PDELIVERYID=@PDELIVERYID AND ITEMNO=" +
+                                    "(SELECT MIN(ITEMNO) FROM PDELIVERYITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PDELIVERYID=@PDELIVERYID" +
+                                    " AND ISNULL(STOCKID,0)=ISNULL(@STOCKID,0) AND ISNULL(QUANTITY,0)=ISNULL(@QUANTITY,0) AND ISNULL(GLBALERTID,0)=ISNULL(@GLBALERTID,0)" +
+                                    " AND ISNULL(EDITUSERID,0)=ISNULL(@EDITUSERID,0) AND ISNULL(INSERTUSERID,0)=ISNULL(@INSERTUSERID,0))", oDelParams);
+                    }
                     RunCommand_("DELETE PDELIVERYPACK WHERE " +
                                             "COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND PPACKAGEID=" + dr["PPACKAGEID"].ToString(), null);
                     // The earlier shipment header is deleted only once no package links remain, so

@@ -97,6 +97,40 @@ namespace dalreRex.Tests
             }
         }
 
+        [Fact]
+        public void J26_PackageTakenFromASharedShipment_LeavesTheOtherPackagesLines()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                o.Mesajlar.Cevaplar.Enqueue(false);
+                o.Mesajlar.Cevaplar.Enqueue(false);
+                using (frmPaketleme frm = Ac(o))
+                {
+                    Okut(frm, "8690000000012");
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
+                    Okut(frm, "8690000000012");
+                    Okut(frm, "8690000000029");
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIslemler"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSevkiyat"));
+                    Assert.Equal("1 1 1|1 2 1|1 3 2", Satirlar(o.SunucuSql("SELECT PDELIVERYID, ITEMNO, STOCKID FROM PDELIVERYITEM ORDER BY ITEMNO")));
+
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "trxGradientObject2"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam2"));
+                    DataGrid grdPaketListesi = Ortam.Alan<DataGrid>(frm, "grdPaketListesi");
+                    grdPaketListesi.CurrentRowIndex = 1;
+                    Ortam.Cagir(frm, "grdPaketListesi_DoubleClick", grdPaketListesi, System.EventArgs.Empty);
+                    Assert.Equal("1", Satirlar(Ortam.Alan<DataTable>(frm, "dsPaketListesiBaslik").DefaultView.ToTable(false, "PPACKAGEID")));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIslemler"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIrsaliyeOlustur"));
+                }
+
+                Assert.Equal("İşlem Başarılı", o.Mesajlar.Son);
+                Assert.Equal("1 2|2 1", Satirlar(o.SunucuSql("SELECT PDELIVERYID, PPACKAGEID FROM PDELIVERYPACK ORDER BY PDELIVERYID")));
+                Assert.Equal("1 2 1|1 3 2|2 1 1", Satirlar(o.SunucuSql("SELECT PDELIVERYID, ITEMNO, STOCKID FROM PDELIVERYITEM ORDER BY PDELIVERYID, ITEMNO")));
+            }
+        }
+
         /// <summary>
         /// frmPaketleme as the menu opens it, with open order 50 of C001 (3 ÇAY at 150, 1 ŞEKER at 45) on the server:
         /// customer looked up by name, order 50 ticked by its id, all its lines ticked, on to the package screen.
