@@ -315,6 +315,41 @@ public partial class lorvilioLib
         return true;
     }
     /// <summary>
+    /// A package's lines, as PaketSevkiyatOlustur writes a shipment line from each of them.
+    /// </summary>
+    public DataTable PaketSevkiyatSatirlari(object PPackageId)
+    {
+        ArrayList oParams = new ArrayList();
+        AddParams_(oParams, "COMPANYID", Companyid);
+        AddParams_(oParams, "CPERIODID", Cperiodid);
+        AddParams_(oParams, "PPACKAGEID", PPackageId);
+        return GetDataTableForParams_("SELECT STOCKID,QUANTITY,ORDERSID,ORDERSITEMNO,STOCKLOTSID FROM VE_PPACKAGEITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PPACKAGEID=@PPACKAGEID", oParams);
+    }
+    /// <summary>
+    /// For each given package line, deletes the lowest-numbered line of the shipment with the same
+    /// stock, quantity, order, order line and lot, so the other packages' lines stay, even
+    /// identical ones.
+    /// </summary>
+    public void PaketSevkiyatSatirlariniSil(DataTable dsPackItems, object PDeliveryId)
+    {
+        ArrayList oDelParams = new ArrayList();
+        AddParams_(oDelParams, "COMPANYID", Companyid);
+        AddParams_(oDelParams, "CPERIODID", Cperiodid);
+        AddParams_(oDelParams, "PDELIVERYID", PDeliveryId);
+        foreach (DataRow drItem in dsPackItems.Rows)
+        {
+            AddParams_(oDelParams, "STOCKID", drItem["STOCKID"]);
+            AddParams_(oDelParams, "QUANTITY", drItem["QUANTITY"]);
+            AddParams_(oDelParams, "GLBALERTID", drItem["ORDERSID"]);
+            AddParams_(oDelParams, "EDITUSERID", drItem["ORDERSITEMNO"]);
+            AddParams_(oDelParams, "INSERTUSERID", drItem["STOCKLOTSID"]);
+            RunCommand_("DELETE PDELIVERYITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PDELIVERYID=@PDELIVERYID AND ITEMNO=" +
+                        "(SELECT MIN(ITEMNO) FROM PDELIVERYITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PDELIVERYID=@PDELIVERYID" +
+                        " AND ISNULL(STOCKID,0)=ISNULL(@STOCKID,0) AND ISNULL(QUANTITY,0)=ISNULL(@QUANTITY,0) AND ISNULL(GLBALERTID,0)=ISNULL(@GLBALERTID,0)" +
+                        " AND ISNULL(EDITUSERID,0)=ISNULL(@EDITUSERID,0) AND ISNULL(INSERTUSERID,0)=ISNULL(@INSERTUSERID,0))", oDelParams);
+        }
+    }
+    /// <summary>
     /// Rebuilds the shipment for the given packages. Any earlier shipment links of these packages
     /// are removed first, then one PDELIVERY with a PDELIVERYPACK per package and a PDELIVERYITEM
     /// per package line is written, and each package is marked SevkiyatAlindı. Returns the new
@@ -330,28 +365,9 @@ public partial class lorvilioLib
                                             "COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND PPACKAGEID=" + dr["PPACKAGEID"].ToString());
                 if (dspackList != null && dspackList.Rows.Count > 0)
                 {
-                    // Only this package's item lines leave the earlier shipment: for each of its
-                    // package lines the lowest-numbered shipment line with the same stock, quantity,
-                    // order, order line and lot is deleted, so the lines of other packages still in
-                    // it stay, even identical ones, before this package's link is dropped.
-                    DataTable dsPackItems = GetDataTable_("SELECT STOCKID,QUANTITY,ORDERSID,ORDERSITEMNO,STOCKLOTSID FROM VE_PPACKAGEITEM WHERE " + CompPeriodWhere() +
-                                            " AND PPACKAGEID=" + dr["PPACKAGEID"].ToString());
-                    ArrayList oDelParams = new ArrayList();
-                    AddParams_(oDelParams, "COMPANYID", Companyid);
-                    AddParams_(oDelParams, "CPERIODID", Cperiodid);
-                    AddParams_(oDelParams, "PDELIVERYID", dspackList.Rows[0]["PDELIVERYID"]);
-                    foreach (DataRow drItem in dsPackItems.Rows)
-                    {
-                        AddParams_(oDelParams, "STOCKID", drItem["STOCKID"]);
-                        AddParams_(oDelParams, "QUANTITY", drItem["QUANTITY"]);
-                        AddParams_(oDelParams, "GLBALERTID", drItem["ORDERSID"]);
-                        AddParams_(oDelParams, "EDITUSERID", drItem["ORDERSITEMNO"]);
-                        AddParams_(oDelParams, "INSERTUSERID", drItem["STOCKLOTSID"]);
-                        RunCommand_("DELETE PDELIVERYITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PDELIVERYID=@PDELIVERYID AND ITEMNO=" +
-                                    "(SELECT MIN(ITEMNO) FROM PDELIVERYITEM WHERE COMPANYID=@COMPANYID AND CPERIODID=@CPERIODID AND PDELIVERYID=@PDELIVERYID" +
-                                    " AND ISNULL(STOCKID,0)=ISNULL(@STOCKID,0) AND ISNULL(QUANTITY,0)=ISNULL(@QUANTITY,0) AND ISNULL(GLBALERTID,0)=ISNULL(@GLBALERTID,0)" +
-                                    " AND ISNULL(EDITUSERID,0)=ISNULL(@EDITUSERID,0) AND ISNULL(INSERTUSERID,0)=ISNULL(@INSERTUSERID,0))", oDelParams);
-                    }
+                    // Only this package's item lines leave the earlier shipment, before its link is
+                    // dropped; the lines of other packages still in it stay.
+                    PaketSevkiyatSatirlariniSil(PaketSevkiyatSatirlari(dr["PPACKAGEID"]), dspackList.Rows[0]["PDELIVERYID"]);
                     RunCommand_("DELETE PDELIVERYPACK WHERE " +
                                             "COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND PPACKAGEID=" + dr["PPACKAGEID"].ToString(), null);
                     // The earlier shipment header is deleted only once no package links remain, so

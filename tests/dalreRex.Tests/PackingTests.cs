@@ -131,6 +131,33 @@ namespace dalreRex.Tests
             }
         }
 
+        [Fact]
+        public void J26_PackageDeletedFromASharedShipment_LeavesTheOtherPackagesLines()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                foreach (bool cevap in new[] { false, false, true })
+                    o.Mesajlar.Cevaplar.Enqueue(cevap);
+                using (frmPaketleme frm = Ac(o))
+                {
+                    Okut(frm, "8690000000012");
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
+                    Okut(frm, "8690000000012");
+                    Okut(frm, "8690000000029");
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIslemler"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSevkiyat"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "trxGradientObject2"));
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam2"));
+                    Ortam.Alan<DataGrid>(frm, "grdPaketListesi").CurrentRowIndex = 0;
+                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketSIL"));
+                }
+
+                Assert.Equal("1 2", Satirlar(o.SunucuSql("SELECT PDELIVERYID, PPACKAGEID FROM PDELIVERYPACK")));
+                Assert.Equal("1 2 1|1 3 2", Satirlar(o.SunucuSql("SELECT PDELIVERYID, ITEMNO, STOCKID FROM PDELIVERYITEM ORDER BY ITEMNO")));
+            }
+        }
+
         /// <summary>
         /// frmPaketleme as the menu opens it, with open order 50 of C001 (3 ÇAY at 150, 1 ŞEKER at 45) on the server:
         /// customer looked up by name, order 50 ticked by its id, all its lines ticked, on to the package screen.

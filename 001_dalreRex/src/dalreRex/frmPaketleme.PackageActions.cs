@@ -214,6 +214,7 @@ namespace dalreRex
 					SrvLib.BeginTransaction();
 
 					SrvLib.RunCommand_("DELETE PPACKAGE WHERE COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid + " AND PPACKAGEID=" + packageno, null);
+					DataTable dtPaketSatirlari = SrvLib.PaketSevkiyatSatirlari(packageno);
 					SrvLib.RunCommand_("DELETE PPACKAGEITEM WHERE COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid + " AND PPACKAGEID=" + packageno, null);
 
 					SrvLib.RunCommand_("DELETE STOCKTRANS WHERE COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid + " AND ROOT=8081 AND ROOTID=" + packageno, null);
@@ -221,7 +222,7 @@ namespace dalreRex
 					DataTable dt = SrvLib.GetDataTable_("SELECT * FROM VE_PDELIVERYPACK WHERE COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid + " AND PPACKAGEID=" + packageno);
 					if(dt != null && dt.Rows.Count > 0)
 					{
-						SrvLib.RunCommand_("DELETE PDELIVERYITEM WHERE COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid + " AND PDELIVERYID=" + dt.Rows[0]["PDELIVERYID"].ToString(), null);
+						SrvLib.PaketSevkiyatSatirlariniSil(dtPaketSatirlari, dt.Rows[0]["PDELIVERYID"]);
 						SrvLib.RunCommand_("DELETE PDELIVERYPACK WHERE COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid + " AND PPACKAGEID=" + packageno, null);
 						SrvLib.RunCommand_("DECLARE\t@ITEMCOUNT INT " +
 							" SELECT @ITEMCOUNT = COUNT(*) FROM PDELIVERYPACK WHERE PDELIVERYID=" + dt.Rows[0]["PDELIVERYID"].ToString() + " AND COMPANYID=" + SrvLib.Companyid + " AND CPERIODID=" + SrvLib.Cperiodid +
