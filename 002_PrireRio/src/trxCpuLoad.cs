@@ -62,14 +62,14 @@ namespace PrireRio
 			int stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
 			// Saves the last sample so the difference below measures time used since the previous
 			// call.
-			while (index < stop) {
+			while (index <= stop) {
 				this.cPU_old[index] = this.cPU_new[index];
 				checked {++index;}
 			}
 			
 			index = 0;
 			stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
-			while (index < stop) {
+			while (index <= stop) {
 				this.cPU_new[index] = 0;
 				int index2 = 0;
 				int stop2 = ts.thread_num - 1;
@@ -86,7 +86,7 @@ namespace PrireRio
 			if (mode == 0) {
 				index = 0;
 				stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
-				while (index < stop) {
+				while (index <= stop) {
 					// Adds this interval's change, scaled down by 100, to the running total.
 					checked{this.cPU_med[index] += (this.cPU_new[index] - this.cPU_old[index]) / 100;}
 					checked {++index;}
@@ -99,7 +99,7 @@ namespace PrireRio
 				this.contor = 0;
 				index = 0;
 				stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
-				while (index < stop) {
+				while (index <= stop) {
 					// Halving averages the two accumulated intervals.
 					checked{ret += this.cPU_med[index] / 2;}
 					checked {++index;}
@@ -107,7 +107,7 @@ namespace PrireRio
 				
 				index = 0;
 				stop = Enumerable.Count<trxCpuLoad.THREADENTRY32>(th) - 1;
-				while (index < stop) {
+				while (index <= stop) {
 					this.cPU_med[index] = 0;
 					checked {++index;}
 				}
@@ -226,7 +226,7 @@ namespace PrireRio
 								CPU[thread_num].thread_time = (double)(((((ulong)FTKernelT.DateTimeHigh << 32) | FTKernelT.DateTimeLow) + (((ulong)FTUserT.DateTimeHigh << 32) | FTUserT.DateTimeLow)) / 1000d);
 								thread_num++;
 							}
-							te.dwSize = (uint)Marshal.SizeOf(typeof(THREADENTRY32));
+							te.dwSize = (uint)threadData.Length;
 						}
 						result = Thread32Next(handle, threadData);
 					}
