@@ -106,17 +106,7 @@ namespace dalreRex.Tests
                 o.Mesajlar.Cevaplar.Enqueue(false);
                 using (frmPaketleme frm = Ac(o))
                 {
-                    Okut(frm, "8690000000012");
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
-                    Okut(frm, "8690000000012");
-                    Okut(frm, "8690000000029");
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIslemler"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSevkiyat"));
-                    Assert.Equal("1 1 1|1 2 1|1 3 2", Satirlar(o.SunucuSql("SELECT PDELIVERYID, ITEMNO, STOCKID FROM PDELIVERYITEM ORDER BY ITEMNO")));
-
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "trxGradientObject2"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam2"));
+                    IkiPaketBirSevkiyatta(o, frm);
                     DataGrid grdPaketListesi = Ortam.Alan<DataGrid>(frm, "grdPaketListesi");
                     grdPaketListesi.CurrentRowIndex = 1;
                     Ortam.Cagir(frm, "grdPaketListesi_DoubleClick", grdPaketListesi, System.EventArgs.Empty);
@@ -140,15 +130,7 @@ namespace dalreRex.Tests
                     o.Mesajlar.Cevaplar.Enqueue(cevap);
                 using (frmPaketleme frm = Ac(o))
                 {
-                    Okut(frm, "8690000000012");
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
-                    Okut(frm, "8690000000012");
-                    Okut(frm, "8690000000029");
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIslemler"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSevkiyat"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "trxGradientObject2"));
-                    Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam2"));
+                    IkiPaketBirSevkiyatta(o, frm);
                     Ortam.Alan<DataGrid>(frm, "grdPaketListesi").CurrentRowIndex = 0;
                     Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketSIL"));
                 }
@@ -180,6 +162,24 @@ namespace dalreRex.Tests
             Ortam.Tikla(Ortam.Alan<Control>(frm, "trxGradientObject2"));
             Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam2"));
             return frm;
+        }
+
+        /// <summary>
+        /// Package 1 (1 ÇAY) and package 2 (1 ÇAY, 1 ŞEKER) shipped together as shipment 1, then back on the
+        /// package screen, where both ready packages are listed again.
+        /// </summary>
+        static void IkiPaketBirSevkiyatta(Ortam o, frmPaketleme frm)
+        {
+            Okut(frm, "8690000000012");
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
+            Okut(frm, "8690000000012");
+            Okut(frm, "8690000000029");
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "btnPaketOlustur"));
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "btnIslemler"));
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "btnSevkiyat"));
+            Assert.Equal("1 1 1|1 2 1|1 3 2", Satirlar(o.SunucuSql("SELECT PDELIVERYID, ITEMNO, STOCKID FROM PDELIVERYITEM ORDER BY ITEMNO")));
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "trxGradientObject2"));
+            Ortam.Tikla(Ortam.Alan<Control>(frm, "btnDevam2"));
         }
 
         static void Okut(frmPaketleme frm, string barkod)

@@ -107,31 +107,15 @@ namespace dalreRex.Tests
                 Bas(Tus(bsn.klavye, "123"));
                 Assert.False(bsn.klavye.Visible);
                 Assert.Equal("12Ş ", bsn.edtActiveControl.Text);
-            }
-        }
 
-        [Fact]
-        public void ButtonSetNumber_YalnizSecileniDegistirir_HedefsizPatlamaz()
-        {
-            using (Form frm = new Form())
-            {
-                frm.ClientSize = new Size(400, 500);
-                TextBox edt = new TextBox();
-                trxButtonSetNumber bsn = new trxButtonSetNumber();
-                bsn.Top = 30;
-                frm.Controls.Add(edt);
-                frm.Controls.Add(bsn);
-                frm.Show();
-                Application.DoEvents();
-                edt.Text = "1212";
-                bsn._ActiveControl = edt;
-
-                edt.Select(2, 1);
+                // A key replaces, and Sil removes, only the selected span.
+                edtMiktar.Text = "1212";
+                edtMiktar.Select(2, 1);
                 Bas(Tus(bsn, "5"));
-                Assert.Equal("1252", edt.Text);
-                edt.Select(1, 1);
+                Assert.Equal("1252", edtMiktar.Text);
+                edtMiktar.Select(1, 1);
                 Bas(bsn.btnSil);
-                Assert.Equal("152", edt.Text);
+                Assert.Equal("152", edtMiktar.Text);
 
                 bsn._ActiveControl = null;
                 // The key swallows a handler's exception into its log file, so the handler is called directly.
