@@ -197,6 +197,21 @@ namespace dalreRex.Tests
         }
 
         [Fact]
+        public void J07_IisTestOpensTheUrlWithoutAnError()
+        {
+            using (Ortam o = Ortam.Hazir())
+            {
+                Assert.True(Ayarlar(o, null, frm =>
+                {
+                    A<TextBox>(frm, "edtissurl").Text = "http://127.0.0.1/sqlrda/sqlcesa35.dll";
+                    Ortam.Tikla(A<Control>(frm, "btnIIStest"));
+                    frm.DialogResult = DialogResult.Cancel;
+                }));
+                Assert.Empty(o.Mesajlar.Metinler);
+            }
+        }
+
+        [Fact]
         public void Issue8_EveryMenuButtonOpensItsScreen()
         {
             using (Ortam o = Ortam.Hazir())

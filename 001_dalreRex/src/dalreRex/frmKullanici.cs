@@ -250,6 +250,7 @@ namespace dalreRex
             if (disposing)
             {
                 if (null != components) components.Dispose();
+                FRMBaglantiAyarlari.Dispose();
             }
             base.Dispose(disposing);
         }

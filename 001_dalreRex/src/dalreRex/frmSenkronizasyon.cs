@@ -44,6 +44,7 @@ namespace dalreRex
 			{
 				components.Dispose();
 			}
+			if (disposing) FRMBaglantiAyarlari.Dispose();
 			base.Dispose(disposing);
 		}
 
